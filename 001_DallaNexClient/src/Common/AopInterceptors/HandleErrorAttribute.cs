@@ -1,0 +1,11 @@
+/*
+ * An empty attribute that inherits Snap's method interception unchanged.
+ */
+using Snap;
+
+namespace DallaNex.Client.Common.AopInterceptors
+{
+    public class HandleErrorAttribute : MethodInterceptAttribute
+    {
+    }
+}

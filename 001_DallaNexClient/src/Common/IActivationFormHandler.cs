@@ -1,0 +1,8 @@
+/*
+ * Contract with one call that opens the activation window.
+ */
+namespace DallaNex.Client.Common {
+    public interface IActivationFormHandler {
+        void OpenActivationForm();
+    }
+}

@@ -1,0 +1,16 @@
+/// <summary>
+/// Property name constants for SystemObjectLockHistoryEntity. A mismatch surfaces only at query
+/// time.
+/// </summary>
+public class SystemObjectLockHistoryClass {
+	public const string ClassName = "SystemObjectLockHistoryEntity";
+	public const string IdObjectInstance = "IdObjectInstance";
+	public const string LockBegin = "LockBegin";
+	public const string LockEnd = "LockEnd";
+	public const string SystemUser = "SystemUser";
+	public const string SystemObject = "SystemObject";
+	public const string ClientSession = "ClientSession";
+	public const string Id = "Id";
+	public const string Version = "Version";
+	public const string ComparingGuid = "ComparingGuid";
+}
