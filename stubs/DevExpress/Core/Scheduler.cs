@@ -68,6 +68,21 @@ namespace DevExpress.XtraScheduler
         Last = 5
     }
 
+    /// <summary>
+    /// First day of the week shown by recurrence editors; System means the culture's setting.
+    /// </summary>
+    public enum FirstDayOfWeek
+    {
+        System = 0,
+        Sunday = 1,
+        Monday = 2,
+        Tuesday = 3,
+        Wednesday = 4,
+        Thursday = 5,
+        Friday = 6,
+        Saturday = 7
+    }
+
     #endregion
 
     /// <summary>
