@@ -9,7 +9,7 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using Castle.Core.Interceptor;
+using Castle.DynamicProxy;
 using NConstruct.Client.Common;
 using NConstruct.Client.Common.Presentation.Exceptions;
 using NConstruct.Client.Common.Presentation.Forms;

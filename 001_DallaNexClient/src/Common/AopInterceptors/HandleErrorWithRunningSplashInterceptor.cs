@@ -3,7 +3,7 @@
  * wrapped method runs while the splash shows.
  */
 using System.Reflection;
-using Castle.Core.Interceptor;
+using Castle.DynamicProxy;
 using NConstruct.Client.Common.Presentation.Forms;
 
 namespace DallaNex.Client.Common.AopInterceptors

@@ -3,7 +3,7 @@
  * error handling around it.
  */
 using System.Reflection;
-using Castle.Core.Interceptor;
+using Castle.DynamicProxy;
 using NConstruct.Client.Common.Presentation.Forms;
 using Snap;
 

@@ -3,7 +3,7 @@
  * proceed, then logs the elapsed time with the method name; if the call throws, nothing is logged.
  */
 using System.Reflection;
-using Castle.Core.Interceptor;
+using Castle.DynamicProxy;
 using log4net;
 using NConstruct.Server.Common.Core.Utils;
 using Snap;
