@@ -5,7 +5,6 @@ namespace DallaNex.Server.Common
     using System;
 
     using DevExpress.XtraScheduler;
-    using NConstruct.Server.Common.Logging;
 
     #endregion
 

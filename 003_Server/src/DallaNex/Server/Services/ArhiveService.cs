@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DallaNex.Server.Data.DallaNex.Entity;
 using NConstruct.Server.Data.Core.Request;
-using NConstruct.Server.Services.SystemRemote.SessionHandling;
 using log4net;
 using DallaNex.Server.Services.Dao;
 using NConstruct.Server.Services.SystemRemote;

@@ -4,17 +4,10 @@ using System.Collections.Generic;
 using DevExpress.XtraScheduler;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.DallaNex.Entity;
-using DallaNex.Server.Data.Interface.Repository;
-using DallaNex.Server.Data.NHibernateUtil;
-using DallaNex.Server.Entity;
-using DallaNex.Server.Repository.NHibernateDAO;
-using DallaNex.Server.Repository.NHSqlMap.Repository;
 using DallaNex.Server.Services.Settings;
 using DallaNex.Server.Data.Enumerations;
-using DallaNex.Server.Services.Core;
 using NConstruct.Server.Common.Core.ValueObjects;
 using NConstruct.Server.Data.Core.Components;
-using NConstruct.Server.Data.NHibernateUtil;
 using NConstruct.Server.Services;
 using NConstruct.Server.Services.SystemRemote;
 

@@ -1,7 +1,6 @@
 using NConstruct.Server.Services.SystemRemote;
 using log4net;
 using NConstruct.Server.Data.Core.Request;
-using NConstruct.Server.Services.SystemRemote.SessionHandling;
 using DallaNex.Server.Services.Dao;
 using NConstruct.Server.Data.Core.Components;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using DevExpress.XtraScheduler;
-using DallaNex.Server.AppCode.Wrapper.Services;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.DallaNex.Entity;
 using DallaNex.Server.Services.Dao;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
 using NConstruct.Server.Services.SystemRemote;
-using DallaNex.Server.Model;
 using DallaNex.Server.Services.Dao;
 using NConstruct.Server.Data.Core.Request;
-using NConstruct.Server.Services.Session;
 
 namespace DallaNex.Server.Services
 {

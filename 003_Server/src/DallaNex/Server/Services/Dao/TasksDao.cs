@@ -17,7 +17,7 @@ using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.SqlCommand;
 using NHibernate.Transform;
-using TasksService = DallaNex.Server.Services.Communication.Service.TasksService;
+using TasksService = DallaNex.Server.Services.TasksService;
 using System.Collections;
 
 #endregion

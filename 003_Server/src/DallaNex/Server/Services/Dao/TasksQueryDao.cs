@@ -202,7 +202,7 @@ namespace DallaNex.Server.Services.Dao
          criteria.Add(expression);
          // TaskType is not aliased in this criteria; the restriction is on the TaskType.Id path of
          // the entity itself.
-         criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Scratchpad)));
+         criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Break)));
          // Highest Id first, so the most recently created matches come first.
          criteria.AddOrder(Order.Desc("Id"));
 
@@ -231,9 +231,9 @@ namespace DallaNex.Server.Services.Dao
          // local date at call time, not a date passed in by the caller.
          criteria.Add(Restrictions.Lt("WorkingDay.WorkingDate", DateTime.Today));
          criteria.Add(Restrictions.Eq("IsCompleted", false));
-         criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Repeated)));
+         criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Recurrence)));
          criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Dismissed)));
-         criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Scratchpad)));
+         criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Break)));
          // Redundant with the inner join on WorkingDay and the date comparison above, since
          // neither passes a null date.
          criteria.Add(Restrictions.Not(Restrictions.IsNull("WorkingDay.WorkingDate")));
@@ -251,7 +251,7 @@ namespace DallaNex.Server.Services.Dao
          criteria.Add(Restrictions.Lt("WorkingDay.WorkingDate", DateTime.Today));
          criteria.Add(Restrictions.Eq("IsCompleted", false));
          criteria.Add(Restrictions.IsNotNull("ActionRecurrence"));
-         criteria.Add(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Repeated));
+         criteria.Add(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Recurrence));
          criteria.Add(Restrictions.Not(Restrictions.IsNull("WorkingDay.WorkingDate")));
          criteria.AddOrder(Order.Asc("SortOrder"));
 
@@ -281,7 +281,7 @@ namespace DallaNex.Server.Services.Dao
       {
          foreach (var recurrenceTask in list)
          {
-            uncompletedTasks.Add(new UncompletedTask(recurrenceTask.Id, recurrenceTask.Description, recurrenceTask.TaskGroup, recurrenceTask.TaskPriority, recurrenceTask.WorkingDay.WorkingDate));
+            uncompletedTasks.Add(new UncompletedTask((int)recurrenceTask.Id, recurrenceTask.Description, recurrenceTask.TaskGroup, recurrenceTask.TaskPriority, recurrenceTask.WorkingDay.WorkingDate));
          }
       }
 
@@ -325,7 +325,7 @@ namespace DallaNex.Server.Services.Dao
          // the database dialect.
          disjunction.Add(Restrictions.In("TaskGroup", groups.ToArray()));
          conjunction.Add(Restrictions.Between("WorkingDay.WorkingDate", dateInterval.FromDate, dateInterval.ToDate));
-         conjunction.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Scratchpad)));
+         conjunction.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Break)));
 
 
 

@@ -15,7 +15,6 @@ namespace DallaNex.Server.Services.Settings
     using DallaNex.Server.Data.DallaNex.Entity;
     using DallaNex.Server.Data.Enumerations;
     using DallaNex.Server.Extensions;
-    using DallaNex.Server.Services.DallaNex.Mapping;
     using NConstruct.Server.Common.Core.Collections;
     using NConstruct.Server.Data.Core.Request;
     using NConstruct.Server.Services.SystemRemote;
@@ -63,7 +62,7 @@ namespace DallaNex.Server.Services.Settings
             ICriteria criteria = session.CreateCriteria(typeof (DitUserSettingsEntity));
             criteria.List(new ActionableList<DitUserSettingsEntity>(delegate(DitUserSettingsEntity setting)
             {
-                _Cache.Add(setting.Id, setting.SettingValue);
+                _Cache.Add((string)setting.Id, setting.SettingValue);
             }));
         }
 
@@ -122,7 +121,7 @@ namespace DallaNex.Server.Services.Settings
             // already changed in the cache and the session.
             if (key.Equals(DitEnums.UserSettingsKeys.CommonTaskAgrbColour))
             {
-                TaskTypesEntity e = session.Load<TaskTypesEntity>((int) DitEnums.TaskTypes.Common);
+                TaskTypesEntity e = session.Load<TaskTypesEntity>((int) DitEnums.TaskTypes.CommonTask);
                 e.ArgbColour = Convert.ToInt32(value);
                 session.Update(e);
             }
@@ -174,7 +173,7 @@ namespace DallaNex.Server.Services.Settings
             // True only when the stored text converts to the numeric value of the StrictClosedList
             // option.
             string strictClosedList = Value(DitEnums.UserSettingsKeys.StrictClosedList);
-            return StringUtils.ToEnumValue(strictClosedList, typeof(DitEnums.StrictClosedListOptions)).Equals((int) DitEnums.StrictClosedListOptions.StrictClosedList);
+            return StringUtils.ToEnumValue(strictClosedList, typeof(DitEnums.StrictClosedListOptions)).Equals((int) DitEnums.StrictClosedListOptions.StrictlyClosed);
         }
 
         public static bool Is(DitEnums.ActionForUncompletedTasks actionForUncompletedTasks)

@@ -1,8 +1,6 @@
 using System;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.DallaNex.Entity;
-using NConstruct.Server.Common.Core.Utils;
-using NConstruct.Server.Common.Log;
 using NConstruct.Server.Services.SystemRemote;
 using NHibernate;
 

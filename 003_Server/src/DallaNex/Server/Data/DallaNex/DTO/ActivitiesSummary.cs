@@ -5,7 +5,6 @@ using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Common.Attributes.Controls;
 using NConstruct.Server.Common.Core.Enums;
 using NConstruct.Server.Data.Core;
-using NConstruct.Server.Data.Core.Qbe;
 using NConstruct.Server.Data.Core.DTO;
 
 namespace DallaNex.Server.Data.DallaNex.DTO

@@ -1,12 +1,6 @@
 using System;
-using DallaNex.Server.Data.Core.DTO;
 using NConstruct.Server.Common.Attributes;
-using NConstruct.Server.Services.SystemRemote.SessionHandling;
-using NConstruct.Server.Data.Query.Entity;
 using NConstruct.Server.Common.Core.Localization;
-using NConstruct.Server.Andorid.Services;
-using NConstruct.Server.Andorid.Services.Interfaces;
-using NConstruct.Server.Andorid.Services.Dao;
 using NConstruct.Server.Data.Core.DTO;
 
 namespace DallaNex.Server.Data.DallaNex.DTO

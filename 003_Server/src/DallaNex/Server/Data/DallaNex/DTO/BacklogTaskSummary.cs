@@ -1,5 +1,4 @@
 using NConstruct.Server.Common.Attributes;
-using NConstruct.Server.Common.Core.Extensions;
 using DallaNex.Server.Data.DallaNex.Entity;
 using System;
 

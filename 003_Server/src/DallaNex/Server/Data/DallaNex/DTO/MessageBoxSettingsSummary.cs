@@ -2,14 +2,8 @@ using System;
 using System.Data;
 
 using NConstruct.Server.Common.Attributes;
-using NConstruct.Server.Services.SystemRemote.SessionHandling;
-using NConstruct.Server.Data.Query.Entity;
-using NConstruct.Server.Andorid.Services;
-using NConstruct.Server.Andorid.Services.Interfaces;
-using NConstruct.Server.Andorid.Services.Dao;
 using NConstruct.Server.Data.Core.DTO;
 
-using NConstruct.Server.Data.Query.Entity.Attributes;
 using NConstruct.Server.Common.Core.Localization;
 using NConstruct.Server.Common.Attributes.Controls;
 

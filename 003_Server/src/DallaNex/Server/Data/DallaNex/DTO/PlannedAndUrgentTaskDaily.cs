@@ -2,16 +2,8 @@ using System;
 using DallaNex.Server.Data.DallaNex.Entity;
 using NConstruct.Server.Data.Core.DTO;
 using NConstruct.Server.Common.Attributes;
-using DallaNex.Server.Data.Core.DTO;
-using NConstruct.Server.Services.SystemRemote.SessionHandling;
-using NConstruct.Server.Data.Query.Entity;
 using NConstruct.Server.Common.Core.Localization;
-using NConstruct.Server.Andorid.Services;
-using NConstruct.Server.Andorid.Services.Interfaces;
-using NConstruct.Server.Andorid.Services.Dao;
 using NConstruct.Server.Common.Attributes.Controls;
-using NConstruct.Server.Common.Attributes.Validations;
-using NConstruct.Server.Common.Attributes.Collections;
 
 namespace DallaNex.Server.Data.DallaNex.DTO
 {

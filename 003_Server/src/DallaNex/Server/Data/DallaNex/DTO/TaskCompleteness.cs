@@ -1,6 +1,4 @@
 using System.Collections;
-using NConstruct.Server.Common.Core.Service;
-using NConstruct.Server.Common.Xml;
 using DallaNex.Server.Services.Dao;
 
 namespace DallaNex.Server.Data.DallaNex.DTO

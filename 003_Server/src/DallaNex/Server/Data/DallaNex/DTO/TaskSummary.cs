@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Data.Core.DTO;
-using NConstruct.Server.Data.Core.Tracking;
 
 namespace DallaNex.Server.Data.DallaNex.DTO
 {

@@ -1,5 +1,3 @@
-using NConstruct.Server.Common.Core.Service;
-using NConstruct.Server.Common.Xml;
 using DallaNex.Server.Common;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Services.Dao;

@@ -7,10 +7,8 @@ using System;
 using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Common.Attributes.Controls;
 using NConstruct.Server.Common.Attributes.Validation;
-using NConstruct.Server.Common.Core.Components;
 using NConstruct.Server.Data.Core.DTO;
 using NConstruct.Server.Data.Core.Entity;
-using NConstruct.Server.Data.Enumerations;
 using NHibernate;
 using DallaNex.Server.Data.DallaNex.Entity;
 

@@ -2,7 +2,6 @@
 
 using System;
 using System.Drawing;
-using DevExpress.XtraScheduler.Localization;
 using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Common.Attributes.Controls;
 using DallaNex.Server.Data.DallaNex.Entity;

@@ -10,14 +10,10 @@ using System.Drawing;
 using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Common.Attributes.Controls;
 using NConstruct.Server.Common.Attributes.Validation;
-using NConstruct.Server.Common.Core.Components;
-using NConstruct.Server.Common.Core.Criterion;
 using NConstruct.Server.Common.Core.Enums;
 using NConstruct.Server.Common.Core.Exceptions;
-using NConstruct.Server.Common.Core.MappedProperties;
 using NConstruct.Server.Data.Core.DTO;
 using NConstruct.Server.Data.Core.Utils;
-using NConstruct.Server.Data.Enumerations;
 using NHibernate;
 using DallaNex.Server.Data.DallaNex.Entity;
 

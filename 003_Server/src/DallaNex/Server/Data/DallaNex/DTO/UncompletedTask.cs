@@ -4,7 +4,6 @@ using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Common.Core.Enums;
 using NConstruct.Server.Data.Core.DTO;
 using NConstruct.Server.Data.Core;
-using NConstruct.Server.Data.Core.Qbe;
 
 namespace DallaNex.Server.Data.DallaNex.DTO
 {

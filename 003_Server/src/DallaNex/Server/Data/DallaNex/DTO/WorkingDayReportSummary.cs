@@ -1,13 +1,7 @@
 using System.Collections.Generic;
 using NConstruct.Server.Common.Attributes;
-using NConstruct.Server.Services.SystemRemote.SessionHandling;
-using NConstruct.Server.Data.Query.Entity;
-using NConstruct.Server.Andorid.Services;
-using NConstruct.Server.Andorid.Services.Interfaces;
-using NConstruct.Server.Andorid.Services.Dao;
 using NConstruct.Server.Data.Core.DTO;
 using NConstruct.Server.Common.Attributes.Controls;
-using NConstruct.Server.Common.Attributes.Masks;
 
 namespace DallaNex.Server.Data.DallaNex.DTO
 {

@@ -9,11 +9,9 @@ using System;
 using Iesi.Collections.Generic;
 using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Common.Attributes.Validation;
-using NConstruct.Server.Common.Core.Components;
 using NConstruct.Server.Data.Core.Components;
 using NConstruct.Server.Data.Core.DTO;
 using NConstruct.Server.Data.Core.Entity;
-using NConstruct.Server.Data.Enumerations;
 using DallaNex.Server.Data.Enumerations;
 
 namespace DallaNex.Server.Data.DallaNex.Entity

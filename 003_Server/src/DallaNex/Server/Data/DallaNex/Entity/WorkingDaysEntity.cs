@@ -4,7 +4,6 @@ using Iesi.Collections.Generic;
 using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Common.Attributes.Validation;
 using NConstruct.Server.Data.Core.Entity;
-using NConstruct.Server.Data.Core.Qbe;
 
 namespace DallaNex.Server.Data.DallaNex.Entity
 {
@@ -13,7 +12,7 @@ namespace DallaNex.Server.Data.DallaNex.Entity
 	/// its list was closed.
 	/// </summary>
 	[Serializable]
-	[LayoutOrientation(DitEnums.LayoutOrientation.ShowBasicDataAboveTabs)]
+	[LayoutOrientation("ShowBasicDataAboveTabs")]
 	[PrimaryKeyType(typeof(Int32))]
 	[Default(DefaultLabelField = "Id")]
 	public class WorkingDaysEntity : GenericBaseEntity
