@@ -5,6 +5,7 @@ namespace DallaNex.Server.Upgrade
 	using System;
 	using System.Data;
 	using System.Data.SqlServerCe;
+	using System.IO;
 
 	#endregion
 
@@ -26,6 +27,27 @@ namespace DallaNex.Server.Upgrade
 		public virtual void CreateTable(String sql)
 		{
 			ExecuteUpdate(sql);
+		}
+
+		/// <summary>
+		/// Creates the schema of version 31, which UpgradeTo32 and later build on, from the script
+		/// BaseSchema.sql embedded in this assembly; its statements end with a semicolon.
+		/// </summary>
+		public virtual void CreateBaseSchema()
+		{
+			String script;
+			String resourceName = Array.Find(typeof(SchemaUpgrade).Assembly.GetManifestResourceNames(), name => name.EndsWith("BaseSchema.sql"));
+			using (StreamReader reader = new StreamReader(typeof(SchemaUpgrade).Assembly.GetManifestResourceStream(resourceName)))
+			{
+				script = reader.ReadToEnd();
+			}
+			foreach (String sql in script.Split(';'))
+			{
+				if (sql.Trim().Length > 0)
+				{
+					ExecuteUpdate(sql);
+				}
+			}
 		}
 
 		/// <summary>

@@ -22,12 +22,12 @@ namespace DallaNex.Server.Upgrade.UpgradeTo0x
     { }
 
     /// <summary>
-    /// Create NcDbInfo table
+    /// Create DitDbInfo table, the version table the client reads
     /// </summary>
     public void UpgradeTo32()
     {
       // The table keeps a single integer DbVersion per row, alongside an identity id.
-      CreateTable("create table NcDbInfo ( IdNcDbInfo int identity not null," +
+      CreateTable("create table DitDbInfo ( IdDitDbInfo int identity not null," +
                   "DbVersion int not null)");
     }
 
@@ -240,6 +240,8 @@ namespace DallaNex.Server.Upgrade.UpgradeTo0x
     public void UpgradeTo57()
     {
       AddIntColumn("Tasks", "TaskPriority", System.Data.SqlDbType.Int);
+      // The entity's TaskPriority is a plain int, so existing tasks need a value.
+      ExecuteUpdate(@"update Tasks set TaskPriority = 0");
 
       ExecuteUpdate(@"INSERT INTO DitUserSettings (SettingKey, SettingValue) VALUES ('ChartColorTheme', 'Urban')");
       ExecuteUpdate(@"INSERT INTO DitUserSettings (SettingKey, SettingValue) VALUES ('DefaultBreakDuration', '30')");
