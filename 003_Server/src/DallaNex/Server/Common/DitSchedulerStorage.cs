@@ -89,10 +89,9 @@ namespace DallaNex.Server.Common
         /// </summary>
         public IList LoadRecurrencePatternsOnInit(ISession session, DateTime date, SchedulerStorage ditSchedulerStorage)
         {
-            // HQL "and" binds tighter than "or", so the ExternalRecurrenceId test applies only to
-            // the open-ended branch, not to the ToDate branch.
-            string hql = @"select a from ActionRecurrencesEntity a where a.RecurrenceDateInterval.ToDate >= :selectedDate 
-              or (a.RecurrenceRange =:RecurrenceRange and a.RecurrenceDateInterval.FromDate <= :selectedDateAndTomorrow) and a.ExternalRecurrenceId is null";
+            // Archived patterns and the external ones (loaded into the Outlook storage) are left out.
+            string hql = @"select a from ActionRecurrencesEntity a where (a.RecurrenceDateInterval.ToDate >= :selectedDate 
+              or (a.RecurrenceRange =:RecurrenceRange and a.RecurrenceDateInterval.FromDate <= :selectedDateAndTomorrow)) and a.ExternalRecurrenceId is null and a.IsArchived = 0";
             IQuery q = session.CreateQuery(hql);
             q.SetDateTime("selectedDateAndTomorrow", date.AddDays(1));
             q.SetDateTime("selectedDate", date);
@@ -159,11 +158,10 @@ namespace DallaNex.Server.Common
             IList<Appointment> taskAppointments = new List<Appointment>();
             IList ret = new ActionableList<TasksEntity>(task =>
             {
-                // Ids are only checked here and never added to this set, so every call creates the
-                // appointments again.
                 if (!_OutlookTaskIdsSet.Contains((int)task.Id))
                 {
                     Appointment apt = appointmentTransformer.CreateNormalAppointment(ditSchedulerStorage, task);
+                    _OutlookTaskIdsSet.Add((int)task.Id);
                     taskAppointments.Add(apt);
                 }
             });
@@ -216,7 +214,7 @@ namespace DallaNex.Server.Common
         public IList LoadOutlookRecurrencePatterns(ISession session, DateTime date, SchedulerStorage ditSchedulerStorage)
         {
             string hql = @"select a from ActionRecurrencesEntity a where a.ExternalRecurrenceId is not null and (a.RecurrenceDateInterval.ToDate >= :selectedDate 
-              or (a.RecurrenceRange =:RecurrenceRange and a.RecurrenceDateInterval.FromDate <= :selectedDateAndTomorrow))";
+              or (a.RecurrenceRange =:RecurrenceRange and a.RecurrenceDateInterval.FromDate <= :selectedDateAndTomorrow)) and a.IsArchived = 0";
             IQuery q = session.CreateQuery(hql);
             q.SetDateTime("selectedDateAndTomorrow", date.AddDays(1));
             q.SetDateTime("selectedDate", date);

@@ -40,21 +40,23 @@ namespace DallaNex.Server.Services.Dao {
         }
 
         /// <summary>
-        /// If several tasks share one pattern, the first task removes it and the rest no longer
-        /// reach it through the query; when tasks have different patterns, only the last id is
-        /// returned.
+        /// The tasks are deleted first and their patterns after them, so a pattern's bulk delete
+        /// of future tasks does not delete them a second time; when tasks have different patterns,
+        /// all are removed and only the last id is returned.
         /// </summary>
         private int DeleteTaskAndRecurrencePattern(IEnumerable<TasksEntity> tasks) {
             int recurrenceId = 0;
+            var recurrenceIds = new List<int>();
             foreach (var task in tasks) {
                 var recurrence = task.ActionRecurrence;
                 if (recurrence != null) {
                     recurrenceId = (int) recurrence.Id;
-                    RemoveRecurrence(recurrenceId);
+                    if (!recurrenceIds.Contains(recurrenceId)) recurrenceIds.Add(recurrenceId);
                 }
 
                 _Session.Delete(task);
             }
+            recurrenceIds.ForEach(RemoveRecurrence);
 
             return recurrenceId;
         }
@@ -133,10 +135,8 @@ namespace DallaNex.Server.Services.Dao {
 
             if (appointment.IsRecurring) {
                 if (shouldCreateRecurrence) {
-                    // Only the minute part of the duration is passed here, so a 1 h 30 min
-                    // appointment gives 30, whereas the overload below passes the full minute
-                    // total.
-                    var duration = appointment.Duration.Minutes;
+                    // The full minute total, as in the overload below: 1 h 30 min gives 90.
+                    var duration = minutes;
                     var ar = AppointmentTransformer.GetInstance().CreateActionRecurrence(appointment, duration);
                     var recurrenceId = tasksDao.UpdateTaskWhenAddRecurrence((int) t.Id, ar);
 

@@ -603,8 +603,7 @@ namespace DallaNex.Server.Services.Dao
             IList futureTasksToUnlinkAndChangeType =DeleteFutureTasksAndReturnTheirIds(recurrenceId, date, deleteFutureTasks);
             IList tasksToUnlinkAndChangeType = GetPastTasksIds(recurrenceId, date);
 
-            // When deleteFutureTasks is false the future list is always empty, so this loop adds
-            // nothing.
+            // When deleteFutureTasks is false the future tasks are kept, so they are unlinked too.
             if(!deleteFutureTasks)
             {
                 foreach (object tid in futureTasksToUnlinkAndChangeType)
@@ -641,18 +640,13 @@ namespace DallaNex.Server.Services.Dao
         }
 
         /// <summary>
-        /// Returns an empty list and deletes nothing when deleteFutureTasks is false. Otherwise it
-        /// deletes tasks dated strictly after date with a bulk HQL delete. That delete bypasses the
+        /// Returns the ids of the recurrence's tasks dated strictly after date, and deletes them
+        /// only when deleteFutureTasks is true, with a bulk HQL delete. That delete bypasses the
         /// session cache and any cascades.
         /// </summary>
         public IList DeleteFutureTasksAndReturnTheirIds(int recurrenceId, DateTime date, bool deleteFutureTasks)
         {
             
-            if (!deleteFutureTasks)
-            {
-                return new ArrayList();
-            }
-
             ICriteria criteria = _Session.CreateCriteria(typeof(TasksEntity));
             criteria.SetProjection(
                 Projections.ProjectionList()
@@ -664,7 +658,7 @@ namespace DallaNex.Server.Services.Dao
             criteria.Add(Restrictions.Eq("ActionRecurrence.Id", recurrenceId));
             IList tasksId = criteria.List();
 
-            if (tasksId.Count > 0)
+            if (deleteFutureTasks && tasksId.Count > 0)
             {
                 string deleteTasksHql = "delete TasksEntity t where t.Id in (:taskIds)";
                 _Session.CreateQuery(deleteTasksHql).
