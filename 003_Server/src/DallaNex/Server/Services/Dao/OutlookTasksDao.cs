@@ -138,6 +138,7 @@ namespace DallaNex.Server.Services.Dao {
                     // The full minute total, as in the overload below: 1 h 30 min gives 90.
                     var duration = minutes;
                     var ar = AppointmentTransformer.GetInstance().CreateActionRecurrence(appointment, duration);
+                    ar.Name = formattedMessage;
                     var recurrenceId = tasksDao.UpdateTaskWhenAddRecurrence((int) t.Id, ar);
 
                     // Writes the new pattern id onto the appointment so that later syncs can find
