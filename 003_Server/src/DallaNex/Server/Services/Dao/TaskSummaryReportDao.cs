@@ -172,7 +172,7 @@ and tt.Id <> :TaskType
 
                 task.Completed = (long)task.CompletenessTaskList[0];
                 task.Uncompleted = (long)task.CompletenessTaskList[1];
-                finAndUnFinTaskResultData.TaskCompletenessData.SumOfUncompletedTasks = (int)sumF;
+                finAndUnFinTaskResultData.TaskCompletenessData.SumOfCompletedTasks = (int)sumF;
             });
             queryF.List(finished);
 
@@ -226,7 +226,7 @@ and tt.Id <> :TaskType
 
                 t1.Completed = (long)t1.CompletenessTaskList[0];
                 t1.Uncompleted = (long)t1.CompletenessTaskList[1];
-                finAndUnFinTaskResultData.TaskCompletenessData.SumOfCompletedTasks = (int)sumUnF;
+                finAndUnFinTaskResultData.TaskCompletenessData.SumOfUncompletedTasks = (int)sumUnF;
             });
             queryUF.List(unfinished);
 
@@ -301,11 +301,10 @@ and tt.Id <> :TaskType
 	            WorkingDays.WorkingDate, 
 	            SUM(WorkingDays.AvailableMinutes) AS PlannedTimeMinutes
             FROM 
-	            TasksEntity tasks 
-	            INNER JOIN tasks.WorkingDay WorkingDays inner join tasks.TaskType tt
+	            WorkingDaysEntity WorkingDays
             WHERE 
 	            WorkingDays.WorkingDate between :start and :end
-and tt.Id <> :TaskType
+and exists (from TasksEntity tasks where tasks.WorkingDay = WorkingDays and tasks.TaskType.Id <> :TaskType)
             GROUP BY
 	            WorkingDays.WorkingDate order by WorkingDays.WorkingDate";
 
@@ -324,25 +323,24 @@ and tt.Id <> :TaskType
 
             if (timePeriodType.Equals(DitEnums.TimePeriodTypes.Annual))
             {
-                // The annual queries add a third column counting the joined rows per month. Those
-                // counts are the divisors for the annual averages.
+                // The annual queries add a third column counting the days per month. Those counts
+                // are the divisors for the annual averages.
                 queryPlanned = @"SELECT 
 	            month(WorkingDays.WorkingDate), 
 	            SUM(WorkingDays.AvailableMinutes) AS PlannedTimeMinutes,
 	            COUNT(WorkingDays.Id) AS PlannedDays
             FROM 
-	            TasksEntity tasks 
-	            INNER JOIN tasks.WorkingDay WorkingDays inner join tasks.TaskType tt
+	            WorkingDaysEntity WorkingDays
             WHERE 
 	            WorkingDays.WorkingDate between :start and :end
-and tt.Id <> :TaskType
+and exists (from TasksEntity tasks where tasks.WorkingDay = WorkingDays and tasks.TaskType.Id <> :TaskType)
             GROUP BY
 	            datepart(month, WorkingDays.WorkingDate) order by datepart(month, WorkingDays.WorkingDate)";
 
                 queryRealised = @"SELECT 
 	            month(WorkingDays.WorkingDate), 
 	            SUM(tasks.DurationMinutes) AS RealisedTimeMinutes,
-	            COUNT(WorkingDays.Id) AS PlannedDays
+	            COUNT(distinct WorkingDays.Id) AS PlannedDays
             FROM 
 	            TasksEntity tasks 
 	            INNER JOIN tasks.WorkingDay WorkingDays inner join tasks.TaskType tt
@@ -387,7 +385,7 @@ and tt.Id <> :TaskType
                     int month = (int)arr[0];
                     time.SortIndex = month;
                     time.Date = new DateTime(date.FromDate.Value.Year, month, date.FromDate.Value.Day);
-                    // Sums column 2 across months. For example, 20 rows in January and 18 in
+                    // Sums column 2 across months. For example, 20 days in January and 18 in
                     // February give a divisor of 38.
                     countOfDaysForAnnualAveragesPlanned += (long)arr[2];
                     _SortedTimesByMonth.Add(month, time);
@@ -421,7 +419,7 @@ and tt.Id <> :TaskType
                 if (timePeriodType.Equals(DitEnums.TimePeriodTypes.Annual))
                 {
                     int month = (int)arr[0];
-                    // The realised row count is summed on its own, so the realised average has its
+                    // The realised day count is summed on its own, so the realised average has its
                     // own divisor.
                     countOfDaysForAnnualAveragesRealised += (long)arr[2];
                     _SortedTimesByMonth.TryGetValue(month, out time);
@@ -452,7 +450,7 @@ and tt.Id <> :TaskType
                     }
                 }
 
-                time.RealisedTimeMinutes = (int)(long)arr[1];
+                time.RealisedTimeMinutes = Convert.ToInt32(arr[1]);
                 sumRealisedTime += time.RealisedTimeMinutes;
                 realisedList.Add(time);
             });
@@ -462,7 +460,7 @@ and tt.Id <> :TaskType
 
             #region AVERAGE
 
-            // The annual averages divide by the summed row counts. Other periods divide by the
+            // The annual averages divide by the summed day counts. Other periods divide by the
             // number of days that returned a row. For example, 960 planned minutes over 2 such
             // days gives 480. The zero checks leave an average at its default when no rows came
             // back.
@@ -658,7 +656,7 @@ and tt.Id <> :TaskType
                 }
 
                 task.PlannedTaskItems = (int)(long)arr[1];
-                task.PlannedTaskTime = (int)(long)arr[2];
+                task.PlannedTaskTime = Convert.ToInt32(arr[2]);
                 // Ratios start at 1 for a day or month with planned tasks. The urgent pass
                 // replaces them when that key also has urgent tasks.
                 task.RatioTime = 1;
@@ -683,7 +681,7 @@ and tt.Id <> :TaskType
                 PlannedAndUrgentTaskDaily task = null;
 
                 int realisedTaskCount = (int)(long)arr[1];
-                int realisedTaskTime = (int)(long)arr[2];
+                int realisedTaskTime = Convert.ToInt32(arr[2]);
 
                 if (timePeriodType.Equals(DitEnums.TimePeriodTypes.Annual))
                 {
@@ -733,7 +731,7 @@ and tt.Id <> :TaskType
                 }
 
                 task.UrgentTaskItems = (int)(long)arr[1];
-                task.UrgentTaskTime = (int)(long)arr[2];
+                task.UrgentTaskTime = Convert.ToInt32(arr[2]);
                 sumUrgentTasks += task.UrgentTaskItems;
                 sumUrgentTaskTime += task.UrgentTaskTime;
                 realisedList.Add(task);

@@ -136,7 +136,7 @@ namespace DallaNex.Server.Services.Dao
         public void SetBacklogTaskSortOrder(TasksEntity task)
         {
             int sortOrder = GetBacklogTasksMaxSortOrder();
-            if (sortOrder == 1)
+            if (sortOrder == 0)
             {
                 task.SortOrder = 1;
             }
@@ -147,17 +147,16 @@ namespace DallaNex.Server.Services.Dao
         }
 
         /// <summary>
-        /// Returns 1 when the backlog is empty, so callers cannot tell an empty backlog from one
-        /// whose max order is 1.
+        /// Returns 0 when the backlog is empty.
         /// </summary>
         private int GetBacklogTasksMaxSortOrder()
         {
-            IQuery query = _Session.CreateQuery("select max(e.SortOrder) from TasksEntity e where e.WorkingDay.WorkingDate is null");
+            IQuery query = _Session.CreateQuery("select max(e.SortOrder) from TasksEntity e where e.WorkingDay is null");
             object result = query.UniqueResult();
 
             if (result == null)
             {
-                return 1;
+                return 0;
             }
             return Convert.ToInt32(result);
         }
@@ -954,7 +953,7 @@ namespace DallaNex.Server.Services.Dao
         }
 
         /// <summary>
-        /// Moves past, uncompleted, non-recurrence, non-cancelled tasks to the backlog. Then it
+        /// Moves past, uncompleted, non-recurrence, non-dismissed, non-cancelled tasks to the backlog. Then it
         /// turns past uncompleted recurrence tasks into one backlog task per recurrence and
         /// dismisses the originals.
         /// </summary>
@@ -1012,8 +1011,8 @@ namespace DallaNex.Server.Services.Dao
         /// <summary>
         /// Only one backlog clone is created per recurrence id. Further tasks of the same
         /// recurrence are only collected for completion. With a backlog max sort order of 7, the
-        /// clones get sort orders starting from 7 and rising by 1 per clone, as
-        /// NormalBacklogTaskClone receives it. Each task's ActionRecurrence must not be null, or
+        /// clones get sort orders starting from 8 and rising by 1 per clone. Each task's
+        /// ActionRecurrence must not be null, or
         /// reading its Id throws.
         /// </summary>
         private IList CreateNormalBacklogTasks(IEnumerable<TasksEntity> recTasksEntities)
@@ -1021,7 +1020,7 @@ namespace DallaNex.Server.Services.Dao
             IList taskIds = new ArrayList();
             HashMap hashMap = new HashMap();
             TaskTypesEntity taskTypesEntity = _Session.Load<TaskTypesEntity>(1);
-            int maxSortOrder = GetBacklogTasksMaxSortOrder();
+            int maxSortOrder = GetBacklogTasksMaxSortOrder() + 1;
             
             foreach (TasksEntity tasksEntity in recTasksEntities)
             {
@@ -1068,6 +1067,8 @@ namespace DallaNex.Server.Services.Dao
             criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", 2)));
             //don't change tasks of type cancelled
             criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", 5)));
+            //don't change dismissed tasks (the originals of copied ones), as the listed twin in TasksQueryDao
+            criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", 4)));
             //don't change tasks in the backlog
             criteria.Add(Restrictions.Not(Restrictions.IsNull("WorkingDay.WorkingDate")));
             criteria.AddOrder(Order.Asc("SortOrder"));
@@ -1161,6 +1162,8 @@ namespace DallaNex.Server.Services.Dao
                     int actionRecurrenceId = (int)taskToCopy.ActionRecurrence.Id;
                     IList<TasksEntity> recurrentTasks = GetTasksWithThisRecurrenceId(actionRecurrenceId);
                     CreateNormalBacklogTaskAndCompleteRecursiveOnce(recurrentTasks, true);
+                    // The bulk update bypassed this loaded task; its update below would write it back uncompleted.
+                    taskToCopy.IsCompleted = true;
                 }
                 else
                 {

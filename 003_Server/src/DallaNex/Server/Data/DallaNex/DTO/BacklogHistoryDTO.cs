@@ -12,7 +12,7 @@ namespace DallaNex.Server.Data.DallaNex.DTO
 	{
 		#region Private members
 		private DateTime _WorkingDate;
-		private int _BacklogTasksCount;
+		private int? _BacklogTasksCount;
 		#endregion
 
 		#region Constructor
@@ -39,7 +39,10 @@ namespace DallaNex.Server.Data.DallaNex.DTO
 			set { _WorkingDate = value; }
 		}
 
-		public int BacklogTasksCount
+		/// <summary>
+		/// Null for a day whose count was never recorded; the history leaves such days out.
+		/// </summary>
+		public int? BacklogTasksCount
 		{
 			get { return _BacklogTasksCount; }
 			set { _BacklogTasksCount = value; }

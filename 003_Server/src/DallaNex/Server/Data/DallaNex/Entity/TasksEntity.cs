@@ -159,9 +159,8 @@ namespace DallaNex.Server.Data.DallaNex.Entity {
         #region Factory methods
 
         /// <summary>
-        /// Returns a fresh, unfinished backlog copy: no working day, no recurrence and not in a
-        /// closed list. The sortOrder argument is never used, so SortOrder stays 0, and
-        /// ExternalEntryId is not copied.
+        /// Returns a fresh, unfinished backlog copy with the given sort order: no working day, no
+        /// recurrence and not in a closed list. ExternalEntryId is not copied.
         /// </summary>
         public TasksEntity NormalBacklogTaskClone(TaskTypesEntity taskTypesEntity, int sortOrder) {
             var t = new TasksEntity {
@@ -172,6 +171,7 @@ namespace DallaNex.Server.Data.DallaNex.Entity {
                 ActionRecurrence = null,
                 WorkingDay = null,
                 IsInsideClosedList = false,
+                SortOrder = sortOrder,
                 TaskGroup = this.TaskGroup,
 				TaskPriority = this.TaskPriority};
             return  t;
