@@ -37,6 +37,7 @@ namespace DallaNex.Tests
         public void SavedTaskIsUpdatedRenamedMadeCurrentInitiativeAndDeleted()
         {
             var date = new DateTime(2030, 2, 4);
+            Save("Listed first until the initiative", date);
             TaskSummary saved = _Facade.SaveTask(null, new TaskContext(DitEnums.TaskTypeAction.Today, "Edit me", 30, false, true, 1, 400, date, null, 0));
             int id = (int)saved.Id;
             Assert.Equal(int.Parse(_Facade.UserSetting(DitEnums.UserSettingsKeys.CommonTaskAgrbColour)), saved.ArgbColour);
@@ -55,6 +56,7 @@ namespace DallaNex.Tests
 
             _Facade.UpdateTaskAsCurrentInitiative(null, id);
             Assert.Equal((int)DitEnums.TaskTypes.CurrentInitiative, Closed(date, id).TaskTypeId);
+            Assert.Equal(id, (int)((TaskSummary)_Facade.LoadClosedListTasks(null, date)[0]).Id);
 
             _Facade.DeleteTask(null, id);
             Assert.Null(Closed(date, id));
