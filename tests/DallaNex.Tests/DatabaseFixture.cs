@@ -16,8 +16,17 @@ namespace DallaNex.Tests
         public DatabaseFixture()
         {
             ConnectionString = SessionContext.RequestContext.GetConnectionString(null, null);
-            File.Delete("DallaNexTests.sdf");
-            var upgrade = new UpgradeTo0_0(ConnectionString);
+            CreateDatabase("DallaNexTests.sdf", ConnectionString);
+        }
+
+        /// <summary>
+        /// Makes a new database file: the version 31 schema, then UpgradeTo32 .. UpgradeTo62 on the
+        /// given connection string. SchemaUpgrade keeps that string for every later instance.
+        /// </summary>
+        public static void CreateDatabase(string file, string connectionString)
+        {
+            File.Delete(file);
+            var upgrade = new UpgradeTo0_0(connectionString);
             upgrade.CreateBaseSchema();
             for (int version = 32; version <= 62; version++)
             {

@@ -103,13 +103,14 @@ namespace DallaNex.Server.Services
                     rep.BeginTransaction();
 
                     // The working day is archived first so that the archived task can reference
-                    // the archived copy instead of the live row.
+                    // the archived copy instead of the live row; a date already in the archive
+                    // keeps its one row.
                     var workingDay = _TaskToArchive.WorkingDay;
                     WorkingDaysEntity workingDayToSave = null;
                     if (workingDay != null)
                     {
-                        workingDayToSave = workingDay.CreateArchiveWorkingDay();
-                        rep.CurrentSession.Save(workingDayToSave);
+                        workingDayToSave = rep.CurrentSession.CreateCriteria(typeof(WorkingDaysEntity)).Add(Restrictions.Eq("WorkingDate", workingDay.WorkingDate)).UniqueResult<WorkingDaysEntity>() ?? workingDay.CreateArchiveWorkingDay();
+                        rep.CurrentSession.SaveOrUpdate(workingDayToSave);
                     }
 
                     rep.CurrentSession.Save(_TaskToArchive.CreateArchiveTask(workingDayToSave));
@@ -370,7 +371,7 @@ namespace DallaNex.Server.Services
 			var cfg = new NHibernate.Cfg.Configuration();
             IDictionary<string, string> properties = new Dictionary<string,string>();
             properties.Add("connection.driver_class", "NHibernate.Driver.SqlServerCeDriver, NHibernate");
-            properties.Add("proxyfactory.factory_class", "NHibernate.ByteCode.LinFu.ProxyFactoryFactory, NHibernate.ByteCode.LinFu");
+            properties.Add("proxyfactory.factory_class", "NHibernate.Bytecode.DefaultProxyFactoryFactory, NHibernate");
             properties.Add("dialect", "NConstruct.Server.Data.Core.Utils.NcMsSqlCeDialect, NConstruct.Server");
             properties.Add("connection.provider", "NHibernate.Connection.DriverConnectionProvider, NHibernate");
             properties.Add("connection.connection_string", connectionString);
@@ -491,6 +492,7 @@ namespace DallaNex.Server.Services
 		{
 			DestroySession();
 			_SessionFactory = null;
+			_Instance = null;
 		}
 
 		public void CreateNewDatabaseSchema()
