@@ -184,6 +184,29 @@ namespace DevExpress.XtraScheduler.Outlook
 
         public object OutlookAppointment { get; private set; }
     }
+
+    /// <summary>
+    /// Outlook calendar lookups.
+    /// </summary>
+    public static class OutlookExchangeHelper
+    {
+        /// <summary>
+        /// Path of the Outlook default calendar. Opening it throws when Outlook (here: the
+        /// calendar file of the Outlook stand-in) cannot be reached.
+        /// </summary>
+        public static string[] GetOutlookCalendarPaths()
+        {
+            var application = new Microsoft.Office.Interop.Outlook.ApplicationClass();
+            Microsoft.Office.Interop.Outlook.MAPIFolder calendar = application.GetNamespace("MAPI")
+                .GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderCalendar);
+            return calendar != null ? new[] { DefaultCalendarPath } : new string[0];
+        }
+
+        /// <summary>
+        /// The stand-in Outlook has a single calendar, the default one.
+        /// </summary>
+        private const string DefaultCalendarPath = @"\\Personal Folders\Calendar";
+    }
 }
 
 namespace DevExpress.XtraScheduler.Outlook.Native
