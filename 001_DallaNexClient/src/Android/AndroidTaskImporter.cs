@@ -79,7 +79,7 @@ namespace DallaNex.Client.Android
             if (isToday)
             {
                 DitRemote.GetInstance().SaveTask(
-                    new TaskContext(Server.Data.Enumerations.DitEnums.TaskTypeAction.Insert, description,
+                    new TaskContext(Server.Data.Enumerations.DitEnums.TaskTypeAction.Urgent, description,
                                     sortID, false, false, 0, -1, date, "", 0));
             }
             else if (isBacklog)
@@ -90,13 +90,13 @@ namespace DallaNex.Client.Android
             {
                 // This branch differs from the final branch only in passing 3 instead of 1.
                 DitRemote.GetInstance().SaveTask(
-                    new TaskContext(Server.Data.Enumerations.DitEnums.TaskTypeAction.Postpone, description,
+                    new TaskContext(Server.Data.Enumerations.DitEnums.TaskTypeAction.Today, description,
                                     sortID, false, true, 3, -1, date, "", 0));
             }
             else
             {
                 DitRemote.GetInstance().SaveTask(
-                    new TaskContext(Server.Data.Enumerations.DitEnums.TaskTypeAction.Postpone, description,
+                    new TaskContext(Server.Data.Enumerations.DitEnums.TaskTypeAction.Today, description,
                                     sortID, false, true, 1, -1, date, "", 0));
             }
 

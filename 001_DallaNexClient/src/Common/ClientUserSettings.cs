@@ -27,7 +27,7 @@ namespace DallaNex.Client.Common
 
         public NewItemRowPosition GetNewItemRowPosition()
         {
-            var res = DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.NewItemRowPosition,
+            var res = DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.GridNewItemRowPosition,
                                                                    typeof (DitEnums.NewItemRowPositionOptions));
             // Bottom is the default: a stored 0 yields Top and any other value yields Bottom.
             var itemRowPosition = NewItemRowPosition.Bottom;
@@ -38,7 +38,7 @@ namespace DallaNex.Client.Common
         public PaperKind GetPaperKind()
         {
             var res =
-                DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.PrinterPaperKind,
+                DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.PaperKind,
                                                              typeof (DitEnums.PrinterPaperKind));
 
             // Only 0 maps to A4, and every other stored value falls through to Letter.
@@ -71,40 +71,40 @@ namespace DallaNex.Client.Common
                                                                    typeof (DitEnums.SynchronizationLevels));
             // This method and the two after it read the same SynchronizationLevel key and each
             // test one level, so at most one of the three returns true for a given stored value.
-            return res.Equals((int) DitEnums.SynchronizationLevels.AddOnly);
+            return res.Equals((int) DitEnums.SynchronizationLevels.ImportNewTasksOnly);
         }
 
         public string GetTaskFont()
         {
-            return DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.OutlookSettingsTasksFont);
+            return DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.TaskFont);
         }
 
         public int OutlookRowColor()
         {
             // Convert.ToInt32 on the stored string returns 0 for null and throws FormatException
             // for non-numeric text.
-            return Convert.ToInt32(DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.OutlookRowColor));
+            return Convert.ToInt32(DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.ImportedTaskTypeArgbColour));
         }
 
         public bool ImportNewTasksAndReplaceExisting()
         {
             var res = DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.SynchronizationLevel,
                                                                    typeof (DitEnums.SynchronizationLevels));
-            return res.Equals((int) DitEnums.SynchronizationLevels.AddAndUpdate);
+            return res.Equals((int) DitEnums.SynchronizationLevels.ImportNewTasksAndReplaceExisting);
         }
 
         public bool FullSynchronizationWithAddUpdateDelete()
         {
             var res = DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.SynchronizationLevel,
                                                                    typeof (DitEnums.SynchronizationLevels));
-            return res.Equals((int) DitEnums.SynchronizationLevels.AddUpdateDelete);
+            return res.Equals((int) DitEnums.SynchronizationLevels.FullSynchronizationWithAddUpdateDelete);
         }
 
         public int GetImportFromOutlookBehaviourOption()
         {
             // Returns the raw option number without mapping it, so callers compare it with
             // ImportFromOutlookBehaviourOptions values themselves.
-            return DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.ImportOutlookSettingOnStartup,
+            return DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.ImportFromOutlookBehaviour,
                                                                 typeof (DitEnums.ImportFromOutlookBehaviourOptions));
         }
 
@@ -121,7 +121,7 @@ namespace DallaNex.Client.Common
                     DitEnums.UserSettingsKeys.DeleteDeletedRecurrencePatternsTasksInTheFuture,
                     typeof (DitEnums.DeleteDeletedRecurrencePatternsTasksInTheFutureOptions));
             return res.Equals(
-                (int) DitEnums.DeleteDeletedRecurrencePatternsTasksInTheFutureOptions.Always);
+                (int) DitEnums.DeleteDeletedRecurrencePatternsTasksInTheFutureOptions.DeleteRelatedTasksInTheFuture);
         }
 
         public string GetLanguage()
@@ -137,7 +137,7 @@ namespace DallaNex.Client.Common
         {
             var res = DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.StrictClosedList,
                                                                    typeof (DitEnums.StrictClosedListOptions));
-            return res.Equals((int) DitEnums.StrictClosedListOptions.On);
+            return res.Equals((int) DitEnums.StrictClosedListOptions.StrictlyClosed);
         }
 
         public bool ShowOptionMessageBox(DitEnums.UserSettingsKeys key)
@@ -149,13 +149,13 @@ namespace DallaNex.Client.Common
 
         public bool IsSpellCheckEnabled()
         {
-            var res = DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.EnableSpellCheck);
+            var res = DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.SpellCheckEnabled);
             return Convert.ToBoolean(res);
         }
 
         public int? GetBreakDuration()
         {
-            var res = DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.DefaultBreakDurationInMinutes);
+            var res = DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.DefaultBreakDuration);
              // Convert.ToInt32 never yields null, so the nullable result always has a value, and a
              // null setting gives 0.
              return Convert.ToInt32(res);
@@ -173,7 +173,7 @@ namespace DallaNex.Client.Common
         public bool ShowTimeWorkCompletion()
         {
             var res =
-                DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.TimeWorkCompletion,
+                DitRemote.GetInstance().UserSettingEnumValue(DitEnums.UserSettingsKeys.WorkCompletion,
                                                              typeof (DitEnums.WorkCompletion));
             // Returns true only when the stored option equals WorkCompletion.Time.
             return (res.Equals((int) DitEnums.WorkCompletion.Time));

@@ -275,27 +275,27 @@ namespace DallaNex.Client.Common
         DitEnums.UserSettingsKeys.GlobalAppearance,
         typeof(DitEnums.GlobalAppearanceOptions));
 
-      if (globalAppearanceSetting.Equals((int)DitEnums.GlobalAppearanceOptions.MoneyTwins))
+      if (globalAppearanceSetting.Equals((int)DitEnums.GlobalAppearanceOptions.Blue))
       {
         return "Money Twins";
       }
 
-      if (globalAppearanceSetting.Equals((int)DitEnums.GlobalAppearanceOptions.Office2007Silver))
+      if (globalAppearanceSetting.Equals((int)DitEnums.GlobalAppearanceOptions.Silver))
       {
         return "Office 2007 Silver";
       }
 
-      if (globalAppearanceSetting.Equals((int)DitEnums.GlobalAppearanceOptions.Office2007Green))
+      if (globalAppearanceSetting.Equals((int)DitEnums.GlobalAppearanceOptions.Green))
       {
         return "Office 2007 Green";
       }
 
-      if (globalAppearanceSetting.Equals((int)DitEnums.GlobalAppearanceOptions.Office2007Pink))
+      if (globalAppearanceSetting.Equals((int)DitEnums.GlobalAppearanceOptions.Pink))
       {
         return "Office 2007 Pink";
       }
 
-      if (globalAppearanceSetting.Equals((int)DitEnums.GlobalAppearanceOptions.DevExpressStyle))
+      if (globalAppearanceSetting.Equals((int)DitEnums.GlobalAppearanceOptions.Style))
       {
         return "DevExpress Style";
       }

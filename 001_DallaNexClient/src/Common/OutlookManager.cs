@@ -260,13 +260,13 @@ namespace DallaNex.Client.Common
             DitEnums.TaskTypeAction taskType;
 
             if (_ImportFromOutlookBehaviourOption.Equals(0))
-                taskType = DitEnums.TaskTypeAction.Task;
+                taskType = DitEnums.TaskTypeAction.Today;
             else if (_ImportFromOutlookBehaviourOption.Equals(2))
-                taskType = DitEnums.TaskTypeAction.FinishedTask;
+                taskType = DitEnums.TaskTypeAction.Urgent;
             else
             {
                 bool isInactive = DitRemote.GetInstance().IsListClosed(dateTime);
-                taskType = isInactive ? DitEnums.TaskTypeAction.FinishedTask : DitEnums.TaskTypeAction.Task;
+                taskType = isInactive ? DitEnums.TaskTypeAction.Urgent : DitEnums.TaskTypeAction.Today;
             }
 
             return taskType;

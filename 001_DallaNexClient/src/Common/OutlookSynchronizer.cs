@@ -316,19 +316,19 @@ namespace DallaNex.Client.Common
             // is.
             if (_ImportFromOutlookBehaviourOption.Equals((int) ImportFromOutlookBehaviour.AllOption))
             {
-                taskTypeToCreate = DitEnums.TaskTypeAction.CrearNoCierraLista;
+                taskTypeToCreate = DitEnums.TaskTypeAction.Today;
                 
             }
             else if (_ImportFromOutlookBehaviourOption.Equals((int) ImportFromOutlookBehaviour.NoneOption))
             {
-                taskTypeToCreate = DitEnums.TaskTypeAction.CrearYCierraLista;
+                taskTypeToCreate = DitEnums.TaskTypeAction.Urgent;
             }
             else
             {
                 var listClosed = DitRemote.GetInstance().IsListClosed(dateTime);
                 taskTypeToCreate = listClosed
-                    ? DitEnums.TaskTypeAction.CrearYCierraLista
-                    : DitEnums.TaskTypeAction.CrearNoCierraLista;
+                    ? DitEnums.TaskTypeAction.Urgent
+                    : DitEnums.TaskTypeAction.Today;
             }
             return taskTypeToCreate;
         }

@@ -401,19 +401,19 @@ namespace DallaNex.Client.Presenters
                 (int)_CurrentlyProcessedDataRowView["Id"]);
 
             if ((int)_CurrentlyProcessedDataRowView["TaskTypeId"] == 
-                        (int)DitEnums.TaskTypeAction.CurrentInitiative)
+                        (int)DitEnums.TaskTypes.CurrentInitiative)
             {
                 _CurrentlyProcessedDataRowView["TaskTypeId"] =
-                            (int)DitEnums.TaskTypeAction.New;
+                            (int)DitEnums.TaskTypes.CommonTask;
                 _CurrentlyProcessedDataRowView["ArgbColour"] =
-                    Convert.ToInt32(_Remote.UserSetting(DitEnums.UserSettingsKeys.NewTaskArgbColour));
+                    Convert.ToInt32(_Remote.UserSetting(DitEnums.UserSettingsKeys.CommonTaskAgrbColour));
             }
             else
             {
                 _CurrentlyProcessedDataRowView["TaskTypeId"] =
-                    (int)DitEnums.TaskTypeAction.CurrentInitiative;
+                    (int)DitEnums.TaskTypes.CurrentInitiative;
                 _CurrentlyProcessedDataRowView["ArgbColour"] =
-                    Convert.ToInt32(_Remote.UserSetting(DitEnums.UserSettingsKeys.CurrentInitiativeTaskArgbColour));
+                    Convert.ToInt32(_Remote.UserSetting(DitEnums.UserSettingsKeys.CurrentInitiativeAgrbColour));
             }
         }
 
@@ -463,13 +463,13 @@ namespace DallaNex.Client.Presenters
             {
                 isSuccess = SuperOptionMessageBox.ShowYesNoConfirmOptionMessage(_View,
                         LocalizationManager.GetLocalizedText("CloseListQuestion"),
-                        DitEnums.UserSettingsKeys.ShowCloseListWarning);
+                        DitEnums.UserSettingsKeys.ShowClosedListOptionMessageBox);
             }
             else
             {
                 isSuccess = SuperOptionMessageBox.ShowYesNoConfirmOptionMessage(_View,
                     LocalizationManager.GetLocalizedText("CloseListChangesAllowedQuestion"),
-                    DitEnums.UserSettingsKeys.ShowCloseListWarning);
+                    DitEnums.UserSettingsKeys.ShowClosedListOptionMessageBox);
             }
             if (isSuccess)
             {
@@ -739,7 +739,7 @@ namespace DallaNex.Client.Presenters
 
             // The grid row now shows the task as a recurrent pattern with the duration the server
             // saved, then the occurrences are regenerated and both lists reloaded.
-            _CurrentlyProcessedDataRowView["TaskTypeId"] = (int)DitEnums.TaskTypeAction.RecurrentPattern;
+            _CurrentlyProcessedDataRowView["TaskTypeId"] = (int)DitEnums.TaskTypes.Recurrence;
             _CurrentlyProcessedDataRowView["DurationMinutes"] = recurrenceEntity.DurationMinutes;
 
             LoadDataAfterAddRecurrence();
@@ -791,7 +791,7 @@ namespace DallaNex.Client.Presenters
             RecurrenceManager recurrManager = new RecurrenceManager(_View.DitSchedulerStorage);
             recurrManager.RemoveRecurrence(appointment, (int)actionRecurrencesEntity.Id);
 
-            _CurrentlyProcessedDataRowView["TaskTypeId"] = (int)DitEnums.TaskTypeAction.New;
+            _CurrentlyProcessedDataRowView["TaskTypeId"] = (int)DitEnums.TaskTypes.CommonTask;
 
             LoadDataAfterRemoveRecurrence();
         }
@@ -983,7 +983,7 @@ namespace DallaNex.Client.Presenters
             int? breakDuration = _UserSettings.GetBreakDuration();
 
             _Remote.SaveTask(new TaskContext(
-                DitEnums.TaskTypeAction.New, Localize("Break"), breakDuration,
+                DitEnums.TaskTypeAction.Break, Localize("Break"), breakDuration,
                 false, true, 5, _View.GetAvailableMinutes(),
                 _View.GetSelectedDate(), null, 0));
 

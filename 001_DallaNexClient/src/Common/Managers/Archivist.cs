@@ -77,7 +77,7 @@ namespace DallaNex.Client.Common.Managers
         // The user must confirm; declining skips the whole run.
         bool result = SuperOptionMessageBox.ShowYesNoConfirmOptionMessage(_ParentWindow,
           LocalizationManager.GetLocalizedText(LocalizationKeys.PromptBeforeExecutingArchive.ToString()),
-          DitEnums.UserSettingsKeys.ValidateWorkingDaysDates);
+          DitEnums.UserSettingsKeys.PromptBeforeExecutingArchive);
 
         if (result)
         {

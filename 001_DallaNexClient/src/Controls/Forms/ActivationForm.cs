@@ -191,7 +191,7 @@ namespace DallaNex.Client.Controls.Forms
 
         public void SaveSerialNumber(string serialNumber)
         {
-            DitRemote.GetInstance().SaveUserSetting(DitEnums.UserSettingsKeys.DALLANEX_SERIAL_NUMBER, serialNumber);
+            DitRemote.GetInstance().SaveUserSetting(DitEnums.UserSettingsKeys.SerialNumber, serialNumber);
         }
 
         /// <summary>

@@ -128,14 +128,14 @@ namespace DallaNex.Client.Controls.Forms
             // Overrides the default: for Move or Copy_To_Backlog the Copy option (index 0) starts
             // selected, so Move stays the default only for the other actions.
             if (this._Action.Equals(DitEnums.MoveOrCopyAction.Move)
-                || this._Action.Equals(DitEnums.MoveOrCopyAction.Copy_To_Backlog))
+                || this._Action.Equals(DitEnums.MoveOrCopyAction.CopyFromBacklog))
             {
                 this._MoveOrCopyRadioGroup.SelectedIndex = (int)MoveOrCopyRadioGroupOptions.Copy;
             }
 
             // For Move_To_Backlog only Move and CopyToBacklog stay selectable, and Move is already
             // selected by the default above.
-            if (this._Action.Equals(DitEnums.MoveOrCopyAction.Move_To_Backlog))
+            if (this._Action.Equals(DitEnums.MoveOrCopyAction.MoveFromBacklog))
             {
                 this._MoveFromBacklog = true;
                 this._MoveOrCopyRadioGroup.Properties.Items[(int)MoveOrCopyRadioGroupOptions.Copy].Enabled = false;
@@ -627,16 +627,16 @@ namespace DallaNex.Client.Controls.Forms
                     DitEnums.MoveOrCopyAction.Move, DateTime.MinValue, selectedDate, moveToBacklog, copyToBacklog,
                     taskIds, isScheduled);
             }
-            else if (this._Action.Equals(DitEnums.MoveOrCopyAction.Copy_To_Backlog) && this._MoveOrCopyRadioGroup.SelectedIndex == (int)MoveOrCopyRadioGroupOptions.Copy)
+            else if (this._Action.Equals(DitEnums.MoveOrCopyAction.CopyFromBacklog) && this._MoveOrCopyRadioGroup.SelectedIndex == (int)MoveOrCopyRadioGroupOptions.Copy)
             {
                 DitRemote.GetInstance().MoveOrCopy(
-                    DitEnums.MoveOrCopyAction.Copy_To_Backlog, DateTime.MinValue, selectedDate, moveToBacklog,
+                    DitEnums.MoveOrCopyAction.CopyFromBacklog, DateTime.MinValue, selectedDate, moveToBacklog,
                     copyToBacklog, taskIds, isScheduled);
             }
-            else if (this._Action.Equals(DitEnums.MoveOrCopyAction.Move_To_Backlog) && this._MoveOrCopyRadioGroup.SelectedIndex == (int)MoveOrCopyRadioGroupOptions.Move)
+            else if (this._Action.Equals(DitEnums.MoveOrCopyAction.MoveFromBacklog) && this._MoveOrCopyRadioGroup.SelectedIndex == (int)MoveOrCopyRadioGroupOptions.Move)
             {
                 DitRemote.GetInstance().MoveOrCopy(
-                    DitEnums.MoveOrCopyAction.Move_To_Backlog, this._CopyOrMoveFromDate, selectedDate, moveToBacklog,
+                    DitEnums.MoveOrCopyAction.MoveFromBacklog, this._CopyOrMoveFromDate, selectedDate, moveToBacklog,
                     copyToBacklog, taskIds, isScheduled);
             }
 

@@ -82,7 +82,7 @@ namespace DallaNex.Client.Controls.Forms {
             // that the value matches an existing item.
             _ChartThemeComboBox.Properties.Items.AddRange(_PaletteNames);
 
-            string theme = remote.UserSetting(DitEnums.UserSettingsKeys.ChartTheme);
+            string theme = remote.UserSetting(DitEnums.UserSettingsKeys.ChartColorTheme);
             // A stored "-1" is replaced by "Urban" before the value is selected.
             if (theme.Equals("-1")) { 
                 theme = "Urban";
@@ -92,15 +92,15 @@ namespace DallaNex.Client.Controls.Forms {
 
             // decimal.Parse uses the current culture and throws on a null or malformed string.
             // This value goes to a property, not to a control.
-            DefaultAvailableMinutes = decimal.Parse(remote.UserSetting(DitEnums.UserSettingsKeys.DefaultAvailableMinutes));
+            DefaultAvailableMinutes = decimal.Parse(remote.UserSetting(DitEnums.UserSettingsKeys.WorkingDayDefaultAvailableMinutes));
             _TaskDefaultDurationTimeInMinutesSpinEdit.EditValue = decimal.Parse(remote.UserSetting(DitEnums.UserSettingsKeys.TaskDefaultDurationTimeInMinutes));
             // Colours are stored as signed ARGB integers. For example, "-16777216" is 0xFF000000,
             // which is opaque black. Convert.ToInt32 on a null string gives 0, which is fully
             // transparent black.
-            _RecurrenceTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.RecurrenceTaskTypeBackgroundColor)));
-            _CurrentInitiativeTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.CurrentInitiativeTaskTypeBackgroundColor)));
-            _CommonTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.CommonTaskTypeBackgroundColor)));
-            _ImportedTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.ImportedTaskTypeBackgroundColor)));
+            _RecurrenceTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.RecurrenceAgrbColour)));
+            _CurrentInitiativeTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.CurrentInitiativeAgrbColour)));
+            _CommonTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.CommonTaskAgrbColour)));
+            _ImportedTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.ImportedTaskTypeArgbColour)));
 
             // These are kept as raw strings, and each one is converted further down next to the
             // control it fills.
@@ -108,16 +108,16 @@ namespace DallaNex.Client.Controls.Forms {
             string gridNewItemRowPosition = remote.UserSetting(DitEnums.UserSettingsKeys.GridNewItemRowPosition);
             string globalAppearance = remote.UserSetting(DitEnums.UserSettingsKeys.GlobalAppearance);
             string deleteDeletedRecurrencePatternsTasksInTheFuture = remote.UserSetting(DitEnums.UserSettingsKeys.DeleteDeletedRecurrencePatternsTasksInTheFuture);
-            string outlookImportBehaviour = remote.UserSetting(DitEnums.UserSettingsKeys.OutlookImportBehaviour);
-            string minimizationBehaviour = remote.UserSetting(DitEnums.UserSettingsKeys.MinimizeTheAppToSystemTrayBehaviour);
-            string printLayout = remote.UserSetting(DitEnums.UserSettingsKeys.PrintLayoutPaperKind);
-            string importOutlookTasksAtStartup = remote.UserSetting(DitEnums.UserSettingsKeys.AlwaysImportTasksFromOutlookAtStartup);
-            string outlookImportTimeScale = remote.UserSetting(DitEnums.UserSettingsKeys.OutlookSynchronizationScopeSetting);
-            string tasksFont = remote.UserSetting(DitEnums.UserSettingsKeys.TasksFont);
+            string outlookImportBehaviour = remote.UserSetting(DitEnums.UserSettingsKeys.ImportFromOutlookBehaviour);
+            string minimizationBehaviour = remote.UserSetting(DitEnums.UserSettingsKeys.MinimizeAppToSystemTray);
+            string printLayout = remote.UserSetting(DitEnums.UserSettingsKeys.PaperKind);
+            string importOutlookTasksAtStartup = remote.UserSetting(DitEnums.UserSettingsKeys.AlwaysImportOutlookTasksAtStartup);
+            string outlookImportTimeScale = remote.UserSetting(DitEnums.UserSettingsKeys.SynchronizationScope);
+            string tasksFont = remote.UserSetting(DitEnums.UserSettingsKeys.TaskFont);
             string uncompletedTasksAction = remote.UserSetting(DitEnums.UserSettingsKeys.ActionForUncompletedTasks);
             string showClosedListOptionMessageBox = remote.UserSetting(DitEnums.UserSettingsKeys.ShowClosedListOptionMessageBox);
-            string androidEmail = remote.UserSetting(DitEnums.UserSettingsKeys.AndroidEmail);
-            string androidPin = remote.UserSetting(DitEnums.UserSettingsKeys.AndroidPin);
+            string androidEmail = remote.UserSetting(DitEnums.UserSettingsKeys.EmailAddress);
+            string androidPin = remote.UserSetting(DitEnums.UserSettingsKeys.AndroidPinCode);
 
 
             // The language is stored in a field rather than a local variable, so it stays on the
@@ -197,7 +197,7 @@ namespace DallaNex.Client.Controls.Forms {
                 _AndroidPinTextEdit.Text = androidPin;
             }
 
-            _SpellCheckCheckEdit.Checked = Convert.ToBoolean(remote.UserSetting(DitEnums.UserSettingsKeys.EnableSpellCheckingAsYouTypeInTask));
+            _SpellCheckCheckEdit.Checked = Convert.ToBoolean(remote.UserSetting(DitEnums.UserSettingsKeys.SpellCheckEnabled));
         }
 
 

@@ -171,35 +171,35 @@ namespace DallaNex.Client.Controls.Forms
                 var showMessageBoxForDoubleTasks = _SpellCheckCheckEdit.Checked.ToString();
                 var workCompletionOption = ((DitEnums.WorkCompletion)Enum.ToObject(typeof(DitEnums.WorkCompletion), (int)workCompletion)).ToString();
                 // Each setting is saved separately under its own key.
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.WorkingDayDefaultAvailableTime, hours.ToString());
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.TaskDefaultDurationTime, minutes.ToString());
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.RecurrenceTaskTypeBackgroundColor, taskTypeBackgroundColor.ToString());
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.CurrentInitiativeTaskTypeBackgroundColor, currentInitiativeTaskTypeBackgroundColor.ToString());
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.CommonTaskTypeBackgroundColor, commonTaskTypeBackgroundColor.ToString());
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.StrictDataEntry, strictSelection);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.WorkingDayDefaultAvailableMinutes, hours.ToString());
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.TaskDefaultDurationTimeInMinutes, minutes.ToString());
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.RecurrenceAgrbColour, taskTypeBackgroundColor.ToString());
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.CurrentInitiativeAgrbColour, currentInitiativeTaskTypeBackgroundColor.ToString());
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.CommonTaskAgrbColour, commonTaskTypeBackgroundColor.ToString());
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.StrictClosedList, strictSelection);
                 remote.SaveUserSetting(DitEnums.UserSettingsKeys.GridNewItemRowPosition, gridNewItemRowPosition);
                 remote.SaveUserSetting(DitEnums.UserSettingsKeys.DeleteDeletedRecurrencePatternsTasksInTheFuture, deleteDeletedInTheFutureOption);
                 remote.SaveUserSetting(DitEnums.UserSettingsKeys.GlobalAppearance, gridGlobalAppearance);
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.OutlookImportBehaviour, outlookImportTaskOption);
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.MinimizeToSystemTray, minimizationOption);
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.PrinterPaperKind, printOptions);
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.AlwaysImportOutlookTasksAtStartupIndex, alwaysImportOutlookTasksAtStartup);
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.SynchronizationScopes, synchronizationScopes);
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.ImportedTaskTypeBackgroundColor, importTaskTypeBackgroundColor.ToString());
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.TasksFont, tasksFont);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.ImportFromOutlookBehaviour, outlookImportTaskOption);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.MinimizeAppToSystemTray, minimizationOption);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.PaperKind, printOptions);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.AlwaysImportOutlookTasksAtStartup, alwaysImportOutlookTasksAtStartup);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.SynchronizationScope, synchronizationScopes);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.ImportedTaskTypeArgbColour, importTaskTypeBackgroundColor.ToString());
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.TaskFont, tasksFont);
                 remote.SaveUserSetting(DitEnums.UserSettingsKeys.Language, selectedLanguage);
                 remote.SaveUserSetting(DitEnums.UserSettingsKeys.ActionForUncompletedTasks, actionForUncompletedTasks);
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.ShowMessageBoxForDoubleTasks, showMessageBoxForDoubleTasks);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.SpellCheckEnabled, showMessageBoxForDoubleTasks);
                 // The archive path is saved as typed, including the DitArchive.sdf file name added
                 // by the folder picker.
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.ArchiveDbPath, archiveDbPath);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.MoveOldTasksToArhiveLocation, archiveDbPath);
 
                 // A null theme selection is stored as "Urban".
                 string chartColorThemeName = _ChartThemeComboBox.EditValue == null ? "Urban" : (string)_ChartThemeComboBox.EditValue;
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.ChartColoreThemeName, chartColorThemeName);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.ChartColorTheme, chartColorThemeName);
                 remote.SaveUserSetting(DitEnums.UserSettingsKeys.WorkCompletion, workCompletionOption);
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.AndroidHubEmail, androidEmail);
-                remote.SaveUserSetting(DitEnums.UserSettingsKeys.AndroidHubPin, androidPin);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.EmailAddress, androidEmail);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.AndroidPinCode, androidPin);
                 // Message boxes
                 var messageBoxes = new DataRowToPocoConverter((DataTable)_MessageBoxesGridControl.DataSource).ToPocoObjectList<MessageBoxSettingsSummary>();
                 // Each grid row's Id must match a UserSettingsKeys member; EnumManager resolves

@@ -85,7 +85,7 @@ namespace DallaNex.Client.Controls.Forms
 
 		private void OnAnnualReportClick(object sender, ItemClickEventArgs e)
 		{
-			ExceptionEventHandler.Run(() => TasksSummaryReport.OpenReport(_DateNavigator.DateTime, DitEnums.TimePeriodTypes.Yearly));
+			ExceptionEventHandler.Run(() => TasksSummaryReport.OpenReport(_DateNavigator.DateTime, DitEnums.TimePeriodTypes.Annual));
 		}
 
 		/// <summary>
@@ -623,8 +623,8 @@ namespace DallaNex.Client.Controls.Forms
         {
             var ditRemote = DitRemote.GetInstance(); 
 
-            string email = ditRemote.UserSetting(DitEnums.UserSettingsKeys.ImportFromAndroidEmail);
-            string pin = ditRemote.UserSetting(DitEnums.UserSettingsKeys.ImportFromAndroidPIN);
+            string email = ditRemote.UserSetting(DitEnums.UserSettingsKeys.EmailAddress);
+            string pin = ditRemote.UserSetting(DitEnums.UserSettingsKeys.AndroidPinCode);
 
             if (string.IsNullOrEmpty(email) || string.IsNullOrEmpty(pin))
             {
@@ -664,10 +664,10 @@ namespace DallaNex.Client.Controls.Forms
                 var ditRemote = DitRemote.GetInstance(); 
 
                 email = string.IsNullOrEmpty(email)
-                        ? ditRemote.UserSetting(DitEnums.UserSettingsKeys.ImportFromAndroidEmail)
+                        ? ditRemote.UserSetting(DitEnums.UserSettingsKeys.EmailAddress)
                         : email;
                 pin = string.IsNullOrEmpty(pin)
-                        ? ditRemote.UserSetting(DitEnums.UserSettingsKeys.ImportFromAndroidPIN)
+                        ? ditRemote.UserSetting(DitEnums.UserSettingsKeys.AndroidPinCode)
                         : pin;
                 _AndroidImporter.Import(email, pin);
             }
@@ -675,7 +675,7 @@ namespace DallaNex.Client.Controls.Forms
 
         private void OnAnnualGroupReportBarButtonItemClick(object sender, ItemClickEventArgs e)
         {
-            GroupSummaryReport.ShowPreview(GetSelectedDate(), DitEnums.TimePeriodTypes.Yearly);
+            GroupSummaryReport.ShowPreview(GetSelectedDate(), DitEnums.TimePeriodTypes.Annual);
         }
 
         private void OnMonthlyGroupReportBarButtonItemClick(object sender, ItemClickEventArgs e)

@@ -299,10 +299,10 @@ namespace DallaNex.Client.Controls.Forms
             // cached, so a changed setting applies to the very next row. Convert.ToInt32 turns a
             // stored "30" into 30 minutes, gives 0 for a null setting, and throws FormatException
             // for text that is not a whole number.
-            grid.SetRowCellValue(e.RowHandle, "DurationMinutes", Convert.ToInt32(DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.DefaultDuration)));
+            grid.SetRowCellValue(e.RowHandle, "DurationMinutes", Convert.ToInt32(DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.TaskDefaultDurationTimeInMinutes)));
             // The field names passed as strings must match the column field names of the view's
             // data source, because the compiler cannot check them.
-            grid.SetRowCellValue(e.RowHandle, "TaskTypeId", DitEnums.TaskTypes.Task);
+            grid.SetRowCellValue(e.RowHandle, "TaskTypeId", DitEnums.TaskTypes.CommonTask);
             // New rows always start as not completed, whatever the user's other settings are.
             grid.SetRowCellValue(e.RowHandle, "IsCompleted", false);
         }
@@ -315,7 +315,7 @@ namespace DallaNex.Client.Controls.Forms
         {
             ColumnView grid = (ColumnView)sender;
             grid.SetRowCellValue(e.RowHandle, "Id", UniqueIdAssigner.GetId());
-            grid.SetRowCellValue(e.RowHandle, "DurationMinutes", Convert.ToInt32(DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.DefaultDuration)));
+            grid.SetRowCellValue(e.RowHandle, "DurationMinutes", Convert.ToInt32(DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.TaskDefaultDurationTimeInMinutes)));
             // With the id and duration set as in the other grids, an unplanned row with a default
             // duration of 45 starts as id from the assigner, 45 minutes, not completed.
             grid.SetRowCellValue(e.RowHandle, "IsCompleted", false);
@@ -333,8 +333,8 @@ namespace DallaNex.Client.Controls.Forms
             grid.SetRowCellValue(e.RowHandle, "Id", UniqueIdAssigner.GetId());
             // A failure in the remote setting lookup or in the number conversion surfaces here,
             // after the id has already been written to the row.
-            grid.SetRowCellValue(e.RowHandle, "DurationMinutes", Convert.ToInt32(DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.DefaultDuration)));
-            grid.SetRowCellValue(e.RowHandle, "TaskTypeId", DitEnums.TaskTypes.Task);
+            grid.SetRowCellValue(e.RowHandle, "DurationMinutes", Convert.ToInt32(DitRemote.GetInstance().UserSetting(DitEnums.UserSettingsKeys.TaskDefaultDurationTimeInMinutes)));
+            grid.SetRowCellValue(e.RowHandle, "TaskTypeId", DitEnums.TaskTypes.CommonTask);
             grid.SetRowCellValue(e.RowHandle, "IsCompleted", false);
         }
 

@@ -104,7 +104,7 @@ namespace DallaNex.Client.Controls.Forms
                 // saved task, including its real Id. Status true is sent here and in the today
                 // handler, and false for unplanned rows.
                 TaskSummary dto = DitRemote.GetInstance().SaveTask(new TaskContext(
-                    taskTypeAction: DitEnums.TaskTypeAction.WorkingDay,
+                    taskTypeAction: DitEnums.TaskTypeAction.Today,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
                     isCompleted: entity.IsCompleted,
@@ -126,7 +126,7 @@ namespace DallaNex.Client.Controls.Forms
                 // send, and the server's refreshed copy is written back into the row.
                 TaskSummary dto = DitRemote.GetInstance().UpdateTask(new TaskContext(
                     taskId: entity.Id.GetValueOrDefault(),
-                    taskTypeAction: DitEnums.TaskTypeAction.WorkingDay,
+                    taskTypeAction: DitEnums.TaskTypeAction.Today,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
                     isCompleted: entity.IsCompleted,
@@ -171,7 +171,7 @@ namespace DallaNex.Client.Controls.Forms
             if (entity.Id < 0)
             {
                 TaskSummary dto = DitRemote.GetInstance().SaveTask(new TaskContext(
-                    taskTypeAction: DitEnums.TaskTypeAction.Unplanned,
+                    taskTypeAction: DitEnums.TaskTypeAction.Urgent,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
                     isCompleted: entity.IsCompleted,
@@ -193,7 +193,7 @@ namespace DallaNex.Client.Controls.Forms
             {
                 TaskSummary dto = DitRemote.GetInstance().UpdateTask(new TaskContext(
                     taskId: entity.Id.GetValueOrDefault(),
-                    taskTypeAction: DitEnums.TaskTypeAction.Unplanned,
+                    taskTypeAction: DitEnums.TaskTypeAction.Urgent,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
                     isCompleted: entity.IsCompleted,

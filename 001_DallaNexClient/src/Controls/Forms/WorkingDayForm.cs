@@ -349,7 +349,7 @@ namespace DallaNex.Client.Controls.Forms
 		{
 			// Backlog rows have no day of their own, so the source date passed is
 			// DateTime.MinValue.
-			OpenMoveOrCopyForm(_BacklogTasksGridView.GetSelectedDataRowsView(), DitEnums.MoveOrCopyAction.CopyFromBacklogToFurther, DateTime.MinValue);
+			OpenMoveOrCopyForm(_BacklogTasksGridView.GetSelectedDataRowsView(), DitEnums.MoveOrCopyAction.CopyFromBacklog, DateTime.MinValue);
 		}
 
 		private void OnTomorrowTaskCopy(object sender, EventArgs e)
@@ -371,7 +371,7 @@ namespace DallaNex.Client.Controls.Forms
 		
 		public void OnBackLogMove(object sender, EventArgs e)
 		{
-			OpenMoveOrCopyForm(_BacklogTasksGridView.GetSelectedDataRowsView(), DitEnums.MoveOrCopyAction.MoveFromBacklogToFurther, DateTime.MinValue);
+			OpenMoveOrCopyForm(_BacklogTasksGridView.GetSelectedDataRowsView(), DitEnums.MoveOrCopyAction.MoveFromBacklog, DateTime.MinValue);
 		}
 
 		public void OnClosedListMove(object sender, EventArgs e)
@@ -391,7 +391,7 @@ namespace DallaNex.Client.Controls.Forms
 			// Selecting every backlog row first makes this command move the whole backlog, not
 			// just the rows the user selected.
 			_BacklogTasksGridView.SelectAll();
-			OpenMoveOrCopyForm(_BacklogTasksGridView.GetSelectedDataRowsView(), DitEnums.MoveOrCopyAction.MoveFromBacklogToFurther, DateTime.MinValue);
+			OpenMoveOrCopyForm(_BacklogTasksGridView.GetSelectedDataRowsView(), DitEnums.MoveOrCopyAction.MoveFromBacklog, DateTime.MinValue);
 		}
 
 		public SchedulerStorage DitSchedulerStorage { get { return _DitSchedulerStorage; } }

@@ -109,9 +109,9 @@ namespace DallaNex.Client.Controls.UserControls
                     // selected standard group adds nothing. Selecting None and "Home" yields
                     // {"None", "Home"}.
                     var groupId = (DitEnums.TaskGroups) Enum.ToObject(typeof (DitEnums.TaskGroups), item.Id);
-                    if (groupId.Equals(DitEnums.TaskGroups.None))
+                    if (groupId.Equals(DitEnums.TaskGroups.NoGroup))
                     {
-                        res.Add(DitEnums.TaskGroups.None.ToString());
+                        res.Add(DitEnums.TaskGroups.NoGroup.ToString());
                     }
                 }
             }

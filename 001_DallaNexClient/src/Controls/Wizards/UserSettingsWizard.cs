@@ -99,9 +99,9 @@ namespace DallaNex.Client.Controls.Wizards {
                         _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.TaskDefaultDurationTimeInMinutes, taskDefaultDurationTimeInMinutes.ToString());
                         // The three colours are saved as decimal text of the ARGB integer, e.g.
                         // "-65536", matching Init's Convert.ToInt32.
-                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.ColorRecurrenceTaskType, recurrenceTaskTypeBackgroundColor.ToString());
-                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.ColorCurrentInitiativeType, currentInitiativeTaskTypeBackgroundColor.ToString());
-                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.ColorCommonType, commonTaskTypeBackgroundColor.ToString());
+                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.RecurrenceAgrbColour, recurrenceTaskTypeBackgroundColor.ToString());
+                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.CurrentInitiativeAgrbColour, currentInitiativeTaskTypeBackgroundColor.ToString());
+                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.CommonTaskAgrbColour, commonTaskTypeBackgroundColor.ToString());
                         // Each enum setting is saved by name under its own key. The keys pair
                         // one-to-one with the reads at the top of Init.
                         _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.StrictClosedList, strictClosedListOption);
@@ -110,11 +110,11 @@ namespace DallaNex.Client.Controls.Wizards {
                         // The appearance name is saved before the parent's skin is set from
                         // _Remote.GlobalApppearance() below.
                         _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.GlobalAppearance, globalAppearanceOption);
-                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.OutlookImportMode, outlookImportBehaviourOption);
+                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.ImportFromOutlookBehaviour, outlookImportBehaviourOption);
                         _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.MinimizeAppToSystemTray, minimizationOption);
-                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.PrinterPaperKind, printLayoutPaperKindOption);
+                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.PaperKind, printLayoutPaperKindOption);
                         _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.AlwaysImportOutlookTasksAtStartup, alwaysImportOutlookTasksAtStartupOption);
-                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.OutlookImportSynchronizationLevel, outlookImportTimeScaleOption);
+                        _Remote.SaveUserSetting(DitEnums.UserSettingsKeys.SynchronizationScope, outlookImportTimeScaleOption);
 
                         // Without a parent form the settings are still saved, but no look-and-feel
                         // change is applied to any window.
@@ -151,21 +151,20 @@ namespace DallaNex.Client.Controls.Wizards {
             _TaskDefaultDurationTimeInMinutesSpinEdit.EditValue = decimal.Parse(_Remote.UserSetting(DitEnums.UserSettingsKeys.TaskDefaultDurationTimeInMinutes));
             // Convert.ToInt32 parses the stored ARGB text, which can be negative for opaque
             // colours, before Color.FromArgb rebuilds the colour.
-            _RecurrenceTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(System.Convert.ToInt32(_Remote.UserSetting(DitEnums.UserSettingsKeys.ColorRecurrenceTaskType)));
-            _CurrentInitiativeTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(System.Convert.ToInt32(_Remote.UserSetting(DitEnums.UserSettingsKeys.ColorCurrentInitiativeType)));
-            _CommonTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(System.Convert.ToInt32(_Remote.UserSetting(DitEnums.UserSettingsKeys.ColorCommonType)));
+            _RecurrenceTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(System.Convert.ToInt32(_Remote.UserSetting(DitEnums.UserSettingsKeys.RecurrenceAgrbColour)));
+            _CurrentInitiativeTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(System.Convert.ToInt32(_Remote.UserSetting(DitEnums.UserSettingsKeys.CurrentInitiativeAgrbColour)));
+            _CommonTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(System.Convert.ToInt32(_Remote.UserSetting(DitEnums.UserSettingsKeys.CommonTaskAgrbColour)));
             // All stored option names are read first; each is parsed against its enum when its
             // editor is filled below.
             string sCLOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.StrictClosedList);
             string gridNewItemOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.GridNewItemRowPosition);
             string deleteDeletedPeriodicTasks = _Remote.UserSetting(DitEnums.UserSettingsKeys.DeleteDeletedRecurrencePatternsTasksInTheFuture);
             string globalApperianceOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.GlobalAppearance);
-            string outlookImportBehaviourOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.OutlookImportMode);
+            string outlookImportBehaviourOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.ImportFromOutlookBehaviour);
             string minimizationOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.MinimizeAppToSystemTray);
-            string printLayoutPaperKindOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.PrinterPaperKind);
+            string printLayoutPaperKindOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.PaperKind);
             string alwaysImportOutlookTasksAtStartupOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.AlwaysImportOutlookTasksAtStartup);
-            _Remote.UserSetting(DitEnums.UserSettingsKeys.OutlookExportMode);
-            string outlookImportTimeScaleOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.OutlookImportSynchronizationLevel);
+            string outlookImportTimeScaleOption = _Remote.UserSetting(DitEnums.UserSettingsKeys.SynchronizationScope);
 
             // GetEnumObjectList builds the selectable items for StrictClosedListOptions, localized
             // through LocalizationManager's resource manager. That list becomes the editor's data
