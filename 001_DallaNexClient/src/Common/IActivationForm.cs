@@ -63,6 +63,8 @@ namespace DallaNex.Client.Common
         /// </summary>
         DialogResult ShowDialog();
 
+        void Dispose();
+
         void ShowErrorMessageBox(string msg);
     }
 }
