@@ -953,9 +953,9 @@ namespace DallaNex.Server.Services.Dao
         }
 
         /// <summary>
-        /// Moves past, uncompleted, non-recurrence, non-dismissed, non-cancelled tasks to the backlog. Then it
-        /// turns past uncompleted recurrence tasks into one backlog task per recurrence and
-        /// dismisses the originals.
+        /// Moves past, uncompleted, non-recurrence, non-dismissed, non-cancelled tasks to the
+        /// backlog. Then it turns past uncompleted recurrence tasks into one backlog task per
+        /// recurrence and dismisses the originals.
         /// </summary>
         public void MoveUncompletedTasksToBacklog()
         {
@@ -1012,8 +1012,7 @@ namespace DallaNex.Server.Services.Dao
         /// Only one backlog clone is created per recurrence id. Further tasks of the same
         /// recurrence are only collected for completion. With a backlog max sort order of 7, the
         /// clones get sort orders starting from 8 and rising by 1 per clone. Each task's
-        /// ActionRecurrence must not be null, or
-        /// reading its Id throws.
+        /// ActionRecurrence must not be null, or reading its Id throws.
         /// </summary>
         private IList CreateNormalBacklogTasks(IEnumerable<TasksEntity> recTasksEntities)
         {
@@ -1067,7 +1066,7 @@ namespace DallaNex.Server.Services.Dao
             criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", 2)));
             //don't change tasks of type cancelled
             criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", 5)));
-            //don't change dismissed tasks (the originals of copied ones), as the listed twin in TasksQueryDao
+            //don't change dismissed tasks (originals of copies), as the list in TasksQueryDao shows
             criteria.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", 4)));
             //don't change tasks in the backlog
             criteria.Add(Restrictions.Not(Restrictions.IsNull("WorkingDay.WorkingDate")));
@@ -1162,7 +1161,7 @@ namespace DallaNex.Server.Services.Dao
                     int actionRecurrenceId = (int)taskToCopy.ActionRecurrence.Id;
                     IList<TasksEntity> recurrentTasks = GetTasksWithThisRecurrenceId(actionRecurrenceId);
                     CreateNormalBacklogTaskAndCompleteRecursiveOnce(recurrentTasks, true);
-                    // The bulk update bypassed this loaded task; its update below would write it back uncompleted.
+                    // The bulk update bypassed this loaded task; its update below would undo it.
                     taskToCopy.IsCompleted = true;
                 }
                 else
