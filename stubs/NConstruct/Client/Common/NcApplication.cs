@@ -3,6 +3,7 @@
 // exit request.
 using System.Configuration;
 using System.Globalization;
+using NConstruct.Client.Common.Core.Generators;
 
 namespace NConstruct.Client.Common
 {
@@ -44,6 +45,11 @@ namespace NConstruct.Client.Common
         /// Set when the application has been asked to end; the start-up code ends it.
         /// </summary>
         public static bool ApplicationShouldExit { get; set; }
+
+        /// <summary>
+        /// The application's actions (menu groups and module entries), set at start-up.
+        /// </summary>
+        public static AActionsManager ActionsManager { get; set; }
 
         public static NcUserSettings LoggedUserSettings
         {
