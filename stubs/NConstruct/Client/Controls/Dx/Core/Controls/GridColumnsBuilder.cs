@@ -135,7 +135,9 @@ namespace NConstruct.Client.Controls.Dx.Core.Controls
             PropertyInfo property = attributes.PropertyInfo;
             gridColumn.Caption = attributes.HideCaption ? String.Empty : LocalizationManager.GetLocalizedText(_DataType.Name + property.Name);
             gridColumn.OptionsColumn.ShowCaption = !attributes.HideCaption;
-            gridColumn.OptionsColumn.AllowEdit = attributes.Editable;
+            // A hyperlink cell opens its editor to be clicked; the editor is read-only unless the
+            // property is editable.
+            gridColumn.OptionsColumn.AllowEdit = attributes.Editable || attributes.UseHyperlinkField;
             gridColumn.Visible = attributes.Visible;
             if (attributes.Width > 0)
             {
@@ -170,7 +172,7 @@ namespace NConstruct.Client.Controls.Dx.Core.Controls
         {
             if (attributes.UseHyperlinkField)
             {
-                var hyperLinkEdit = new RepositoryItemHyperLinkEdit();
+                var hyperLinkEdit = new RepositoryItemHyperLinkEdit { ReadOnly = !attributes.Editable };
                 hyperLinkEdit.OpenLink += (sender, e) =>
                                               {
                                                   e.Handled = true;
