@@ -54,7 +54,7 @@ namespace NConstruct.Client.Widgets.Core
 
         #region Methods
 
-        public new bool Validate()
+        public bool Validate()
         {
             return NcWidgetValidation.Validate(this, IsRequiredField, _ErrorProvider);
         }
@@ -102,7 +102,7 @@ namespace NConstruct.Client.Widgets.Core
 
         #region Methods
 
-        public new bool Validate()
+        public bool Validate()
         {
             return NcWidgetValidation.Validate(this, IsRequiredField, _ErrorProvider);
         }
