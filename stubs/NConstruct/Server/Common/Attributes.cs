@@ -91,6 +91,7 @@ namespace NConstruct.Server.Common.Attributes
         public string Name { get; private set; }
         public bool IsId { get; private set; }
         public Type Type { get; private set; }
+        public Type EditableType { get { return Type; } }
         public string LabelField { get; private set; }
     }
 

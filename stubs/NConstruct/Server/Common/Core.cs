@@ -135,6 +135,7 @@ namespace NConstruct.Server.Common.Core.Localization
             {
                 return null;
             }
+            EnsureTexts();
             foreach (ResourceManager resourceManager in _ResourceManagers.ToArray())
             {
                 try

@@ -59,7 +59,7 @@ namespace NConstruct.Server.Data.Core.Entity
     /// type and carry the same id; an unsaved one is equal only to itself.
     /// </summary>
     [Serializable]
-    public abstract class GenericBaseEntity
+    public abstract class GenericBaseEntity : IGenericBaseEntity
     {
         private object _Id;
         private readonly Guid _ComparingGuid = Guid.NewGuid();
