@@ -7,6 +7,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
+using NConstruct.Client.Common;
 using NConstruct.Client.Common.Core.Generators;
 using NConstruct.Client.Common.Presentation.Actions.System;
 using NConstruct.Client.Common.Presentation.Exceptions;
@@ -72,15 +73,15 @@ namespace NConstruct.Client.Controls.Dx.Core.Forms
         }
 
         /// <summary>
-        /// A main window adds the Modules page: one group per action group of its application,
-        /// one button per module action.
+        /// A main window adds the Modules page: one group per action group of its application (the
+        /// actions registered at start-up, else those of its assembly), one button per module action.
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
             if (this is ISimpleMainForm)
             {
-                AddModulesPage(new AActionsManager(GetType().Assembly));
+                AddModulesPage(NcApplication.ActionsManager ?? new AActionsManager(GetType().Assembly));
             }
         }
 
