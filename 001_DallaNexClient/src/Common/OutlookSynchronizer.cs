@@ -29,9 +29,7 @@ using Iesi.Collections.Generic;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using DallaNex.Server.Common;
 using DallaNex.Server.Data.Enumerations;
-using DallaNex.Server.Data.Domain.Entities;
 using NConstruct.Server.Common.Core.Localization;
-using DallaNex.Client.Common.Utils;
 
 namespace DallaNex.Client.Common
 {
@@ -54,12 +52,12 @@ namespace DallaNex.Client.Common
         /// Ids of tasks created while handling the current appointment, linked to its entry id and
         /// cleared in OnAppointmentSynchronized; the set ignores a repeated id.
         /// </summary>
-        private readonly ISet<int> _CurrentTasksIds = new HashedSet<int>();
+        private readonly Iesi.Collections.Generic.ISet<int> _CurrentTasksIds = new HashedSet<int>();
         /// <summary>
         /// Outlook item queued by a Replace operation and consumed in OnAppointmentSynchronized,
         /// where the set is cleared after each appointment.
         /// </summary>
-        private readonly ISet<Outlook._AppointmentItem> _AppointmentsToReplace = new HashedSet<Outlook._AppointmentItem>();
+        private readonly Iesi.Collections.Generic.ISet<Outlook._AppointmentItem> _AppointmentsToReplace = new HashedSet<Outlook._AppointmentItem>();
         /// <summary>
         /// Entry id of the appointment being handled; null means no linked planner task yet, which
         /// makes CreateTaskOrRecurrentPattern create rather than update.
@@ -311,15 +309,15 @@ namespace DallaNex.Client.Common
         private DitEnums.TaskTypeAction GetTaskTypeAction(DateTime dateTime)
         {
             DitEnums.TaskTypeAction taskTypeToCreate;
-            // All gives CrearNoCierraLista and None gives CrearYCierraLista. Any other value asks
-            // the remote side whether that day's list is closed and picks CrearYCierraLista if it
-            // is.
-            if (_ImportFromOutlookBehaviourOption.Equals((int) ImportFromOutlookBehaviour.AllOption))
+            // AlwaysImportToClosedList gives Today and AlwaysImportToUrgentList gives Urgent. Any
+            // other value asks the remote side whether that day's list is closed and picks Urgent
+            // if it is.
+            if (_ImportFromOutlookBehaviourOption.Equals((int) DitEnums.ImportFromOutlookBehaviourOptions.AlwaysImportToClosedList))
             {
                 taskTypeToCreate = DitEnums.TaskTypeAction.Today;
                 
             }
-            else if (_ImportFromOutlookBehaviourOption.Equals((int) ImportFromOutlookBehaviour.NoneOption))
+            else if (_ImportFromOutlookBehaviourOption.Equals((int) DitEnums.ImportFromOutlookBehaviourOptions.AlwaysImportToUrgentList))
             {
                 taskTypeToCreate = DitEnums.TaskTypeAction.Urgent;
             }
@@ -380,17 +378,17 @@ namespace DallaNex.Client.Common
                 // pass. Month uses AddMonths, so 31 Jan gives a limit of the last day of February.
                 // Any other scope value keeps only the not-in-the-past check.
                 var importTaskOption = _UserSettings.SynchronizationScope();
-                if (importTaskOption.Equals((int)SynchronizationScope.Week))
+                if (importTaskOption.Equals((int)DitEnums.SynchronizationScopes.NextWeek))
                 {
                     var weekLater = DateTime.Today.AddDays(7);
                     canBeSynchronized &= dateTime.CompareTo(weekLater) < 0;
                 }
-                else if (importTaskOption.Equals((int)SynchronizationScope.Month))
+                else if (importTaskOption.Equals((int)DitEnums.SynchronizationScopes.NextMonth))
                 {
                     var monthLater = DateTime.Today.AddMonths(1);
                     canBeSynchronized &= dateTime.CompareTo(monthLater) < 0;
                 }
-                else if (importTaskOption.Equals((int)SynchronizationScope.Quarter))
+                else if (importTaskOption.Equals((int)DitEnums.SynchronizationScopes.Next3Months))
                 {
                     var quarterLater = DateTime.Today.AddMonths(3);
                     canBeSynchronized &= dateTime.CompareTo(quarterLater) < 0;

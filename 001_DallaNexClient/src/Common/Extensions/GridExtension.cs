@@ -75,5 +75,14 @@ namespace DallaNex.Client.Common.Extensions
 			// balances BeginUpdate.
 			gridView.EndUpdate();
 		}
+
+		/// <summary>
+		/// The value of the field in the first selected row, or null when no row is selected.
+		/// </summary>
+		public static object GetSelectedRowCellValue(this GridView gridView, string fieldName)
+		{
+			int[] selectedRows = gridView.GetSelectedRows();
+			return selectedRows.Length > 0 ? gridView.GetRowCellValue(selectedRows[0], fieldName) : null;
+		}
 	}
 }

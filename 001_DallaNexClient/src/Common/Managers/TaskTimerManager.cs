@@ -13,6 +13,7 @@ namespace DallaNex.Client.Common.Managers
 
   using DevExpress.XtraGrid.Views.Base;
 
+  using DallaNex.Client.Common.Extensions;
   using DallaNex.Client.Controls.Forms;
   using DallaNex.Server.Extensions;
 

@@ -249,7 +249,7 @@ namespace DallaNex.Client.Controls.Forms
                 // draw.
                 NcXtraGrid.ClearColors();
                 // Settings saved, dispose
-                ch.Invoke(sender, e); // kick off refresh UI of the main screen
+                if (RaiseUserSettingsSaved != null) RaiseUserSettingsSaved(sender, e); // kick off refresh UI of the main screen
                 Close();
             }, null, null); 
         }

@@ -93,7 +93,6 @@ namespace DallaNex.Client.Controls.Forms
         /// </summary>
         public event EventHandler RaiseUserSettingsSaved;
 
-        private IContainer components;
         private PictureBox pictureBox2;
         private Panel panel1;
         private SimpleButton _ConfirmButton;

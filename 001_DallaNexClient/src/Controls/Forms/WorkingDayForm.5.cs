@@ -101,14 +101,14 @@ namespace DallaNex.Client.Controls.Forms
             if (entity.Id < 0)
             {
                 // A negative Id marks a row that has not been stored yet. The server returns the
-                // saved task, including its real Id. Status true is sent here and in the today
-                // handler, and false for unplanned rows.
+                // saved task, including its real Id. isInsideClosedList true is sent here and in the
+                // today handler, and false for unplanned rows.
                 TaskSummary dto = DitRemote.GetInstance().SaveTask(new TaskContext(
                     taskTypeAction: DitEnums.TaskTypeAction.Today,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
                     isCompleted: entity.IsCompleted,
-                    status: true,
+                    isInsideClosedList: true,
                     taskTypeId: taskType,
                     availableMinutes: GetAvailableMinutes(),
                     date: _DateNavigator.SelectionStart.AddDays(1),
@@ -125,12 +125,12 @@ namespace DallaNex.Client.Controls.Forms
                 // Rows that already exist are updated by Id with the same fields a new row would
                 // send, and the server's refreshed copy is written back into the row.
                 TaskSummary dto = DitRemote.GetInstance().UpdateTask(new TaskContext(
-                    taskId: entity.Id.GetValueOrDefault(),
+                    id: entity.Id.GetValueOrDefault(),
                     taskTypeAction: DitEnums.TaskTypeAction.Today,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
                     isCompleted: entity.IsCompleted,
-                    status: true,
+                    isInsideClosedList: true,
                     taskTypeId: taskType,
                     availableMinutes: GetAvailableMinutes(),
                     date: _DateNavigator.SelectionStart.AddDays(1),
@@ -175,7 +175,7 @@ namespace DallaNex.Client.Controls.Forms
                     description: description,
                     durationMinutes: entity.DurationMinutes,
                     isCompleted: entity.IsCompleted,
-                    status: false,
+                    isInsideClosedList: false,
                     taskTypeId: 0,
                     availableMinutes: GetAvailableMinutes(),
                     date: _DateNavigator.SelectionStart,
@@ -192,12 +192,12 @@ namespace DallaNex.Client.Controls.Forms
             else
             {
                 TaskSummary dto = DitRemote.GetInstance().UpdateTask(new TaskContext(
-                    taskId: entity.Id.GetValueOrDefault(),
+                    id: entity.Id.GetValueOrDefault(),
                     taskTypeAction: DitEnums.TaskTypeAction.Urgent,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
                     isCompleted: entity.IsCompleted,
-                    status: false,
+                    isInsideClosedList: false,
                     taskTypeId: 0,
                     availableMinutes: GetAvailableMinutes(),
                     date: _DateNavigator.SelectionStart,
@@ -262,7 +262,7 @@ namespace DallaNex.Client.Controls.Forms
                     description: description,
                     durationMinutes: entity.DurationMinutes,
                     isCompleted: entity.IsCompleted,
-                    status: true,
+                    isInsideClosedList: true,
                     taskTypeId: taskType,
                     availableMinutes: GetAvailableMinutes(),
                     date: _DateNavigator.SelectionStart,
@@ -278,12 +278,12 @@ namespace DallaNex.Client.Controls.Forms
             else
             {
                 TaskSummary dto = DitRemote.GetInstance().UpdateTask(new TaskContext(
-                    taskId: entity.Id.GetValueOrDefault(),
+                    id: entity.Id.GetValueOrDefault(),
                     taskTypeAction: DitEnums.TaskTypeAction.Today,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
                     isCompleted: entity.IsCompleted,
-                    status: true,
+                    isInsideClosedList: true,
                     taskTypeId: taskType,
                     availableMinutes: GetAvailableMinutes(),
                     date: _DateNavigator.SelectionStart,

@@ -17,9 +17,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using NConstruct.Client.Controls.Dx.Widgets;
 using DallaNex.Client.Controls.Forms;
-using DallaNex.Client.Controls.ListItems;
 using DallaNex.Client.Common;
-using DallaNex.Resources;
 using NConstruct.Client.Common;
 using NConstruct.Client.Common.Presentation.Messages;
 using NConstruct.Client.Common.Utils.Enums;
@@ -28,7 +26,6 @@ using DallaNex.Server.Data.Enumerations;
 using NConstruct.Server.Common.Core.Localization;
 using NConstruct.Client.Structure;
 using NConstruct.Client.Widgets.Dx;
-using DallaNex.Client.Controls.WidgetsUtils;
 using DevExpress.XtraScheduler;
 using NConstruct.Client.Controls.Dx.Core.Controls;
 
@@ -120,11 +117,11 @@ namespace DallaNex.Client.Controls.Wizards {
                         // change is applied to any window.
                         if (this._ParentForm != null) {
                             // Sets the parent's default skin name first; NcXtraGrid.ClearColors
-                            // and ci then run in that order, with ci receiving the Finish event's
-                            // sender and arguments.
+                            // and RaiseUserSettingsSaved then run in that order, the event
+                            // receiving the Finish event's sender and arguments.
                             _ParentForm.DefaultLookAndFeel.LookAndFeel.SkinName = _Remote.GlobalApppearance();
                             NcXtraGrid.ClearColors();
-                            ci(sender, e);
+                            if (RaiseUserSettingsSaved != null) RaiseUserSettingsSaved(sender, e);
                         }
 
                         // Reached only after every setting has been saved without an exception.
