@@ -11,14 +11,12 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using DevExpress.XtraScheduler;
 using DallaNex.Client.Controls.Forms;
-using DallaNex.Client.Properties.Language;
 using NConstruct.Client.Common;
 using NConstruct.Client.Common.Presentation.Exceptions;
 using NConstruct.Client.Common.Presentation.Forms;
 using NConstruct.Server.Common.Core.Exceptions;
 using NConstruct.Server.Common.Core.Localization;
 using NConstruct.Server.Data.SystemData.Exceptions;
-using DallaNex.Client.Properties.Resource;
 
 namespace DallaNex.Client.Common
 {

@@ -10,7 +10,6 @@
 using System;
 using System.IO;
 using System.Reflection;
-using DallaNex.Client.Common.Helpers;
 using DallaNex.Server.Data.Enumerations;
 using NConstruct.Client.Common;
 

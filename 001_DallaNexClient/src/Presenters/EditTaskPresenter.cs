@@ -9,7 +9,6 @@ using System;
 using DallaNex.Client.Controls.Forms;
 using NConstruct.Server.Common.Core.ValueObjects;
 using DallaNex.Server.Data.Enumerations;
-using DallaNex.Server.Data.DallaNex.Repositories;
 using DallaNex.Server.Data.DallaNex.Entity;
 using NConstruct.Client.Common.Presentation.Presenters;
 

@@ -20,7 +20,6 @@ using DallaNex.Client.Common.AopInterceptors;
 using DallaNex.Client.Controls.Editors;
 using DallaNex.Client.Controls.Forms;
 using DallaNex.Server.Common;
-using DallaNex.Server.Data.DallaNex.DMO;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.DallaNex.Entity;
 using DallaNex.Server.Data.Enumerations;

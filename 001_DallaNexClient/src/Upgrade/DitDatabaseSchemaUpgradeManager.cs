@@ -21,9 +21,6 @@ namespace DallaNex.Client.Upgrade
     using NConstruct.Server.Common.Core.Localization;
     using NConstruct.Server.Common.Core.ValueObjects;
     using Server.Common;
-    using Server.Common.Configuration;
-    using Server.Common.Content;
-    using Server.Common.Content.Folders;
     using Server.Data.Enumerations;
     using Server.Upgrade;
     using log4net;

@@ -13,20 +13,17 @@ using System.Windows.Forms;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraVerticalGrid;
-using DallaNex.Client.Lib.CounterSoftServices;
 using DallaNex.Client.Properties;
 using DevExpress.XtraEditors.Repository;
 using NConstruct.Client.Common.Presentation.Exceptions;
 
 using DallaNex.Client.Common;
-using DallaNex.Client.Controls.Forms.EX;
 using DallaNex.Client.Presenters;
 using DallaNex.Server.Data.DallaNex.Entity;
 using DallaNex.Server.Data.Enumerations;
 using DevExpress.XtraBars.Ribbon;
 using NConstruct.Client.Controls.Dx.Core.Forms;
 using DallaNex.Client.Common.Extensions;
-using DallaNex.Server.Common.Core.Localization;
 
 namespace DallaNex.Client.Controls.Forms
 {

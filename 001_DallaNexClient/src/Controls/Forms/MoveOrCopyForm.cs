@@ -26,7 +26,6 @@ namespace DallaNex.Client.Controls.Forms
 
     using DallaNex.Client.Common;
     using DallaNex.Client.Common.Extensions;
-    using DallaNex.Client.Controls.Dx.User.Controls;
     using DallaNex.Server.Data.DallaNex.DTO;
     using DallaNex.Server.Data.Enumerations;
 

@@ -16,7 +16,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DallaNex.Client.Common;
 using DallaNex.Client.Common.Extensions;
-using DallaNex.Client.Controls.Dx.Common.ValueObjects;
 using DallaNex.Client.Presenters;
 using DallaNex.Client.Properties;
 using DallaNex.Server.Common;

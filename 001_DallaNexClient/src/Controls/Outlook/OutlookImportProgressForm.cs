@@ -18,7 +18,6 @@ using DevExpress.Utils;
 using DallaNex.Client.Common;
 using DallaNex.Client.Common.Extensions;
 using DallaNex.Client.Controls.Forms;
-using DallaNex.Client.Controls.Properties;
 using NConstruct.Client.Common;
 using NConstruct.Client.Controls.Dx.Core;
 using NConstruct.Client.Controls.Dx.Core.Forms;
