@@ -540,7 +540,7 @@ namespace DallaNex.Client.Controls.Forms
             this._WeekOfMonthComboBoxEdit.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this._WeekOfMonthComboBoxEdit.Size = new System.Drawing.Size(160, 20);
             this._WeekOfMonthComboBoxEdit.TabIndex = 5;
-            this._WeekOfMonthComboBoxEdit.SelectedIndexChanged += new System.EventHandler(this.OnEditorsStateChanged);
+            this._WeekOfMonthComboBoxEdit.EditValueChanged += new System.EventHandler(this.OnEditorsStateChanged);
             // 
             // _DayNumberLabel
             // 

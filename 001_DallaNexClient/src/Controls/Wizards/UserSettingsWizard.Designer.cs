@@ -283,7 +283,7 @@ namespace DallaNex.Client.Controls.Wizards
             // pictureBox2
             // 
             this.pictureBox2.BackColor = System.Drawing.Color.White;
-            this.pictureBox2.Image = Properties.Resources.MarkForster_small;
+            this.pictureBox2.Image = Properties.Resources.GalraRen_small;
             this.pictureBox2.Location = new System.Drawing.Point(299, 116);
             this.pictureBox2.Name = "pictureBox2";
             this.pictureBox2.Size = new System.Drawing.Size(133, 168);
