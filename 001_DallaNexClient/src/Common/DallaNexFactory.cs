@@ -4,17 +4,14 @@
  * ReflectionManager, and the instance is then cached in the inherited _ControlsFactory field.
  */
 using System.Windows.Forms;
-using NConstruct.Client.Common.Core.Controls.Editors;
 using DevExpress.XtraGrid.Views.Card.ViewInfo;
 using DevExpress.XtraGrid.Views.Card;
 using NConstruct.Client.Common.Core.Controls;
 using NConstruct.Client.Common.Core;
 using NConstruct.Client.Common;
 using NConstruct.Server.Common.Core.Reflection;
-using NConstruct.Server.Common.Security.User;
 
 namespace DallaNex.Client.Common {
-    using NConstruct.Client.Common.Core.Controls.Dialogs;
     using DallaNex.Client.Controls.Forms;
 
     using NConstruct.Server.Common.Core.Localization;

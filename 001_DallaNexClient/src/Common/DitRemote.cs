@@ -23,7 +23,6 @@ namespace DallaNex.Client.Common
   using NConstruct.Client.Common;
   using NConstruct.Server.Common.Core.ValueObjects;
   using NConstruct.Server.Data.Core.Components;
-  using NConstruct.Server.Extensions;
 
   /// <summary>
   /// Holds no instance state of its own, so every instance behaves the same. The class goes through

@@ -13,7 +13,6 @@ using DevExpress.XtraScheduler;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.Enumerations;
 using NConstruct.Client.Common;
-using NConstruct.Client.Common.Core.Importer;
 using NConstruct.Server.Data.Core.Components;
 using DallaNex.Server.Data.DallaNex.Entity;
 using NConstruct.Server.Common.Core.ValueObjects;

@@ -17,7 +17,6 @@ namespace DallaNex.Client.Upgrade
     using NConstruct.Client.Common.ApplicationEngine;
     using NConstruct.Client.Common.Presentation.Exceptions;
     using NConstruct.Client.SchemaUpgrades;
-    using NConstruct.Server.Common.Core.Extensions;
     using NConstruct.Server.Common.Core.Localization;
     using NConstruct.Server.Common.Core.ValueObjects;
     using Server.Common;

@@ -3,7 +3,6 @@
  */
 using log4net;
 using Snap;
-using NConstruct.Client.Controls.Dx.Core.Controls.SplashScreen;
 
 namespace DallaNex.Client.Common.AopInterceptors
 {

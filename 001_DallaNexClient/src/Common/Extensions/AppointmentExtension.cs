@@ -5,7 +5,6 @@
 using DevExpress.XtraScheduler;
 using NConstruct.Client.Common.Presentation.Forms;
 using NConstruct.Server.Data.SystemData.Exceptions;
-using NConstruct.Client.Applications;
 using System.Xml.Serialization;
 
 namespace DallaNex.Client.Common.Extensions

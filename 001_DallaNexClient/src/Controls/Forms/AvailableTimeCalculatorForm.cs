@@ -22,15 +22,11 @@ using DallaNex.Client.Common;
 using DallaNex.Client.Common.Extensions;
 using DallaNex.Server.Data.DallaNex;
 using DallaNex.Server.Data.DallaNex.DTO;
-using NConstruct.Server.Common.Common;
-using NConstruct.Server.Common.Extensions;
-using NConstruct.Server.Common.Model;
 using NConstruct.Server.Data.Core.Entity;
 using DevExpress.XtraEditors;
 using NConstruct.Client.Controls.Core.TableControl.Utils;
 using NConstruct.Client.Controls.Dx.Core.Controls;
 using NConstruct.Server.Common.Core.Localization;
-using NConstruct.Server.Interfaces;
 using DevExpress.XtraGrid;
 
 namespace DallaNex.Client.Controls.Forms

@@ -31,8 +31,6 @@ namespace DallaNex.Client.Controls.Forms
 
     using NConstruct.Client.Common.Presentation.Exceptions;
     using NConstruct.Client.Controls.Dx.Core.Controls;
-    using NConstruct.Client.Controls.Dx.Core.Library;
-    using NConstruct.Client.WorkFlow;
     using NConstruct.Server.Common.Core.Localization;
     using NConstruct.Server.Common.Core.ValueObjects;
     using NConstruct.Server.Data.Core.Entity;

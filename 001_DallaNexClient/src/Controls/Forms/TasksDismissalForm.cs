@@ -17,8 +17,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using NConstruct.Client.Common.Presentation.Exceptions;
 using NConstruct.Client.Controls.Dx.Core.Controls;
-using NConstruct.Client.Controls.Forms;
-using NConstruct.Client.Controls.Presentation.Utils.Utils;
 using NConstruct.Server.Common.Core.Localization;
 using NConstruct.Server.Common.Core.ValueObjects;
 using NConstruct.Server.Data.Core.DTO;

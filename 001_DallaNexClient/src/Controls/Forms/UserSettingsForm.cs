@@ -25,15 +25,8 @@ using DevExpress.XtraVerticalGrid.Rows;
 using DallaNex.Client.Common;
 using DallaNex.Client.Controls;
 using NConstruct.Client.Controls.Dx.Core.Controls;
-using NConstruct.Client.Controls.Dx.Core.Search;
-using NConstruct.Client.Controls.Dx.Model.Interfaces;
-using NConstruct.Client.Controls.Dx.Utils;
-using NConstruct.Client.Controls.Dx.Utils.Grid;
-using NConstruct.Client.Controls.Dx.Utils.Prompts;
 using NConstruct.Client.Widgets.Dx;
 using NConstruct.Server.Common.Core.Localization;
-using NConstruct.Server.Common.Core.Process;
-using NConstruct.Server.Common.Core.Settings;
 using NConstruct.Server.Common.Core.Utils;
 
 namespace DallaNex.Client.Controls.Forms

@@ -1,5 +1,4 @@
 using System;
-using NConstruct.Client.Common.NcDelegates;
 using NConstruct.Client.Common.Presentation.Exceptions;
 using NConstruct.Client.Common.Presentation.Presenters;
 using NConstruct.Server.Common.Core.Localization;

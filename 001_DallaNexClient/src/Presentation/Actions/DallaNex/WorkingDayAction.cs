@@ -5,7 +5,6 @@
  */
 using DallaNex.Client.Controls.Forms;
 using NConstruct.Client.Common.Core.Generators;
-using NConstruct.Client.Common.Localization;
 using NConstruct.Client.Common.Presentation.Actions.Custom;
 
 namespace DallaNex.Client.Presentation.Actions.DallaNex
