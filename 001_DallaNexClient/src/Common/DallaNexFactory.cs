@@ -4,8 +4,6 @@
  * ReflectionManager, and the instance is then cached in the inherited _ControlsFactory field.
  */
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Card.ViewInfo;
-using DevExpress.XtraGrid.Views.Card;
 using NConstruct.Client.Common.Core.Controls;
 using NConstruct.Client.Common.Core;
 using NConstruct.Client.Common;

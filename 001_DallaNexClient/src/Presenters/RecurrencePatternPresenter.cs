@@ -14,7 +14,6 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraEditors;
 using NConstruct.Client.Common;
 using DallaNex.Client.Common;
-using DevExpress.XtraScheduler.iCalendar;
 using DallaNex.Server.Common;
 using NConstruct.Client.Common.Core.Controls;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraCharts;
 
 namespace DallaNex.Client.Common.Extensions {

@@ -11,7 +11,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 
 namespace DallaNex.Client.Controls.Editors {

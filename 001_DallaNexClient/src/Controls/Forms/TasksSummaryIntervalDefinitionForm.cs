@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraScheduler;
-using DevExpress.Utils.Localization;
 using DallaNex.Client.Common;
 using DallaNex.Client.Common.Extensions;
 using DallaNex.Client.Controls.UserControls;

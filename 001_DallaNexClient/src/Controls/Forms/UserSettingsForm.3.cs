@@ -16,7 +16,6 @@ using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.Data.Mask;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using NConstruct.Client.Common;
