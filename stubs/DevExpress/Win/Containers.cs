@@ -30,9 +30,12 @@ namespace DevExpress.XtraEditors
         public XtraForm()
         {
             LookAndFeel = new UserLookAndFeel();
+            Appearance = new AppearanceObject();
         }
 
         public UserLookAndFeel LookAndFeel { get; private set; }
+
+        public AppearanceObject Appearance { get; private set; }
     }
 
     public class XtraUserControl : UserControl

@@ -662,6 +662,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public abstract int RowCount { get; }
+        public abstract object GetRow(int rowHandle);
 
         public void BeginInit()
         {
@@ -776,7 +777,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public abstract GridColumnCollection Columns { get; }
         public abstract int FocusedRowHandle { get; set; }
         public abstract GridColumn FocusedColumn { get; set; }
-        public abstract object GetRow(int rowHandle);
         public abstract void SetRowCellValue(int rowHandle, string fieldName, object value);
         public abstract void CloseEditor();
         public abstract bool UpdateCurrentRow();

@@ -65,6 +65,8 @@ namespace DevExpress.XtraWizard
 
     public delegate void WizardPageChangingEventHandler(object sender, WizardPageChangingEventArgs e);
 
+    public delegate void WizardPageChangedEventHandler(object sender, WizardPageChangedEventArgs e);
+
     public class WizardCommandButtonClickEventArgs : EventArgs
     {
         public WizardCommandButtonClickEventArgs(BaseWizardPage page)
@@ -126,6 +128,7 @@ namespace DevExpress.XtraWizard
         }
 
         public event WizardPageChangingEventHandler SelectedPageChanging;
+        public event WizardPageChangedEventHandler SelectedPageChanged;
         public event CancelEventHandler CancelClick;
         public event CancelEventHandler FinishClick;
         public event WizardCommandButtonClickEventHandler NextClick;
@@ -182,6 +185,10 @@ namespace DevExpress.XtraWizard
             if (!args.Cancel && !IsDisposed)
             {
                 ShowPage(Pages[index]);
+                if (SelectedPageChanged != null)
+                {
+                    SelectedPageChanged(this, new WizardPageChangedEventArgs(args.PrevPage, args.Page, args.Direction));
+                }
             }
         }
 

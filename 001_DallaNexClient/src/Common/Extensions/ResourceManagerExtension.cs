@@ -307,6 +307,22 @@ namespace DallaNex.Client.Common.Extensions
             }
         }
 
+        /// <summary>
+        /// An item read from a SuperTip's Items: a title takes the title key, any other text item
+        /// the body key, as the two overloads above do.
+        /// </summary>
+        public static void ApplyLocalizationTo(this ResourceManager resourceManager, BaseToolTipItem control, string name)
+        {
+            if (control is ToolTipTitleItem)
+            {
+                resourceManager.ApplyLocalizationTo((ToolTipTitleItem)control, name);
+            }
+            else if (control is ToolTipItem)
+            {
+                resourceManager.ApplyLocalizationTo((ToolTipItem)control, name);
+            }
+        }
+
         #endregion
 
     }

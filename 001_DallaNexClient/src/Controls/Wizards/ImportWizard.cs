@@ -81,7 +81,6 @@ namespace DallaNex.Client.Controls.Wizards
             Text = LocalizeFromForm("Text") ?? Text;
             LocalizePage(_WelcomeWizardPage, "_WelcomeWizardPage");
             _WelcomeWizardPage.IntroductionText = LocalizeFromForm("_WelcomeWizardPage.IntroductionText") ?? _WelcomeWizardPage.IntroductionText;
-            _WelcomeWizardPage.ProceedText = LocalizeFromForm("_WelcomeWizardPage.ProceedText") ?? _WelcomeWizardPage.ProceedText;
             LocalizePage(_FileLocationWizardPage, "_FileLocationWizardPage");
             _FileLocationWizardPage.DescriptionText = LocalizeFromForm("_FileLocationWizardPage.DescriptionText") ?? _FileLocationWizardPage.DescriptionText;
             LocalizePage(_TaskListWizardPage, "_TaskListWizardPage");
@@ -92,7 +91,6 @@ namespace DallaNex.Client.Controls.Wizards
             _ProgressWizardPage.DescriptionText = LocalizeFromForm("_ProgressWizardPage.IntroductionText") ?? _ProgressWizardPage.DescriptionText;
             LocalizePage(completionWizardPage1, "completionWizardPage1");
             completionWizardPage1.FinishText = LocalizeFromForm("completionWizardPage1.FinishText") ?? completionWizardPage1.FinishText;
-            completionWizardPage1.ProceedText = LocalizeFromForm("completionWizardPage1.ProceedText") ?? completionWizardPage1.ProceedText;
 
             _ResourceManager.ApplyLocalizationTo(_ClickNexLabel01);
             _ResourceManager.ApplyLocalizationTo(_ClickNexLabel02);
@@ -359,7 +357,6 @@ namespace DallaNex.Client.Controls.Wizards
             this._WelcomeWizardPage.Controls.Add(this._ClickNexLabel01);
             this._WelcomeWizardPage.IntroductionText = "This wizard imports tasks and repetitive tasks from an archive or another DallaNex database into the current one.";
             this._WelcomeWizardPage.Name = "_WelcomeWizardPage";
-            this._WelcomeWizardPage.ProceedText = "To continue, click Next";
             this._WelcomeWizardPage.Text = "Welcome to the import wizard";
             // 
             // _ClickNexLabel01
@@ -504,7 +501,6 @@ namespace DallaNex.Client.Controls.Wizards
             // 
             this.completionWizardPage1.FinishText = "The import is finished.";
             this.completionWizardPage1.Name = "completionWizardPage1";
-            this.completionWizardPage1.ProceedText = "To close this wizard, click Finish";
             this.completionWizardPage1.Text = "Import finished";
             // 
             // _OpenFileDialog

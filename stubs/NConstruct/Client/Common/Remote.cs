@@ -92,12 +92,15 @@ namespace NConstruct.Client.Common
             return _Instance ?? (_Instance = new Remote());
         }
 
-        public static object GetSessionId()
+        #endregion
+
+        /// <summary>
+        /// The session id the facade calls of a derived remote send.
+        /// </summary>
+        public object GetSessionId()
         {
             return _SessionId;
         }
-
-        #endregion
 
         #region IRemote Members
 
@@ -169,7 +172,7 @@ namespace NConstruct.Client.Common
         internal static object Execute(Func<object> work)
         {
             var processor = new RemoteCallProcessor(work);
-            new RemoteRequestHandler(GetSessionId()).ProcessRequest(processor);
+            new RemoteRequestHandler(_SessionId).ProcessRequest(processor);
             return processor.Result;
         }
 

@@ -34,14 +34,14 @@ namespace NConstruct.Client.Common.Presentation.Context
 
         public EntityContext(object entity)
         {
-            Entity = entity;
+            Entity = entity as NConstruct.Server.Data.Core.Entity.IGenericBaseEntity;
         }
 
         #endregion
 
         #region Properties
 
-        public object Entity { get; private set; }
+        public NConstruct.Server.Data.Core.Entity.IGenericBaseEntity Entity { get; private set; }
 
         #endregion
     }
