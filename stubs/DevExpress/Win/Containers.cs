@@ -30,9 +30,12 @@ namespace DevExpress.XtraEditors
         public XtraForm()
         {
             LookAndFeel = new UserLookAndFeel();
+            Appearance = new AppearanceObject();
+            Appearance.Changed += delegate { Appearance.ApplyTo(this); };
         }
 
         public UserLookAndFeel LookAndFeel { get; private set; }
+        public AppearanceObject Appearance { get; private set; }
     }
 
     public class XtraUserControl : UserControl
@@ -141,6 +144,31 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; private set; }
         public SuperToolTip SuperTip { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Shows an image.
+    /// </summary>
+    public class PictureEdit : PictureBox, ISupportInitialize
+    {
+        public PictureEdit()
+        {
+            SizeMode = PictureBoxSizeMode.Zoom;
+        }
+
+        public object EditValue
+        {
+            get { return Image; }
+            set { Image = value as Image; }
+        }
 
         public void BeginInit()
         {

@@ -663,6 +663,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public abstract int RowCount { get; }
 
+        public abstract object GetRow(int rowHandle);
+
         public void BeginInit()
         {
             BeginUpdate();
@@ -776,7 +778,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public abstract GridColumnCollection Columns { get; }
         public abstract int FocusedRowHandle { get; set; }
         public abstract GridColumn FocusedColumn { get; set; }
-        public abstract object GetRow(int rowHandle);
         public abstract void SetRowCellValue(int rowHandle, string fieldName, object value);
         public abstract void CloseEditor();
         public abstract bool UpdateCurrentRow();

@@ -967,7 +967,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public override string EditorTypeName { get { return "ImageComboBoxEdit"; } }
         public ImageComboBoxItemCollection Items { get; private set; }
-        public HorizontalAlignment GlyphAlignment { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
         public object LargeImages { get; set; }
         public object SmallImages { get; set; }
 
