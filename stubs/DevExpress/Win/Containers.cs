@@ -31,10 +31,10 @@ namespace DevExpress.XtraEditors
         {
             LookAndFeel = new UserLookAndFeel();
             Appearance = new AppearanceObject();
+            Appearance.Changed += delegate { Appearance.ApplyTo(this); };
         }
 
         public UserLookAndFeel LookAndFeel { get; private set; }
-
         public AppearanceObject Appearance { get; private set; }
     }
 
@@ -144,6 +144,31 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; private set; }
         public SuperToolTip SuperTip { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
+    }
+
+    /// <summary>
+    /// Shows an image.
+    /// </summary>
+    public class PictureEdit : PictureBox, ISupportInitialize
+    {
+        public PictureEdit()
+        {
+            SizeMode = PictureBoxSizeMode.Zoom;
+        }
+
+        public object EditValue
+        {
+            get { return Image; }
+            set { Image = value as Image; }
+        }
 
         public void BeginInit()
         {

@@ -662,6 +662,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public abstract int RowCount { get; }
+
         public abstract object GetRow(int rowHandle);
 
         public void BeginInit()
