@@ -17,13 +17,9 @@ namespace DallaNex.Client.Upgrade
     using NConstruct.Client.Common.ApplicationEngine;
     using NConstruct.Client.Common.Presentation.Exceptions;
     using NConstruct.Client.SchemaUpgrades;
-    using NConstruct.Server.Common.Core.Extensions;
     using NConstruct.Server.Common.Core.Localization;
     using NConstruct.Server.Common.Core.ValueObjects;
     using Server.Common;
-    using Server.Common.Configuration;
-    using Server.Common.Content;
-    using Server.Common.Content.Folders;
     using Server.Data.Enumerations;
     using Server.Upgrade;
     using log4net;

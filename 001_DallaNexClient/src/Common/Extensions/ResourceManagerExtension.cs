@@ -22,8 +22,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTab;
-using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils;
 using DevExpress.XtraScheduler;
 
@@ -306,6 +304,22 @@ namespace DallaNex.Client.Common.Extensions
             if (!String.IsNullOrEmpty(resource))
             {
                 control.Text = resource;
+            }
+        }
+
+        /// <summary>
+        /// An item read from a SuperTip's Items: a title takes the title key, any other text item
+        /// the body key, as the two overloads above do.
+        /// </summary>
+        public static void ApplyLocalizationTo(this ResourceManager resourceManager, BaseToolTipItem control, string name)
+        {
+            if (control is ToolTipTitleItem)
+            {
+                resourceManager.ApplyLocalizationTo((ToolTipTitleItem)control, name);
+            }
+            else if (control is ToolTipItem)
+            {
+                resourceManager.ApplyLocalizationTo((ToolTipItem)control, name);
             }
         }
 

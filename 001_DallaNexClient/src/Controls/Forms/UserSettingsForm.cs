@@ -24,23 +24,9 @@ using DevExpress.XtraTab;
 using DevExpress.XtraVerticalGrid.Rows;
 using DallaNex.Client.Common;
 using DallaNex.Client.Controls;
-using DallaNex.Client.Controls.Dx;
-using DallaNex.Client.Controls.Dx.Enums;
-using DallaNex.Client.Controls.Forms.MessageBoxes;
-using DallaNex.Client.Export.Utils;
-using DallaNex.Client.ShouldMove.Reports;
-using DallaNex.Model.Enums;
-using DallaNex.Server.Common.Utils;
 using NConstruct.Client.Controls.Dx.Core.Controls;
-using NConstruct.Client.Controls.Dx.Core.Search;
-using NConstruct.Client.Controls.Dx.Model.Interfaces;
-using NConstruct.Client.Controls.Dx.Utils;
-using NConstruct.Client.Controls.Dx.Utils.Grid;
-using NConstruct.Client.Controls.Dx.Utils.Prompts;
 using NConstruct.Client.Widgets.Dx;
 using NConstruct.Server.Common.Core.Localization;
-using NConstruct.Server.Common.Core.Process;
-using NConstruct.Server.Common.Core.Settings;
 using NConstruct.Server.Common.Core.Utils;
 
 namespace DallaNex.Client.Controls.Forms
@@ -93,7 +79,6 @@ namespace DallaNex.Client.Controls.Forms
         /// </summary>
         public event EventHandler RaiseUserSettingsSaved;
 
-        private IContainer components;
         private PictureBox pictureBox2;
         private Panel panel1;
         private SimpleButton _ConfirmButton;
