@@ -18,902 +18,671 @@ using DevExpress.XtraEditors;
 
 namespace DevExpress.XtraBars
 {
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
+	public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
 
-    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
+	public class ItemClickEventArgs : EventArgs
+	{
+		public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
 
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item, BarItemLink link)
-        {
-            Item = item;
-            Link = link;
-        }
+		public BarItem Item { get; private set; }
+		public BarItemLink Link { get; private set; }
+	}
 
-        public BarItem Item { get; private set; }
-        public BarItemLink Link { get; private set; }
-    }
+	public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+	/// <summary>A command shown by links in ribbon groups, toolbars and status bars; a click raises
+	/// ItemClick. Changes of caption, images, state or visibility show in every link.</summary>
+	public class BarItem : Component
+	{
+		private string _Caption = string.Empty;
+		private Image _Glyph;
+		private Image _LargeGlyph;
+		private bool _Enabled = true;
+		private BarItemVisibility _Visibility = BarItemVisibility.Always;
+		private readonly List<ToolStripItem> _Views = new List<ToolStripItem>();
 
-    /// <summary>
-    /// A command shown by links in ribbon groups, toolbars and status bars; a click raises
-    /// ItemClick. Changes of caption, images, state or visibility show in every link.
-    /// </summary>
-    public class BarItem : Component
-    {
-        private string _Caption = string.Empty;
-        private Image _Glyph;
-        private Image _LargeGlyph;
-        private bool _Enabled = true;
-        private BarItemVisibility _Visibility = BarItemVisibility.Always;
-        private readonly List<ToolStripItem> _Views = new List<ToolStripItem>();
+		public event ItemClickEventHandler ItemClick;
 
-        public event ItemClickEventHandler ItemClick;
+		public int Id { get; set; }
+		public string Name { get; set; }
+		public object Tag { get; set; }
+		public int LargeWidth { get; set; }
+		public RibbonItemStyles RibbonStyle { get; set; }
 
-        public int Id { get; set; }
-        public string Name { get; set; }
-        public object Tag { get; set; }
-        public string Hint { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public int LargeWidth { get; set; }
-        public int Width { get; set; }
-        public RibbonItemStyles RibbonStyle { get; set; }
-        public Keys ItemShortcut { get; set; }
+		public string Caption { get { return _Caption; } set { _Caption = value ?? string.Empty; UpdateViews(); } }
 
-        public string Caption
-        {
-            get { return _Caption; }
-            set { _Caption = value ?? string.Empty; UpdateViews(); }
-        }
+		public Image Glyph { get { return _Glyph; } set { _Glyph = value; UpdateViews(); } }
 
-        public Image Glyph
-        {
-            get { return _Glyph; }
-            set { _Glyph = value; UpdateViews(); }
-        }
+		public Image LargeGlyph { get { return _LargeGlyph; } set { _LargeGlyph = value; UpdateViews(); } }
 
-        public Image LargeGlyph
-        {
-            get { return _LargeGlyph; }
-            set { _LargeGlyph = value; UpdateViews(); }
-        }
+		public bool Enabled { get { return _Enabled; } set { _Enabled = value; UpdateViews(); } }
 
-        public bool Enabled
-        {
-            get { return _Enabled; }
-            set { _Enabled = value; UpdateViews(); }
-        }
+		public BarItemVisibility Visibility { get { return _Visibility; } set { _Visibility = value; UpdateViews(); } }
 
-        public BarItemVisibility Visibility
-        {
-            get { return _Visibility; }
-            set { _Visibility = value; UpdateViews(); }
-        }
+		protected virtual void OnClick(BarItemLink link)
+		{
+			if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this, link));
+		}
 
-        /// <summary>Clicks the item as the user would.</summary>
-        public void PerformClick()
-        {
-            OnClick(null);
-        }
+		/// <summary>Makes a tool strip item that shows this item for a link.</summary>
+		internal ToolStripItem CreateView(BarItemLink link, bool large, object owner)
+		{
+			var view = CreateToolStripItem(link, large);
+			view.Tag = owner;
+			view.Name = Name;
+			view.ImageScaling = ToolStripItemImageScaling.None;
+			if (large)
+			{
+				view.TextImageRelation = TextImageRelation.ImageAboveText;
+				view.AutoSize = true;
+			}
+			_Views.Add(view);
+			UpdateView(view);
+			return view;
+		}
 
-        protected virtual void OnClick(BarItemLink link)
-        {
-            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this, link));
-        }
+		internal void RemoveViews(object owner) { _Views.RemoveAll(v => v.Tag == owner); }
 
-        /// <summary>Makes a tool strip item that shows this item for a link.</summary>
-        internal ToolStripItem CreateView(BarItemLink link, bool large, object owner)
-        {
-            var view = CreateToolStripItem(link, large);
-            view.Tag = owner;
-            view.Name = Name;
-            view.ImageScaling = ToolStripItemImageScaling.None;
-            if (large)
-            {
-                view.TextImageRelation = TextImageRelation.ImageAboveText;
-                view.AutoSize = true;
-            }
-            _Views.Add(view);
-            UpdateView(view);
-            return view;
-        }
+		protected virtual ToolStripItem CreateToolStripItem(BarItemLink link, bool large)
+		{
+			var button = new ToolStripButton();
+			button.Click += delegate { OnClick(link); };
+			return button;
+		}
 
-        internal void RemoveViews(object owner)
-        {
-            _Views.RemoveAll(v => v.Tag == owner);
-        }
+		protected virtual void UpdateView(ToolStripItem view)
+		{
+			bool large = view.TextImageRelation == TextImageRelation.ImageAboveText;
+			view.Text = RibbonStyle == RibbonItemStyles.SmallWithoutText && !large ? string.Empty : _Caption;
+			view.Image = large ? _LargeGlyph ?? _Glyph : _Glyph ?? (_LargeGlyph == null ? null : new Bitmap(_LargeGlyph, 16, 16));
+			view.Enabled = _Enabled;
+			view.Visible = _Visibility == BarItemVisibility.Always || _Visibility == BarItemVisibility.OnlyInRuntime;
+			view.ToolTipText = _Caption;
+		}
 
-        protected virtual ToolStripItem CreateToolStripItem(BarItemLink link, bool large)
-        {
-            var button = new ToolStripButton();
-            button.Click += delegate { OnClick(link); };
-            return button;
-        }
+		protected void UpdateViews()
+		{
+			foreach (var view in _Views) UpdateView(view);
+		}
+	}
 
-        protected virtual void UpdateView(ToolStripItem view)
-        {
-            bool large = view.TextImageRelation == TextImageRelation.ImageAboveText;
-            view.Text = RibbonStyle == RibbonItemStyles.SmallWithoutText && !large ? string.Empty : _Caption;
-            view.Image = large ? _LargeGlyph ?? _Glyph : _Glyph ?? (_LargeGlyph == null ? null : new Bitmap(_LargeGlyph, 16, 16));
-            view.Enabled = _Enabled;
-            view.Visible = _Visibility == BarItemVisibility.Always || _Visibility == BarItemVisibility.OnlyInRuntime;
-            view.ToolTipText = SuperTip != null ? SuperTip.ToString() : Hint ?? _Caption;
-        }
+	public class BarButtonItem : BarItem
+	{
+	}
 
-        protected void UpdateViews()
-        {
-            foreach (var view in _Views) UpdateView(view);
-        }
-    }
+	public class BarCheckItem : BarItem
+	{
+		private bool _Checked;
 
-    public class BarButtonItem : BarItem
-    {
-        private bool _Down;
+		public event ItemClickEventHandler CheckedChanged;
 
-        public BarButtonStyle ButtonStyle { get; set; }
-        public bool AllowAllUp { get; set; }
+		public bool Checked
+		{
+			get { return _Checked; }
+			set
+			{
+				if (_Checked == value) return;
+				_Checked = value;
+				UpdateViews();
+				if (CheckedChanged != null) CheckedChanged(this, new ItemClickEventArgs(this, null));
+			}
+		}
 
-        /// <summary>Pressed state of a check-style button.</summary>
-        public bool Down
-        {
-            get { return _Down; }
-            set { _Down = value; UpdateViews(); }
-        }
+		protected override void OnClick(BarItemLink link) { Checked = !Checked; base.OnClick(link); }
 
-        protected override void OnClick(BarItemLink link)
-        {
-            if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !Down;
-            base.OnClick(link);
-        }
+		protected override void UpdateView(ToolStripItem view)
+		{
+			base.UpdateView(view);
+			var button = view as ToolStripButton;
+			if (button != null) button.Checked = _Checked;
+		}
+	}
 
-        protected override void UpdateView(ToolStripItem view)
-        {
-            base.UpdateView(view);
-            var button = view as ToolStripButton;
-            if (button != null) button.Checked = _Down;
-        }
-    }
+	/// <summary>Text in a status bar or ribbon; a click raises ItemClick.</summary>
+	public class BarStaticItem : BarItem
+	{
 
-    public class BarCheckItem : BarItem
-    {
-        private bool _Checked;
+		protected override ToolStripItem CreateToolStripItem(BarItemLink link, bool large)
+		{
+			var label = new ToolStripLabel();
+			label.Click += delegate { OnClick(link); };
+			return label;
+		}
+	}
 
-        public event ItemClickEventHandler CheckedChanged;
+	/// <summary>A drop-down of other items.</summary>
+	public class BarSubItem : BarItem
+	{
+		public BarSubItem() { ItemLinks = new BarItemLinkCollection(); }
 
-        public bool Checked
-        {
-            get { return _Checked; }
-            set
-            {
-                if (_Checked == value) return;
-                _Checked = value;
-                UpdateViews();
-                if (CheckedChanged != null) CheckedChanged(this, new ItemClickEventArgs(this, null));
-            }
-        }
+		public BarItemLinkCollection ItemLinks { get; private set; }
 
-        protected override void OnClick(BarItemLink link)
-        {
-            Checked = !Checked;
-            base.OnClick(link);
-        }
+		protected override ToolStripItem CreateToolStripItem(BarItemLink link, bool large)
+		{
+			var dropDown = new ToolStripDropDownButton();
+			dropDown.DropDownOpening += delegate
+			{
+				foreach (var subLink in ItemLinks) subLink.Item.RemoveViews(dropDown);
+				dropDown.DropDownItems.Clear();
+				foreach (var subLink in ItemLinks)
+				{
+					if (subLink.BeginGroup && dropDown.DropDownItems.Count > 0) dropDown.DropDownItems.Add(new ToolStripSeparator());
+					var view = subLink.Item.CreateView(subLink, false, dropDown);
+					view.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
+					dropDown.DropDownItems.Add(view);
+				}
+			};
+			dropDown.DropDownItems.Add(new ToolStripSeparator());
+			return dropDown;
+		}
+	}
 
-        protected override void UpdateView(ToolStripItem view)
-        {
-            base.UpdateView(view);
-            var button = view as ToolStripButton;
-            if (button != null) button.Checked = _Checked;
-        }
-    }
+	/// <summary>The place of an item in a group, toolbar or status bar.</summary>
+	public class BarItemLink
+	{
+		internal BarItemLink(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
 
-    /// <summary>
-    /// Text in a status bar or ribbon; a click raises ItemClick.
-    /// </summary>
-    public class BarStaticItem : BarItem
-    {
-        public StringAlignment TextAlignment { get; set; }
-        public bool AutoSize { get; set; }
+		public BarItem Item { get; private set; }
+		public bool BeginGroup { get; set; }
+	}
 
-        protected override ToolStripItem CreateToolStripItem(BarItemLink link, bool large)
-        {
-            var label = new ToolStripLabel();
-            label.Click += delegate { OnClick(link); };
-            return label;
-        }
-    }
+	public class BarItemLinkCollection : Collection<BarItemLink>
+	{
+		internal event EventHandler Changed;
 
-    /// <summary>
-    /// A drop-down of other items.
-    /// </summary>
-    public class BarSubItem : BarItem
-    {
-        public BarSubItem()
-        {
-            ItemLinks = new BarItemLinkCollection();
-        }
+		public BarItemLink Add(BarItem item) { return Add(item, false); }
 
-        public BarItemLinkCollection ItemLinks { get; private set; }
+		public BarItemLink Add(BarItem item, bool beginGroup)
+		{
+			var link = new BarItemLink(item, beginGroup);
+			Add(link);
+			return link;
+		}
 
-        public void AddItem(BarItem item)
-        {
-            ItemLinks.Add(item);
-        }
+		public void AddRange(BarItem[] items)
+		{
+			foreach (var item in items) Add(item, false);
+		}
 
-        public void AddItems(BarItem[] items)
-        {
-            foreach (var item in items) ItemLinks.Add(item);
-        }
+		protected override void InsertItem(int index, BarItemLink item)
+		{
+			base.InsertItem(index, item);
+			if (Changed != null) Changed(this, EventArgs.Empty);
+		}
 
-        protected override ToolStripItem CreateToolStripItem(BarItemLink link, bool large)
-        {
-            var dropDown = new ToolStripDropDownButton();
-            dropDown.DropDownOpening += delegate
-            {
-                foreach (var subLink in ItemLinks) subLink.Item.RemoveViews(dropDown);
-                dropDown.DropDownItems.Clear();
-                foreach (var subLink in ItemLinks)
-                {
-                    if (subLink.BeginGroup && dropDown.DropDownItems.Count > 0) dropDown.DropDownItems.Add(new ToolStripSeparator());
-                    var view = subLink.Item.CreateView(subLink, false, dropDown);
-                    view.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
-                    dropDown.DropDownItems.Add(view);
-                }
-            };
-            dropDown.DropDownItems.Add(new ToolStripSeparator());
-            return dropDown;
-        }
-    }
+		protected override void RemoveItem(int index)
+		{
+			base.RemoveItem(index);
+			if (Changed != null) Changed(this, EventArgs.Empty);
+		}
 
-    /// <summary>
-    /// The place of an item in a group, toolbar or status bar.
-    /// </summary>
-    public class BarItemLink
-    {
-        internal BarItemLink(BarItem item, bool beginGroup)
-        {
-            Item = item;
-            BeginGroup = beginGroup;
-        }
+		protected override void ClearItems()
+		{
+			base.ClearItems();
+			if (Changed != null) Changed(this, EventArgs.Empty);
+		}
 
-        public BarItem Item { get; private set; }
-        public bool BeginGroup { get; set; }
-        public string Caption { get { return Item.Caption; } }
-    }
+		/// <summary>Adds a tool strip item for each link to the strip.</summary>
+		internal void Fill(ToolStrip strip, bool large, object owner)
+		{
+			foreach (var link in this)
+			{
+				if (link.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
+				strip.Items.Add(link.Item.CreateView(link, large, owner));
+			}
+		}
 
-    public class BarItemLinkCollection : Collection<BarItemLink>
-    {
-        internal event EventHandler Changed;
-
-        public BarItemLink Add(BarItem item)
-        {
-            return Add(item, false);
-        }
-
-        public BarItemLink Add(BarItem item, bool beginGroup)
-        {
-            var link = new BarItemLink(item, beginGroup);
-            Add(link);
-            return link;
-        }
-
-        public void AddRange(BarItem[] items)
-        {
-            foreach (var item in items) Add(item, false);
-        }
-
-        protected override void InsertItem(int index, BarItemLink item)
-        {
-            base.InsertItem(index, item);
-            if (Changed != null) Changed(this, EventArgs.Empty);
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            base.RemoveItem(index);
-            if (Changed != null) Changed(this, EventArgs.Empty);
-        }
-
-        protected override void ClearItems()
-        {
-            base.ClearItems();
-            if (Changed != null) Changed(this, EventArgs.Empty);
-        }
-
-        /// <summary>Adds a tool strip item for each link to the strip.</summary>
-        internal void Fill(ToolStrip strip, bool large, object owner)
-        {
-            foreach (var link in this)
-            {
-                if (link.BeginGroup && strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
-                strip.Items.Add(link.Item.CreateView(link, large, owner));
-            }
-        }
-
-        internal void RemoveViews(object owner)
-        {
-            foreach (var link in this) link.Item.RemoveViews(owner);
-        }
-    }
+		internal void RemoveViews(object owner)
+		{
+			foreach (var link in this) link.Item.RemoveViews(owner);
+		}
+	}
 }
 
 namespace DevExpress.XtraBars.Ribbon
 {
-    [Flags]
-    public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+	[Flags]
+	public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
 
-    public class RibbonBarItems : Collection<BarItem>
-    {
-        public void AddRange(BarItem[] items)
-        {
-            foreach (var item in items) Add(item);
-        }
-    }
+	public class RibbonBarItems : Collection<BarItem>
+	{
+		public void AddRange(BarItem[] items)
+		{
+			foreach (var item in items) Add(item);
+		}
+	}
 
-    public class RibbonQuickAccessToolbar
-    {
-        internal RibbonQuickAccessToolbar(RibbonControl ribbon)
-        {
-            ItemLinks = new BarItemLinkCollection();
-            ItemLinks.Changed += delegate { ribbon.Rebuild(); };
-        }
+	public class RibbonQuickAccessToolbar
+	{
+		internal RibbonQuickAccessToolbar(RibbonControl ribbon)
+		{
+			ItemLinks = new BarItemLinkCollection();
+			ItemLinks.Changed += delegate { ribbon.Rebuild(); };
+		}
 
-        public BarItemLinkCollection ItemLinks { get; private set; }
-    }
+		public BarItemLinkCollection ItemLinks { get; private set; }
+	}
 
-    /// <summary>
-    /// A group of item links on a ribbon page, shown with its caption below the items.
-    /// </summary>
-    public class RibbonPageGroup : Component
-    {
-        private string _Text = string.Empty;
-        private bool _Visible = true;
+	/// <summary>A group of item links on a ribbon page, shown with its caption below the items.</summary>
+	public class RibbonPageGroup : Component
+	{
+		private string _Text = string.Empty;
+		private bool _Visible = true;
 
-        public RibbonPageGroup()
-        {
-            ItemLinks = new BarItemLinkCollection();
-            ItemLinks.Changed += delegate { if (Ribbon != null) Ribbon.Rebuild(); };
-        }
+		public RibbonPageGroup() { ItemLinks = new BarItemLinkCollection(); ItemLinks.Changed += delegate { if (Ribbon != null) Ribbon.Rebuild(); }; }
 
-        public RibbonPageGroup(string text) : this()
-        {
-            _Text = text;
-        }
+		public string Name { get; set; }
+		public BarItemLinkCollection ItemLinks { get; private set; }
+		public RibbonPage Page { get; internal set; }
 
-        public string Name { get; set; }
-        public BarItemLinkCollection ItemLinks { get; private set; }
-        public bool ShowCaptionButton { get; set; }
-        public Image Glyph { get; set; }
-        public RibbonPage Page { get; internal set; }
+		public RibbonControl Ribbon { get { return Page == null ? null : Page.Ribbon; } }
 
-        public RibbonControl Ribbon
-        {
-            get { return Page == null ? null : Page.Ribbon; }
-        }
+		public string Text { get { return _Text; } set { _Text = value ?? string.Empty; if (Ribbon != null) Ribbon.Rebuild(); } }
 
-        public string Text
-        {
-            get { return _Text; }
-            set { _Text = value ?? string.Empty; if (Ribbon != null) Ribbon.Rebuild(); }
-        }
+		public bool Visible { get { return _Visible; } set { _Visible = value; if (Ribbon != null) Ribbon.Rebuild(); } }
+	}
 
-        public bool Visible
-        {
-            get { return _Visible; }
-            set { _Visible = value; if (Ribbon != null) Ribbon.Rebuild(); }
-        }
-    }
+	public class RibbonPageGroupCollection : Collection<RibbonPageGroup>
+	{
+		private readonly RibbonPage _Page;
 
-    public class RibbonPageGroupCollection : Collection<RibbonPageGroup>
-    {
-        private readonly RibbonPage _Page;
+		internal RibbonPageGroupCollection(RibbonPage page) { _Page = page; }
 
-        internal RibbonPageGroupCollection(RibbonPage page)
-        {
-            _Page = page;
-        }
+		public void AddRange(RibbonPageGroup[] groups)
+		{
+			foreach (var group in groups) Add(group);
+		}
 
-        public void AddRange(RibbonPageGroup[] groups)
-        {
-            foreach (var group in groups) Add(group);
-        }
+		protected override void InsertItem(int index, RibbonPageGroup item)
+		{
+			item.Page = _Page;
+			base.InsertItem(index, item);
+			if (_Page.Ribbon != null) _Page.Ribbon.Rebuild();
+		}
+	}
 
-        protected override void InsertItem(int index, RibbonPageGroup item)
-        {
-            item.Page = _Page;
-            base.InsertItem(index, item);
-            if (_Page.Ribbon != null) _Page.Ribbon.Rebuild();
-        }
-    }
+	public class RibbonPage : Component
+	{
+		private string _Text = string.Empty;
+		private bool _Visible = true;
 
-    public class RibbonPage : Component
-    {
-        private string _Text = string.Empty;
-        private bool _Visible = true;
+		public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
 
-        public RibbonPage()
-        {
-            Groups = new RibbonPageGroupCollection(this);
-        }
+		public string Name { get; set; }
+		public RibbonPageGroupCollection Groups { get; private set; }
+		public RibbonControl Ribbon { get; internal set; }
 
-        public RibbonPage(string text) : this()
-        {
-            _Text = text;
-        }
+		public string Text { get { return _Text; } set { _Text = value ?? string.Empty; if (Ribbon != null) Ribbon.Rebuild(); } }
 
-        public string Name { get; set; }
-        public RibbonPageGroupCollection Groups { get; private set; }
-        public RibbonControl Ribbon { get; internal set; }
+		public bool Visible { get { return _Visible; } set { _Visible = value; if (Ribbon != null) Ribbon.Rebuild(); } }
+	}
 
-        public string Text
-        {
-            get { return _Text; }
-            set { _Text = value ?? string.Empty; if (Ribbon != null) Ribbon.Rebuild(); }
-        }
+	public class RibbonPageCollection : Collection<RibbonPage>
+	{
+		private readonly RibbonControl _Ribbon;
 
-        public bool Visible
-        {
-            get { return _Visible; }
-            set { _Visible = value; if (Ribbon != null) Ribbon.Rebuild(); }
-        }
-    }
+		internal RibbonPageCollection(RibbonControl ribbon) { _Ribbon = ribbon; }
 
-    public class RibbonPageCollection : Collection<RibbonPage>
-    {
-        private readonly RibbonControl _Ribbon;
+		public void AddRange(RibbonPage[] pages)
+		{
+			foreach (var page in pages) Add(page);
+		}
 
-        internal RibbonPageCollection(RibbonControl ribbon)
-        {
-            _Ribbon = ribbon;
-        }
+		protected override void InsertItem(int index, RibbonPage item)
+		{
+			item.Ribbon = _Ribbon;
+			base.InsertItem(index, item);
+			_Ribbon.Rebuild();
+		}
+	}
 
-        public void AddRange(RibbonPage[] pages)
-        {
-            foreach (var page in pages) Add(page);
-        }
+	/// <summary>The ribbon: a row of page tabs with the quick access toolbar, and the selected page's
+	/// groups below it.</summary>
+	public class RibbonControl : Control, ISupportInitialize
+	{
+		private readonly ToolStrip _Header;
+		private readonly FlowLayoutPanel _Body;
+		private RibbonPage _SelectedPage;
+		private bool _Initializing;
 
-        protected override void InsertItem(int index, RibbonPage item)
-        {
-            item.Ribbon = _Ribbon;
-            base.InsertItem(index, item);
-            _Ribbon.Rebuild();
-        }
-    }
+		public RibbonControl()
+		{
+			Items = new RibbonBarItems();
+			Pages = new RibbonPageCollection(this);
+			Toolbar = new RibbonQuickAccessToolbar(this);
+			ExpandCollapseItem = new BarButtonItem { Caption = string.Empty };
+			_Header = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System };
+			_Body = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true, BackColor = SystemColors.ControlLightLight };
+			Controls.Add(_Body);
+			Controls.Add(_Header);
+			Dock = DockStyle.Top;
+			Height = 128;
+		}
 
-    /// <summary>
-    /// The ribbon: a row of page tabs with the quick access toolbar, and the selected page's
-    /// groups below it.
-    /// </summary>
-    public class RibbonControl : Control, ISupportInitialize
-    {
-        private readonly ToolStrip _Header;
-        private readonly FlowLayoutPanel _Body;
-        private RibbonPage _SelectedPage;
-        private bool _Initializing;
+		public RibbonBarItems Items { get; private set; }
+		public RibbonPageCollection Pages { get; private set; }
+		public RibbonQuickAccessToolbar Toolbar { get; private set; }
+		public BarButtonItem ExpandCollapseItem { get; private set; }
+		public RibbonStatusBar StatusBar { get; set; }
+		public string ApplicationButtonText { get; set; }
+		public Image ApplicationIcon { get; set; }
+		public int MaxItemId { get; set; }
 
-        public RibbonControl()
-        {
-            Items = new RibbonBarItems();
-            Pages = new RibbonPageCollection(this);
-            Toolbar = new RibbonQuickAccessToolbar(this);
-            ExpandCollapseItem = new BarButtonItem { Caption = string.Empty };
-            _Header = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System };
-            _Body = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true, BackColor = SystemColors.ControlLightLight };
-            Controls.Add(_Body);
-            Controls.Add(_Header);
-            Dock = DockStyle.Top;
-            Height = 128;
-        }
+		public RibbonPage SelectedPage
+		{
+			get { return _SelectedPage ?? Pages.FirstOrDefault(p => p.Visible); }
+			set { _SelectedPage = value; Rebuild(); }
+		}
 
-        public RibbonBarItems Items { get; private set; }
-        public RibbonPageCollection Pages { get; private set; }
-        public RibbonQuickAccessToolbar Toolbar { get; private set; }
-        public BarButtonItem ExpandCollapseItem { get; private set; }
-        public RibbonStatusBar StatusBar { get; set; }
-        public string ApplicationButtonText { get; set; }
-        public Image ApplicationIcon { get; set; }
-        public int MaxItemId { get; set; }
-        public bool ShowToolbarCustomizeItem { get; set; }
-        public bool ShowPageHeadersMode { get; set; }
-        public object ApplicationButtonDropDownControl { get; set; }
+		public void BeginInit() { _Initializing = true; }
 
-        public RibbonPage SelectedPage
-        {
-            get { return _SelectedPage ?? Pages.FirstOrDefault(p => p.Visible); }
-            set { _SelectedPage = value; Rebuild(); }
-        }
+		public void EndInit() { _Initializing = false; Rebuild(); }
 
-        public void BeginInit()
-        {
-            _Initializing = true;
-        }
+		protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
 
-        public void EndInit()
-        {
-            _Initializing = false;
-            Rebuild();
-        }
+		/// <summary>Shows the page tabs, the quick access items and the selected page's groups.</summary>
+		internal void Rebuild()
+		{
+			if (_Initializing) return;
+			SuspendLayout();
+			Toolbar.ItemLinks.RemoveViews(_Header);
+			_Header.Items.Clear();
+			if (ApplicationIcon != null) _Header.Items.Add(new ToolStripLabel(ApplicationIcon) { ImageScaling = ToolStripItemImageScaling.None });
+			Toolbar.ItemLinks.Fill(_Header, false, _Header);
+			if (_Header.Items.Count > 0) _Header.Items.Add(new ToolStripSeparator());
+			foreach (var page in Pages.Where(p => p.Visible))
+			{
+				var current = page;
+				var tab = new ToolStripButton(page.Text) { Checked = page == SelectedPage, Font = new Font(Font, page == SelectedPage ? FontStyle.Bold : FontStyle.Regular) };
+				tab.Click += delegate { SelectedPage = current; };
+				_Header.Items.Add(tab);
+			}
+			foreach (Control panel in _Body.Controls)
+			{
+				foreach (var page in Pages)
+				{
+					foreach (var group in page.Groups) group.ItemLinks.RemoveViews(panel);
+				}
+			}
+			_Body.Controls.Clear();
+			var selected = SelectedPage;
+			if (selected != null)
+			{
+				foreach (var group in selected.Groups.Where(g => g.Visible))
+				{
+					_Body.Controls.Add(CreateGroupPanel(group));
+				}
+			}
+			ResumeLayout(true);
+		}
 
-        protected override void OnHandleCreated(EventArgs e)
-        {
-            base.OnHandleCreated(e);
-            Rebuild();
-        }
+		private Control CreateGroupPanel(RibbonPageGroup group)
+		{
+			var panel = new Panel { Height = 96, Margin = new Padding(0, 0, 2, 0) };
+			var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System, AutoSize = false, BackColor = _Body.BackColor };
+			group.ItemLinks.Fill(strip, true, panel);
+			var caption = new Label { Text = group.Text, Dock = DockStyle.Bottom, Height = 16, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.GrayText };
+			panel.Controls.Add(strip);
+			panel.Controls.Add(caption);
+			int width = strip.Items.Cast<ToolStripItem>().Sum(i => i.GetPreferredSize(Size.Empty).Width + i.Margin.Horizontal) + 8;
+			panel.Width = Math.Max(width, TextRenderer.MeasureText(group.Text, Font).Width + 12);
+			panel.Paint += (s, e) => e.Graphics.DrawLine(SystemPens.ControlDark, panel.Width - 1, 4, panel.Width - 1, panel.Height - 4);
+			return panel;
+		}
+	}
 
-        /// <summary>Shows the page tabs, the quick access items and the selected page's groups.</summary>
-        internal void Rebuild()
-        {
-            if (_Initializing) return;
-            SuspendLayout();
-            Toolbar.ItemLinks.RemoveViews(_Header);
-            _Header.Items.Clear();
-            if (ApplicationIcon != null) _Header.Items.Add(new ToolStripLabel(ApplicationIcon) { ImageScaling = ToolStripItemImageScaling.None });
-            Toolbar.ItemLinks.Fill(_Header, false, _Header);
-            if (_Header.Items.Count > 0) _Header.Items.Add(new ToolStripSeparator());
-            foreach (var page in Pages.Where(p => p.Visible))
-            {
-                var current = page;
-                var tab = new ToolStripButton(page.Text) { Checked = page == SelectedPage, Font = new Font(Font, page == SelectedPage ? FontStyle.Bold : FontStyle.Regular) };
-                tab.Click += delegate { SelectedPage = current; };
-                _Header.Items.Add(tab);
-            }
-            foreach (Control panel in _Body.Controls)
-            {
-                foreach (var page in Pages)
-                {
-                    foreach (var group in page.Groups) group.ItemLinks.RemoveViews(panel);
-                }
-            }
-            _Body.Controls.Clear();
-            var selected = SelectedPage;
-            if (selected != null)
-            {
-                foreach (var group in selected.Groups.Where(g => g.Visible))
-                {
-                    _Body.Controls.Add(CreateGroupPanel(group));
-                }
-            }
-            ResumeLayout(true);
-        }
+	/// <summary>The status bar under a ribbon form.</summary>
+	public class RibbonStatusBar : Control
+	{
+		private readonly StatusStrip _Strip;
 
-        private Control CreateGroupPanel(RibbonPageGroup group)
-        {
-            var panel = new Panel { Height = 96, Margin = new Padding(0, 0, 2, 0) };
-            var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System, AutoSize = false, BackColor = _Body.BackColor };
-            group.ItemLinks.Fill(strip, true, panel);
-            var caption = new Label { Text = group.Text, Dock = DockStyle.Bottom, Height = 16, TextAlign = ContentAlignment.MiddleCenter, ForeColor = SystemColors.GrayText };
-            panel.Controls.Add(strip);
-            panel.Controls.Add(caption);
-            int width = strip.Items.Cast<ToolStripItem>().Sum(i => i.GetPreferredSize(Size.Empty).Width + i.Margin.Horizontal) + 8;
-            panel.Width = Math.Max(width, TextRenderer.MeasureText(group.Text, Font).Width + 12);
-            panel.Paint += (s, e) => e.Graphics.DrawLine(SystemPens.ControlDark, panel.Width - 1, 4, panel.Width - 1, panel.Height - 4);
-            return panel;
-        }
-    }
+		public RibbonStatusBar()
+		{
+			ItemLinks = new BarItemLinkCollection();
+			ItemLinks.Changed += delegate { Rebuild(); };
+			_Strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
+			Controls.Add(_Strip);
+			Dock = DockStyle.Bottom;
+			Height = 24;
+		}
 
-    /// <summary>
-    /// The status bar under a ribbon form.
-    /// </summary>
-    public class RibbonStatusBar : Control
-    {
-        private readonly StatusStrip _Strip;
+		public RibbonControl Ribbon { get; set; }
+		public BarItemLinkCollection ItemLinks { get; private set; }
 
-        public RibbonStatusBar()
-        {
-            ItemLinks = new BarItemLinkCollection();
-            ItemLinks.Changed += delegate { Rebuild(); };
-            _Strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
-            Controls.Add(_Strip);
-            Dock = DockStyle.Bottom;
-            Height = 24;
-        }
+		private void Rebuild()
+		{
+			ItemLinks.RemoveViews(_Strip);
+			_Strip.Items.Clear();
+			ItemLinks.Fill(_Strip, false, _Strip);
+		}
+	}
 
-        public RibbonControl Ribbon { get; set; }
-        public BarItemLinkCollection ItemLinks { get; private set; }
+	public class RibbonForm : XtraForm
+	{
+		private RibbonControl _Ribbon;
 
-        private void Rebuild()
-        {
-            ItemLinks.RemoveViews(_Strip);
-            _Strip.Items.Clear();
-            ItemLinks.Fill(_Strip, false, _Strip);
-        }
-    }
+		public RibbonControl Ribbon
+		{
+			get { return _Ribbon; }
+			set
+			{
+				_Ribbon = value;
+				if (value != null) value.Dock = DockStyle.Top;
+			}
+		}
 
-    public class RibbonForm : XtraForm
-    {
-        private RibbonControl _Ribbon;
-
-        public RibbonControl Ribbon
-        {
-            get { return _Ribbon; }
-            set
-            {
-                _Ribbon = value;
-                if (value != null) value.Dock = DockStyle.Top;
-            }
-        }
-
-        public RibbonStatusBar StatusBar { get; set; }
-    }
+		public RibbonStatusBar StatusBar { get; set; }
+	}
 }
 
 namespace DevExpress.XtraBars.Docking
 {
-    public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
+	public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
 
-    public enum DockVisibility { Visible, Hidden, AutoHide }
+	public enum DockVisibility { Visible, Hidden, AutoHide }
 
-    /// <summary>
-    /// The panel's content area.
-    /// </summary>
-    public class ControlContainer : Panel
-    {
-    }
+	/// <summary>The panel's content area.</summary>
+	public class ControlContainer : Panel { }
 
-    /// <summary>
-    /// A panel docked to a side of the form, with a caption bar and a close button; a splitter
-    /// beside it resizes it.
-    /// </summary>
-    public class DockPanel : Panel
-    {
-        private const int CCaptionHeight = 20;
-        private DockingStyle _Dock = DockingStyle.Left;
-        private readonly Splitter _Splitter;
+	/// <summary>A panel docked to a side of the form, with a caption bar and a close button; a splitter
+	/// beside it resizes it.</summary>
+	public class DockPanel : Panel
+	{
+		private const int CCaptionHeight = 20;
+		private DockingStyle _Dock = DockingStyle.Left;
+		private readonly Splitter _Splitter;
 
-        public event EventHandler ClosedPanel;
+		public DockPanel()
+		{
+			Padding = new Padding(2, CCaptionHeight + 2, 2, 2);
+			Size = new Size(200, 200);
+			_Splitter = new Splitter { Width = 4, Height = 4 };
+			SetStyle(ControlStyles.ResizeRedraw, true);
+		}
 
-        public DockPanel()
-        {
-            Padding = new Padding(2, CCaptionHeight + 2, 2, 2);
-            Size = new Size(200, 200);
-            ID = Guid.NewGuid();
-            _Splitter = new Splitter { Width = 4, Height = 4 };
-            SetStyle(ControlStyles.ResizeRedraw, true);
-        }
+		public DockManager DockManager { get; internal set; }
 
-        public Guid ID { get; set; }
-        public Size OriginalSize { get; set; }
-        public Size FloatSize { get; set; }
-        public Point FloatLocation { get; set; }
-        public DockManager DockManager { get; internal set; }
+		public new DockingStyle Dock
+		{
+			get { return _Dock; }
+			set
+			{
+				_Dock = value;
+				base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Left ? DockStyle.Left : DockStyle.Fill;
+				_Splitter.Dock = base.Dock == DockStyle.Fill ? DockStyle.None : base.Dock;
+				_Splitter.Visible = Visible && base.Dock != DockStyle.Fill;
+			}
+		}
 
-        public ControlContainer ControlContainer
-        {
-            get { return Controls.OfType<ControlContainer>().FirstOrDefault(); }
-        }
+		public DockVisibility Visibility
+		{
+			get { return Visible ? DockVisibility.Visible : DockVisibility.Hidden; }
+			set { Visible = value != DockVisibility.Hidden; }
+		}
 
-        public new DockingStyle Dock
-        {
-            get { return _Dock; }
-            set
-            {
-                _Dock = value;
-                base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Left ? DockStyle.Left : DockStyle.Fill;
-                _Splitter.Dock = base.Dock == DockStyle.Fill ? DockStyle.None : base.Dock;
-                _Splitter.Visible = Visible && base.Dock != DockStyle.Fill;
-            }
-        }
+		[Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
+		public override string Text { get { return base.Text; } set { base.Text = value; Invalidate(); } }
 
-        public DockVisibility Visibility
-        {
-            get { return Visible ? DockVisibility.Visible : DockVisibility.Hidden; }
-            set { Visible = value != DockVisibility.Hidden; }
-        }
+		public new void Show() { Visible = true; }
 
-        [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
-        public override string Text
-        {
-            get { return base.Text; }
-            set { base.Text = value; Invalidate(); }
-        }
+		public new void Hide() { Visible = false; }
 
-        public new void Show()
-        {
-            Visible = true;
-        }
+		/// <summary>The splitter placed next to the panel on its form.</summary>
+		internal Splitter Splitter { get { return _Splitter; } }
 
-        public new void Hide()
-        {
-            Visible = false;
-        }
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			_Splitter.Visible = Visible && base.Dock != DockStyle.Fill;
+		}
 
-        public void Close()
-        {
-            Hide();
-            if (ClosedPanel != null) ClosedPanel(this, EventArgs.Empty);
-        }
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if (Parent != null && _Splitter.Parent != Parent && base.Dock != DockStyle.Fill)
+			{
+				Parent.Controls.Add(_Splitter);
+				Parent.Controls.SetChildIndex(_Splitter, Parent.Controls.GetChildIndex(this));
+			}
+		}
 
-        /// <summary>The splitter placed next to the panel on its form.</summary>
-        internal Splitter Splitter
-        {
-            get { return _Splitter; }
-        }
+		private Rectangle CloseBox { get { return new Rectangle(Width - CCaptionHeight, 2, CCaptionHeight - 4, CCaptionHeight - 4); } }
 
-        protected override void OnVisibleChanged(EventArgs e)
-        {
-            base.OnVisibleChanged(e);
-            _Splitter.Visible = Visible && base.Dock != DockStyle.Fill;
-        }
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			var caption = new Rectangle(0, 0, Width, CCaptionHeight);
+			e.Graphics.FillRectangle(SystemBrushes.ControlLight, caption);
+			TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(4, 0, Width - CCaptionHeight - 4, CCaptionHeight), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+			TextRenderer.DrawText(e.Graphics, "\u00D7", Font, CloseBox, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+			ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+		}
 
-        protected override void OnParentChanged(EventArgs e)
-        {
-            base.OnParentChanged(e);
-            if (Parent != null && _Splitter.Parent != Parent && base.Dock != DockStyle.Fill)
-            {
-                Parent.Controls.Add(_Splitter);
-                Parent.Controls.SetChildIndex(_Splitter, Parent.Controls.GetChildIndex(this));
-            }
-        }
+		protected override void OnMouseClick(MouseEventArgs e)
+		{
+			base.OnMouseClick(e);
+			if (CloseBox.Contains(e.Location)) Hide();
+		}
+	}
 
-        private Rectangle CloseBox
-        {
-            get { return new Rectangle(Width - CCaptionHeight, 2, CCaptionHeight - 4, CCaptionHeight - 4); }
-        }
+	public class DockPanelCollection : Collection<DockPanel>
+	{
+		private readonly DockManager _Manager;
 
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            base.OnPaint(e);
-            var caption = new Rectangle(0, 0, Width, CCaptionHeight);
-            e.Graphics.FillRectangle(SystemBrushes.ControlLight, caption);
-            TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(4, 0, Width - CCaptionHeight - 4, CCaptionHeight), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
-            TextRenderer.DrawText(e.Graphics, "\u00D7", Font, CloseBox, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
-            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
-        }
+		internal DockPanelCollection(DockManager manager) { _Manager = manager; }
 
-        protected override void OnMouseClick(MouseEventArgs e)
-        {
-            base.OnMouseClick(e);
-            if (CloseBox.Contains(e.Location)) Close();
-        }
-    }
+		public DockPanel this[string name] { get { return this.FirstOrDefault(p => p.Name == name); } }
 
-    public class DockPanelCollection : Collection<DockPanel>
-    {
-        private readonly DockManager _Manager;
+		public void AddRange(DockPanel[] panels)
+		{
+			foreach (var panel in panels) Add(panel);
+		}
 
-        internal DockPanelCollection(DockManager manager)
-        {
-            _Manager = manager;
-        }
+		protected override void InsertItem(int index, DockPanel item) { base.InsertItem(index, item); _Manager.Attach(item); }
+	}
 
-        public DockPanel this[string name]
-        {
-            get { return this.FirstOrDefault(p => p.Name == name); }
-        }
+	/// <summary>Docks panels on a form and saves and restores which are shown, where and how large.</summary>
+	public class DockManager : Component, ISupportInitialize
+	{
+		private ContainerControl _Form;
+		private int _UpdateCount;
 
-        public void AddRange(DockPanel[] panels)
-        {
-            foreach (var panel in panels) Add(panel);
-        }
+		public DockManager() { RootPanels = new DockPanelCollection(this); }
 
-        protected override void InsertItem(int index, DockPanel item)
-        {
-            base.InsertItem(index, item);
-            _Manager.Attach(item);
-        }
-    }
+		public DockManager(IContainer container) : this()
+		{
+			if (container != null) container.Add(this);
+		}
 
-    /// <summary>
-    /// Docks panels on a form and saves and restores which are shown, where and how large.
-    /// </summary>
-    public class DockManager : Component, ISupportInitialize
-    {
-        private ContainerControl _Form;
-        private int _UpdateCount;
+		public DockPanelCollection RootPanels { get; private set; }
 
-        public DockManager()
-        {
-            RootPanels = new DockPanelCollection(this);
-        }
+		public ContainerControl Form
+		{
+			get { return _Form; }
+			set
+			{
+				_Form = value;
+				if (value == null) return;
+				foreach (var panel in RootPanels) Attach(panel);
+				value.HandleCreated += delegate { Arrange(); };
+			}
+		}
 
-        public DockManager(IContainer container) : this()
-        {
-            if (container != null) container.Add(this);
-        }
+		public DockPanel AddPanel(DockingStyle dock)
+		{
+			var panel = new DockPanel { Dock = dock };
+			RootPanels.Add(panel);
+			return panel;
+		}
 
-        public DockPanelCollection RootPanels { get; private set; }
+		public void BeginUpdate()
+		{
+			_UpdateCount++;
+			if (_Form != null) _Form.SuspendLayout();
+		}
 
-        public IEnumerable<DockPanel> Panels
-        {
-            get { return RootPanels; }
-        }
+		public void EndUpdate()
+		{
+			if (_UpdateCount == 0) return;
+			_UpdateCount--;
+			if (_Form != null) _Form.ResumeLayout(true);
+		}
 
-        public string[] TopZIndexControls { get; set; }
+		public void BeginInit() { }
 
-        public ContainerControl Form
-        {
-            get { return _Form; }
-            set
-            {
-                _Form = value;
-                if (value == null) return;
-                foreach (var panel in RootPanels) Attach(panel);
-                value.HandleCreated += delegate { Arrange(); };
-            }
-        }
+		public void EndInit() { Arrange(); }
 
-        public DockPanel AddPanel(DockingStyle dock)
-        {
-            var panel = new DockPanel { Dock = dock };
-            RootPanels.Add(panel);
-            return panel;
-        }
+		/// <summary>Writes each panel's side, size and visibility to an XML file.</summary>
+		public void SaveLayoutToXml(string xmlFile)
+		{
+			var root = new XElement("DockManager");
+			foreach (var panel in RootPanels)
+			{
+				root.Add(new XElement("Panel",
+					new XAttribute("Name", panel.Name ?? string.Empty),
+					new XAttribute("Dock", panel.Dock),
+					new XAttribute("Width", panel.Width),
+					new XAttribute("Height", panel.Height),
+					new XAttribute("Visible", panel.Visibility == DockVisibility.Visible)));
+			}
+			new XDocument(root).Save(xmlFile);
+		}
 
-        public void BeginUpdate()
-        {
-            _UpdateCount++;
-            if (_Form != null) _Form.SuspendLayout();
-        }
+		/// <summary>Reads a layout written by SaveLayoutToXml; a missing file throws FileNotFoundException.</summary>
+		public void RestoreLayoutFromXml(string xmlFile)
+		{
+			if (!File.Exists(xmlFile)) throw new FileNotFoundException("Layout file not found.", xmlFile);
+			foreach (var element in XDocument.Load(xmlFile).Root.Elements("Panel"))
+			{
+				var panel = RootPanels[(string)element.Attribute("Name")];
+				if (panel == null) continue;
+				panel.Dock = (DockingStyle)Enum.Parse(typeof(DockingStyle), (string)element.Attribute("Dock"));
+				panel.Size = new Size((int)element.Attribute("Width"), (int)element.Attribute("Height"));
+				panel.Visibility = (bool)element.Attribute("Visible") ? DockVisibility.Visible : DockVisibility.Hidden;
+			}
+			Arrange();
+		}
 
-        public void EndUpdate()
-        {
-            if (_UpdateCount == 0) return;
-            _UpdateCount--;
-            if (_Form != null) _Form.ResumeLayout(true);
-        }
+		internal void Attach(DockPanel panel)
+		{
+			panel.DockManager = this;
+			if (_Form != null && panel.Parent == null) _Form.Controls.Add(panel);
+			Arrange();
+		}
 
-        public void BeginInit()
-        {
-        }
-
-        public void EndInit()
-        {
-            Arrange();
-        }
-
-        /// <summary>Writes each panel's side, size and visibility to an XML file.</summary>
-        public void SaveLayoutToXml(string xmlFile)
-        {
-            var root = new XElement("DockManager");
-            foreach (var panel in RootPanels)
-            {
-                root.Add(new XElement("Panel",
-                    new XAttribute("Name", panel.Name ?? string.Empty),
-                    new XAttribute("Dock", panel.Dock),
-                    new XAttribute("Width", panel.Width),
-                    new XAttribute("Height", panel.Height),
-                    new XAttribute("Visible", panel.Visibility == DockVisibility.Visible)));
-            }
-            new XDocument(root).Save(xmlFile);
-        }
-
-        /// <summary>Reads a layout written by SaveLayoutToXml; a missing file throws FileNotFoundException.</summary>
-        public void RestoreLayoutFromXml(string xmlFile)
-        {
-            if (!File.Exists(xmlFile)) throw new FileNotFoundException("Layout file not found.", xmlFile);
-            foreach (var element in XDocument.Load(xmlFile).Root.Elements("Panel"))
-            {
-                var panel = RootPanels[(string)element.Attribute("Name")];
-                if (panel == null) continue;
-                panel.Dock = (DockingStyle)Enum.Parse(typeof(DockingStyle), (string)element.Attribute("Dock"));
-                panel.Size = new Size((int)element.Attribute("Width"), (int)element.Attribute("Height"));
-                panel.Visibility = (bool)element.Attribute("Visible") ? DockVisibility.Visible : DockVisibility.Hidden;
-            }
-            Arrange();
-        }
-
-        internal void Attach(DockPanel panel)
-        {
-            panel.DockManager = this;
-            if (_Form != null && panel.Parent == null) _Form.Controls.Add(panel);
-            Arrange();
-        }
-
-        /// <summary>
-        /// Orders the form's docked controls: ribbons and status bars outermost, then the dock
-        /// panels with their splitters, then the rest.
-        /// </summary>
-        private void Arrange()
-        {
-            if (_Form == null) return;
-            var controls = _Form.Controls;
-            var bars = controls.Cast<Control>().Where(c => c is RibbonControl || c is RibbonStatusBar).ToList();
-            foreach (var panel in RootPanels.Where(p => p.Parent == _Form))
-            {
-                if (panel.Splitter.Parent == _Form) controls.SetChildIndex(panel.Splitter, controls.Count - 1);
-                controls.SetChildIndex(panel, controls.Count - 1);
-            }
-            foreach (var bar in bars) controls.SetChildIndex(bar, controls.Count - 1);
-        }
-    }
+		/// <summary>Orders the form's docked controls: ribbons and status bars outermost, then the dock
+		/// panels with their splitters, then the rest.</summary>
+		private void Arrange()
+		{
+			if (_Form == null) return;
+			var controls = _Form.Controls;
+			var bars = controls.Cast<Control>().Where(c => c is RibbonControl || c is RibbonStatusBar).ToList();
+			foreach (var panel in RootPanels.Where(p => p.Parent == _Form))
+			{
+				if (panel.Splitter.Parent == _Form) controls.SetChildIndex(panel.Splitter, controls.Count - 1);
+				controls.SetChildIndex(panel, controls.Count - 1);
+			}
+			foreach (var bar in bars) controls.SetChildIndex(bar, controls.Count - 1);
+		}
+	}
 }
