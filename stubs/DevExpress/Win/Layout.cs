@@ -211,6 +211,8 @@ namespace DevExpress.XtraLayout
 			if (_Root == null) return;
 			int width = ClientSize.Width;
 			int height = _Root.Arrange(0, AutoScrollPosition.Y, width);
+			// A vertical scroll bar is needed; Mono keeps it inside the client area.
+			if (height > ClientSize.Height && (!VerticalScroll.Visible || ClientSize.Width >= Width - 4)) height = _Root.Arrange(0, AutoScrollPosition.Y, width - SystemInformation.VerticalScrollBarWidth);
 			AutoScrollMinSize = new Size(0, height);
 			Invalidate();
 		}

@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -52,64 +53,136 @@ namespace DevExpress.XtraScheduler
 		public void EndInit() { }
 	}
 
-	/// <summary>A calendar for picking a day. Picking raises EditDateModified; the Today button moves to
-	/// today and raises its own Click.</summary>
+	/// <summary>A month calendar for picking a day, drawn by itself. Clicking a day selects it and
+	/// raises EditDateModified; the arrows show other months; the Today button selects today and
+	/// raises its own Click.</summary>
 	public class DateNavigator : Control, ISupportInitialize
 	{
-		private readonly MonthCalendar _Calendar;
-		private bool _Setting;
+		private const int CHeaderHeight = 24;
+		private DateTime _Month;
+		private DateTime _Selected;
 
 		public event EventHandler EditDateModified;
 
 		public DateNavigator()
 		{
-			_Calendar = new MonthCalendar { Dock = DockStyle.Fill, ShowToday = false, ShowTodayCircle = true, MaxSelectionCount = 1 };
 			TodayButton = new SimpleButton { Dock = DockStyle.Bottom, Text = Localizer.Active.GetLocalizedString(StringId.DateEditToday), Height = 24 };
 			TodayButton.Click += delegate { DateTime = DateTime.Today; };
-			_Calendar.DateChanged += OnCalendarDateChanged;
-			_Calendar.Click += (s, e) => OnClick(e);
-			Controls.Add(_Calendar);
 			Controls.Add(TodayButton);
+			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.Selectable, true);
+			BackColor = SystemColors.Window;
+			DateTime = DateTime.Today;
 			Size = new Size(180, 200);
 		}
 
 		public SimpleButton TodayButton { get; private set; }
 		public SchedulerControl SchedulerControl { get; set; }
 		public bool BoldAppointmentDates { get; set; }
+		public bool Multiselect { get; set; }
 		public DateTime? HotDate { get; set; }
 		public BorderStyles BorderStyle { get; set; }
-
-		public bool Multiselect { get { return _Calendar.MaxSelectionCount > 1; } set { _Calendar.MaxSelectionCount = value ? 42 : 1; } }
 
 		/// <summary>The selected day; setting it does not raise EditDateModified.</summary>
 		public DateTime DateTime
 		{
-			get { return _Calendar.SelectionStart.Date; }
+			get { return _Selected; }
 			set
 			{
-				_Setting = true;
-				try
-				{
-					_Calendar.SetDate(value.Date);
-				}
-				finally
-				{
-					_Setting = false;
-				}
+				_Selected = value.Date;
+				_Month = new DateTime(_Selected.Year, _Selected.Month, 1);
+				Invalidate();
 			}
 		}
 
-		public DateTime SelectionStart { get { return _Calendar.SelectionStart.Date; } }
-
-		public DateTime SelectionEnd { get { return _Calendar.SelectionEnd.Date; } }
+		public DateTime SelectionStart { get { return _Selected; } }
 
 		public void BeginInit() { }
 
 		public void EndInit() { }
 
-		private void OnCalendarDateChanged(object sender, DateRangeEventArgs e)
+		/// <summary>The first day shown: the start of the week holding the first of the month.</summary>
+		private DateTime FirstShownDay
 		{
-			if (_Setting) return;
+			get
+			{
+				int offset = ((int)_Month.DayOfWeek - (int)CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek + 7) % 7;
+				return _Month.AddDays(-offset);
+			}
+		}
+
+		private Size CellSize
+		{
+			get { return new Size(Math.Max(1, Width / 7), Math.Max(1, (Height - TodayButton.Height - 2 * CHeaderHeight) / 6)); }
+		}
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			var cell = CellSize;
+			var bold = new Font(Font, FontStyle.Bold);
+			e.Graphics.FillRectangle(SystemBrushes.ControlLight, 0, 0, Width, CHeaderHeight);
+			TextRenderer.DrawText(e.Graphics, "\u25C4", Font, new Rectangle(0, 0, CHeaderHeight, CHeaderHeight), ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+			TextRenderer.DrawText(e.Graphics, "\u25BA", Font, new Rectangle(Width - CHeaderHeight, 0, CHeaderHeight, CHeaderHeight), ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+			TextRenderer.DrawText(e.Graphics, _Month.ToString("MMMM yyyy"), bold, new Rectangle(0, 0, Width, CHeaderHeight), ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+			var first = FirstShownDay;
+			for (int column = 0; column < 7; column++)
+			{
+				string name = CultureInfo.CurrentCulture.DateTimeFormat.GetShortestDayName(first.AddDays(column).DayOfWeek);
+				TextRenderer.DrawText(e.Graphics, name, Font, new Rectangle(column * cell.Width, CHeaderHeight, cell.Width, CHeaderHeight), SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+			}
+			for (int index = 0; index < 42; index++)
+			{
+				var day = first.AddDays(index);
+				var bounds = new Rectangle(index % 7 * cell.Width, 2 * CHeaderHeight + index / 7 * cell.Height, cell.Width, cell.Height);
+				var color = day.Month == _Month.Month ? ForeColor : SystemColors.GrayText;
+				if (day == _Selected)
+				{
+					e.Graphics.FillRectangle(SystemBrushes.Highlight, bounds);
+					color = SystemColors.HighlightText;
+				}
+				if (day == DateTime.Today) e.Graphics.DrawRectangle(Pens.Red, bounds.X, bounds.Y, bounds.Width - 1, bounds.Height - 1);
+				TextRenderer.DrawText(e.Graphics, day.Day.ToString(), day == DateTime.Today ? bold : Font, bounds, color, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+			}
+		}
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			base.OnMouseDown(e);
+			Focus();
+			if (e.Y < CHeaderHeight)
+			{
+				if (e.X < CHeaderHeight) ShowMonth(-1);
+				else if (e.X > Width - CHeaderHeight) ShowMonth(1);
+				return;
+			}
+			var cell = CellSize;
+			int row = (e.Y - 2 * CHeaderHeight) / cell.Height;
+			int column = Math.Min(6, e.X / cell.Width);
+			if (e.Y >= 2 * CHeaderHeight && row < 6) SelectDay(FirstShownDay.AddDays(row * 7 + column));
+		}
+
+		protected override bool IsInputKey(Keys keyData)
+		{
+			return keyData == Keys.Left || keyData == Keys.Right || keyData == Keys.Up || keyData == Keys.Down || base.IsInputKey(keyData);
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			int days = e.KeyCode == Keys.Left ? -1 : e.KeyCode == Keys.Right ? 1 : e.KeyCode == Keys.Up ? -7 : e.KeyCode == Keys.Down ? 7 : 0;
+			if (days != 0) SelectDay(_Selected.AddDays(days));
+		}
+
+		private void ShowMonth(int months)
+		{
+			_Month = _Month.AddMonths(months);
+			Invalidate();
+		}
+
+		/// <summary>Selects a day as the user does and raises EditDateModified.</summary>
+		private void SelectDay(DateTime day)
+		{
+			DateTime = day;
 			if (EditDateModified != null) EditDateModified(this, EventArgs.Empty);
 		}
 	}
