@@ -26,14 +26,11 @@ namespace DallaNex.Client.Controls.Forms
 
     using DallaNex.Client.Common;
     using DallaNex.Client.Common.Extensions;
-    using DallaNex.Client.Controls.Dx.User.Controls;
     using DallaNex.Server.Data.DallaNex.DTO;
     using DallaNex.Server.Data.Enumerations;
 
     using NConstruct.Client.Common.Presentation.Exceptions;
     using NConstruct.Client.Controls.Dx.Core.Controls;
-    using NConstruct.Client.Controls.Dx.Core.Library;
-    using NConstruct.Client.WorkFlow;
     using NConstruct.Server.Common.Core.Localization;
     using NConstruct.Server.Common.Core.ValueObjects;
     using NConstruct.Server.Data.Core.Entity;
