@@ -289,9 +289,13 @@ namespace DevExpress.XtraGrid
             return document;
         }
 
+        /// <summary>Keys pressed in the grid or its open editor; raised after KeyDown unless handled.</summary>
+        public event KeyEventHandler ProcessGridKey;
+
         internal void RaiseKeyDown(KeyEventArgs e)
         {
             OnKeyDown(e);
+            if (!e.Handled && ProcessGridKey != null) ProcessGridKey(this, e);
         }
 
         internal void RaiseMouseUp(MouseEventArgs e)

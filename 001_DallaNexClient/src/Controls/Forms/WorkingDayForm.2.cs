@@ -13,9 +13,9 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -28,34 +28,20 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.UI;
 using DevExpress.XtraReports.UI;
 using DallaNex.Client.Common;
+using DallaNex.Client.Common.Extensions;
 using DallaNex.Client.Controls.Charts;
-using DallaNex.Client.Controls.DoActions.GridColumns;
 using DallaNex.Client.Controls.Gemini;
-using DallaNex.Client.Controls.Repositories;
-using DallaNex.Client.Controls.RepositoryTabs;
 using DallaNex.Client.Controls.Reports;
 using DallaNex.Client.Controls.Wizards;
 using DallaNex.Client.Controls.Forms;
-using DallaNex.Client.Controller;
-using DallaNex.Client.Controller.Selectable;
-using DallaNex.Client.Presenter.WorkingDayVIew;
-using DallaNex.Client.Presenter.WorkingDayVIew.Builders;
-using DallaNex.Client.Presenter;
-using DallaNex.Client.View.WorkingDayForm;
-using DallaNex.Domain.Commons;
-using NConstruct.Client.Common.Localization;
 using NConstruct.Client.Common.Presentation.Exceptions;
 using NConstruct.Client.Common.Presentation.Forms;
-using NConstruct.Client.Common.Presentation.Layout;
 using NConstruct.Client.Common.Utils;
 using NConstruct.Client.Controls.Core.TableControl.Utils;
 using NConstruct.Client.Controls.Dx.Core.Controls;
 using NConstruct.Server.Data.Core.Entity;
 using NConstruct.Server.Data.Core.Utils;
-using NConstruct.Server.Util;
 using DallaNex.Server.Data.DallaNex.DTO;
-using NConstruct.Server.Extensions;
-using Snap.CoreExtensions;
 using NConstruct.Client.Controls.Dx.Core.Forms;
 
 namespace DallaNex.Client.Controls.Forms
@@ -529,7 +515,7 @@ namespace DallaNex.Client.Controls.Forms
         {
             // Passes the chart's own palette names to the settings form, which can then offer them
             // as choices. The form is modal.
-            UserSettingsForm form = new UserSettingsForm(this, _ClosedListTasksChartControl.GetPaletteNames());
+            UserSettingsForm form = new UserSettingsForm(this, _ClosedListTasksChartControl.GetPaletteNames().ToArray());
             form.RaiseUserSettingsSaved += OnUserSettingsSaved;
             form.ShowDialog();
         }

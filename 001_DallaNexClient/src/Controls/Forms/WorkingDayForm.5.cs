@@ -18,13 +18,11 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraScheduler;
 using DallaNex.Client.Common;
 using DallaNex.Client.Common.Managers;
@@ -98,7 +96,7 @@ namespace DallaNex.Client.Controls.Forms
             }
 
             // new task
-            if (entity.Id < 0)
+            if (Convert.ToInt32(entity.Id) < 0)
             {
                 // A negative Id marks a row that has not been stored yet. The server returns the
                 // saved task, including its real Id. isInsideClosedList true is sent here and in the
@@ -125,7 +123,7 @@ namespace DallaNex.Client.Controls.Forms
                 // Rows that already exist are updated by Id with the same fields a new row would
                 // send, and the server's refreshed copy is written back into the row.
                 TaskSummary dto = DitRemote.GetInstance().UpdateTask(new TaskContext(
-                    id: entity.Id.GetValueOrDefault(),
+                    id: Convert.ToInt32(entity.Id),
                     taskTypeAction: DitEnums.TaskTypeAction.Today,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
@@ -168,7 +166,7 @@ namespace DallaNex.Client.Controls.Forms
             }
 
             // new task
-            if (entity.Id < 0)
+            if (Convert.ToInt32(entity.Id) < 0)
             {
                 TaskSummary dto = DitRemote.GetInstance().SaveTask(new TaskContext(
                     taskTypeAction: DitEnums.TaskTypeAction.Urgent,
@@ -187,12 +185,12 @@ namespace DallaNex.Client.Controls.Forms
                 // The presenter keeps its own list of duration and completion per task, which
                 // feeds the chart and the time sums. A new row must be added there under the
                 // server Id, not the temporary negative one.
-                _Presenter.AddToTodayUrgentTasksList(new TodayUrgentTaskSummary(dto.Id.GetValueOrDefault(), entity.DurationMinutes, entity.IsCompleted));
+                _Presenter.AddToTodayUrgentTasksList(new TodayUrgentTaskSummary(Convert.ToInt32(dto.Id), entity.DurationMinutes, entity.IsCompleted));
             }
             else
             {
                 TaskSummary dto = DitRemote.GetInstance().UpdateTask(new TaskContext(
-                    id: entity.Id.GetValueOrDefault(),
+                    id: Convert.ToInt32(entity.Id),
                     taskTypeAction: DitEnums.TaskTypeAction.Urgent,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
@@ -207,10 +205,10 @@ namespace DallaNex.Client.Controls.Forms
 
                 dto.ConvertToDataRowView(rowView);
                 // Keeps the presenter's copy in step with the duration and completion just edited.
-                _Presenter.UpdateTodayUrgentTasksListTask(dto.Id.GetValueOrDefault(), entity.DurationMinutes, entity.IsCompleted);
+                _Presenter.UpdateTodayUrgentTasksListTask(Convert.ToInt32(dto.Id), entity.DurationMinutes, entity.IsCompleted);
                 // If the edited task is the one being timed, its timer is stopped; the comparison
                 // with the nullable Id is false when Id is null.
-                if (_TaskTimerManager.TimedTaskId == entity.Id)
+                if (_TaskTimerManager.TimedTaskId == Convert.ToInt32(entity.Id))
                 {
                     _TaskTimerManager.StopTaskTimer();
                 }
@@ -255,7 +253,7 @@ namespace DallaNex.Client.Controls.Forms
             }
 
             // new task
-            if (entity.Id < 0)
+            if (Convert.ToInt32(entity.Id) < 0)
             {
                 TaskSummary dto = DitRemote.GetInstance().SaveTask(new TaskContext(
                     taskTypeAction: DitEnums.TaskTypeAction.Today,
@@ -273,12 +271,12 @@ namespace DallaNex.Client.Controls.Forms
                 dto.ConvertToDataRowView(rowView);
                 // Adds the new task to the presenter's closed list under its server Id, so the
                 // sums recomputed below count it.
-                _Presenter.AddToClosedList(new ClosedListTaskSummary(dto.Id.GetValueOrDefault(), entity.DurationMinutes, entity.IsCompleted));
+                _Presenter.AddToClosedList(new ClosedListTaskSummary(Convert.ToInt32(dto.Id), entity.DurationMinutes, entity.IsCompleted));
             }
             else
             {
                 TaskSummary dto = DitRemote.GetInstance().UpdateTask(new TaskContext(
-                    id: entity.Id.GetValueOrDefault(),
+                    id: Convert.ToInt32(entity.Id),
                     taskTypeAction: DitEnums.TaskTypeAction.Today,
                     description: description,
                     durationMinutes: entity.DurationMinutes,
@@ -294,10 +292,10 @@ namespace DallaNex.Client.Controls.Forms
                 dto.ConvertToDataRowView(rowView);
                 // Keeps the closed list's duration and completion equal to what the grid now
                 // shows.
-                _Presenter.UpdateClosedListTask(dto.Id.GetValueOrDefault(), entity.DurationMinutes, entity.IsCompleted);
+                _Presenter.UpdateClosedListTask(Convert.ToInt32(dto.Id), entity.DurationMinutes, entity.IsCompleted);
                 // Editing the task that is being timed stops its timer, just as in the unplanned
                 // grid.
-                if (_TaskTimerManager.TimedTaskId == entity.Id)
+                if (_TaskTimerManager.TimedTaskId == Convert.ToInt32(entity.Id))
                 {
                     _TaskTimerManager.StopTaskTimer();
                 }
@@ -350,7 +348,7 @@ namespace DallaNex.Client.Controls.Forms
                 {
                     dataRowView = (DataRowView)gridView.GetRow(selectedRows[0]);
                     ClosedListTaskSummary summary = new DataRowToPocoConverter((DataTable)_TodayTasksGridControl.DataSource).ToPocoObject<ClosedListTaskSummary>(dataRowView);
-                    id = summary.Id.GetValueOrDefault();
+                    id = Convert.ToInt32(summary.Id);
                     // Task type 2 is treated as recurrent. Only such rows get the three-way
                     // occurrence prompt instead of a yes/no box, and only when the user setting
                     // for related future tasks returns true.
@@ -438,7 +436,7 @@ namespace DallaNex.Client.Controls.Forms
                     // DeleteRecord from the row's Id column.
                     dataRowView = (DataRowView)gridView.GetRow(selectedRows[0]);
                     TodayUrgentTaskSummary summary = new DataRowToPocoConverter((DataTable)_UnplannedTasksGridControl.DataSource).ToPocoObject<TodayUrgentTaskSummary>(dataRowView);
-                    id = summary.Id.GetValueOrDefault();
+                    id = Convert.ToInt32(summary.Id);
 
                     DialogResult result = MessageBox.Show(
                         question, LocalizationManager.GetLocalizedText("Warning"),
@@ -488,7 +486,7 @@ namespace DallaNex.Client.Controls.Forms
                     dataRowView = (DataRowView) gridView.GetRow(selectedRows[0]);
                     TomorrowTaskSummary entry = new DataRowToPocoConverter((DataTable) _TomorrowTasksGridControl.DataSource).ToPocoObject<TomorrowTaskSummary>(dataRowView);
                     bool isRecurrentTask = entry.TaskTypeId == 2;
-                    id = entry.Id.GetValueOrDefault();
+                    id = Convert.ToInt32(entry.Id);
                                                             
                     if (isRecurrentTask && this._UserSettings.DeleteRelatedTasksInTheFuture() == true)
                     {
@@ -591,7 +589,7 @@ namespace DallaNex.Client.Controls.Forms
             }
 
             // new task
-            if (entity.Id < 0)
+            if (Convert.ToInt32(entity.Id) < 0)
             {
                 TaskSummary dto = DitRemote.GetInstance().AddBacklogTask(description);
 
@@ -604,7 +602,7 @@ namespace DallaNex.Client.Controls.Forms
             {
                 // Updates are not written back into the row and do not refresh the widget; the row
                 // already shows the edited description.
-                DitRemote.GetInstance().UpdateTask(entity.Id.GetValueOrDefault(), description);
+                DitRemote.GetInstance().UpdateTask(Convert.ToInt32(entity.Id), description);
             }
         }
 

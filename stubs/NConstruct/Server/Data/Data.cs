@@ -181,6 +181,14 @@ namespace NConstruct.Server.Data.Core.Utils
             }
             return string.Format("{0}:{1:00}", minutes.Value / 60, Math.Abs(minutes.Value % 60));
         }
+
+        /// <summary>
+        /// The whole minutes of a decimal count as hours and minutes, e.g. 90.7 gives "1:30".
+        /// </summary>
+        public static string GetTimeFromMinutes(decimal? minutes)
+        {
+            return GetTimeFromMinutes((int?)minutes);
+        }
     }
 
     public static class DateIntervalUtils
