@@ -333,12 +333,12 @@ namespace DallaNex.Client.Controls.Forms
 		/// </summary>
 		private void OnPreviousDayButtonItemClick(object sender, ItemClickEventArgs e)
 		{
-			_DateNavigator.DateTime = _DateNavigator.DateTime.AddDays(-1);
+			DateNavigatorDate = _DateNavigator.DateTime.AddDays(-1);
 		}
 
 		private void OnNextDayButtonItemClick(object sender, ItemClickEventArgs e)
 		{
-			_DateNavigator.DateTime = _DateNavigator.DateTime.AddDays(1);
+			DateNavigatorDate = _DateNavigator.DateTime.AddDays(1);
 		}
 
 		private void OnPoweredByNConstructStaticItemClick(object sender, ItemClickEventArgs e)

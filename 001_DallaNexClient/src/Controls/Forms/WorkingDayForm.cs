@@ -322,7 +322,13 @@ namespace DallaNex.Client.Controls.Forms
 
 		public DateTime DateNavigatorDate
 		{
-			set { _DateNavigator.DateTime = value; }
+			set
+			{
+				// Setting the date in code raises no EditDateModified, so the change is handed
+				// to the date-change handler here.
+				_DateNavigator.DateTime = value;
+				OnDateNavigatorEditDateModified(_DateNavigator, EventArgs.Empty);
+			}
 		}
 		
 		/// <summary>
