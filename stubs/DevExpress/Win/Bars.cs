@@ -586,6 +586,8 @@ namespace DevExpress.XtraBars.Ribbon
             panel.Controls.Add(caption);
             int width = strip.Items.Cast<ToolStripItem>().Sum(i => i.GetPreferredSize(Size.Empty).Width + i.Margin.Horizontal) + 8;
             panel.Width = Math.Max(width, TextRenderer.MeasureText(group.Text, Font).Width + 12);
+            // A strip made while the ribbon is shown keeps the rows it laid out at its first width.
+            strip.PerformLayout();
             panel.Paint += (s, e) => e.Graphics.DrawLine(SystemPens.ControlDark, panel.Width - 1, 4, panel.Width - 1, panel.Height - 4);
             return panel;
         }

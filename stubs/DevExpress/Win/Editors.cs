@@ -58,6 +58,7 @@ namespace DevExpress.XtraEditors
 
         protected BaseEdit()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             _Properties = EditorRegistrationInfo.Default.CreateRepositoryItem(EditorTypeName, DefaultPropertiesType);
             _Properties.OwnerEdit = this;
             _Properties.PropertiesChanged += delegate { OnPropertiesChanged(); };
