@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors
 	/// <summary>An editor: a control that hosts one WinForms control and holds the edited value in
 	/// EditValue. Its settings object (Properties) is created from the class registered under
 	/// EditorTypeName.</summary>
-	public abstract class BaseEdit : Control, ISupportInitialize
+	public abstract class BaseEdit : Panel, ISupportInitialize
 	{
 		private static ErrorProvider _ErrorProvider;
 		private readonly RepositoryItem _Properties;
@@ -180,6 +180,12 @@ namespace DevExpress.XtraEditors
 
 		protected virtual Control CreateInnerControl() { return null; }
 
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			PerformLayout();
+		}
+
 		protected override void OnGotFocus(EventArgs e)
 		{
 			base.OnGotFocus(e);
@@ -254,6 +260,7 @@ namespace DevExpress.XtraEditors
 		{
 			var textBox = (TextBox)base.CreateInnerControl();
 			textBox.Multiline = true;
+			textBox.AutoSize = false;
 			textBox.AcceptsReturn = true;
 			return textBox;
 		}
@@ -323,16 +330,25 @@ namespace DevExpress.XtraEditors
 					Width = 20,
 					Height = 18,
 					Margin = Padding.Empty,
-					FlatStyle = FlatStyle.Flat,
-					Image = current.Image,
-					Text = current.Image == null ? current.GlyphText : string.Empty,
+					Padding = Padding.Empty,
+					Image = current.Image ?? GlyphImage(current.GlyphText),
 					Enabled = current.Enabled && Enabled,
 					TabStop = false,
-					Font = new Font(Font.FontFamily, 7f),
 				};
 				button.Click += delegate { OnClickButton(new EditorButtonObjectInfoArgs(current)); };
 				_ButtonPanel.Controls.Add(button);
 			}
+		}
+
+		/// <summary>A small image of a button's glyph text (Mono draws no text on buttons this small).</summary>
+		private Image GlyphImage(string text)
+		{
+			var image = new Bitmap(14, 14);
+			using (var graphics = Graphics.FromImage(image))
+			{
+				TextRenderer.DrawText(graphics, text, new Font(Font.FontFamily, 7f), new Rectangle(0, 0, 14, 14), ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
+			}
+			return image;
 		}
 	}
 

@@ -220,11 +220,9 @@ namespace DevExpress.XtraGrid
 
 		public void ShowPrintPreview()
 		{
-			using (var document = CreatePrintDocument())
-			using (var dialog = new PrintPreviewDialog { Document = document, Width = 900, Height = 700 })
-			{
-				dialog.ShowDialog(FindForm());
-			}
+			int next = 0;
+			var view = _MainView as GridView;
+			if (view != null) DevExpress.XtraPrinting.PagePreviewForm.ShowPages(Name, new Size(850, 1100), (graphics, page) => (next = view.PrintRows(graphics, new Rectangle(100, 100, 650, 900), next)) >= 0, CreatePrintDocument, true);
 		}
 
 		/// <summary>A document that prints the view's rows, page after page.</summary>
