@@ -62,7 +62,9 @@ namespace DevExpress.XtraEditors
 
 		public AppearanceObject Appearance { get; private set; }
 		public SuperToolTip SuperTip { get; set; }
-		public bool AllowHtmlString { get; set; }
+		private bool _AllowHtmlString;
+
+		public bool AllowHtmlString { get { return _AllowHtmlString; } set { _AllowHtmlString = value; Text = _Text; } }
 		public ImageAlignToText ImageAlignToText { get; set; }
 
 		public new LabelAutoSizeMode AutoSizeMode
@@ -83,7 +85,7 @@ namespace DevExpress.XtraEditors
 			set
 			{
 				_Text = value ?? string.Empty;
-				base.Text = AllowHtmlString ? Regex.Replace(_Text, "<[^>]+>", string.Empty) : _Text;
+				base.Text = _AllowHtmlString ? Regex.Replace(_Text, "<[^>]+>", string.Empty) : _Text;
 				FitHeight();
 			}
 		}

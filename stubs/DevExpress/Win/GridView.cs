@@ -381,12 +381,13 @@ namespace DevExpress.XtraGrid.Views.Grid
 			editor.EditValue = NullIfDbNull(DataHelper.GetValue(row, column.FieldName));
 			int index = HandleToDgv(handle);
 			var bounds = grid.GetCellDisplayRectangle(grid.CurrentCellAddress.X, index, false);
-			editor.Bounds = new Rectangle(bounds.X, bounds.Y, bounds.Width, Math.Max(bounds.Height, editor is MemoEdit ? 60 : 20));
+			editor.Bounds = new Rectangle(grid.Left + bounds.X, grid.Top + bounds.Y, bounds.Width, Math.Max(bounds.Height, editor is MemoEdit ? 60 : 20));
 			editor.KeyDown += OnEditorKeyDown;
 			_Editor = editor;
 			_EditorColumn = column;
 			_EditorRow = row;
-			grid.Controls.Add(editor);
+			GridControl.Controls.Add(editor);
+			editor.BringToFront();
 			editor.Focus();
 			var textEdit = editor as TextEdit;
 			if (text != null && textEdit != null && !(editor is ComboBasedEdit) && !(editor is DateEdit) && !(editor is ColorEdit))
@@ -868,6 +869,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 					if (column.SortOrder != ColumnSortOrder.None) gridColumn.HeaderCell.SortGlyphDirection = column.SortOrder == ColumnSortOrder.Ascending ? SortOrder.Ascending : SortOrder.Descending;
 				}
 				grid.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+			grid.ScrollBars = OptionsView.ColumnAutoWidth ? ScrollBars.Vertical : ScrollBars.Both;
 			}
 			finally
 			{
@@ -1088,6 +1090,20 @@ namespace DevExpress.XtraGrid.Views.Grid
 		private void OnCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+			var combo = ((GridColumn)Grid.Columns[e.ColumnIndex].Tag).ColumnEdit as RepositoryItemImageComboBox;
+			var item = combo == null ? null : combo.FindItem(e.Value);
+			var image = item == null || item.ImageIndex < 0 ? null : GetImage(combo.LargeImages, item.ImageIndex);
+			if (image != null)
+			{
+				// The item's image, then its text, as the image combo box shows them.
+				e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+				int size = Math.Min(image.Height, e.CellBounds.Height - 2);
+				e.Graphics.DrawImage(image, e.CellBounds.X + 2, e.CellBounds.Y + (e.CellBounds.Height - size) / 2, size * image.Width / Math.Max(1, image.Height), size);
+				var text = new Rectangle(e.CellBounds.X + size + 6, e.CellBounds.Y, Math.Max(0, e.CellBounds.Width - size - 6), e.CellBounds.Height);
+				TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, text, e.State.HasFlag(DataGridViewElementStates.Selected) ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+				e.Handled = true;
+				return;
+			}
 			if (e.CellStyle.Font != null && e.CellStyle.Font.Strikeout && e.FormattedValue is string)
 			{
 				// libgdiplus draws no strikeout, so the line is drawn over the text.
@@ -1101,10 +1117,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (e.RowIndex != NewItemDgvIndex || _NewRow != null) return;
 			using (var brush = new SolidBrush(SystemColors.Window)) e.Graphics.FillRectangle(brush, e.CellBounds);
 			e.Graphics.DrawLine(SystemPens.ControlLight, e.CellBounds.Left, e.CellBounds.Bottom - 1, e.CellBounds.Right, e.CellBounds.Bottom - 1);
-			if (e.ColumnIndex == 0)
-			{
-				TextRenderer.DrawText(e.Graphics, CNewItemRowText, Grid.Font, new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y, Grid.Width, e.CellBounds.Height), SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
-			}
+			// The text runs across the row; each cell draws its part of it.
+			int rowStart = (Grid.RowHeadersVisible ? Grid.RowHeadersWidth : 0) - Grid.HorizontalScrollingOffset;
+			var clip = e.Graphics.Clip;
+			e.Graphics.SetClip(e.CellBounds);
+			TextRenderer.DrawText(e.Graphics, CNewItemRowText, Grid.Font, new Rectangle(rowStart + 2, e.CellBounds.Y, Grid.Width, e.CellBounds.Height), SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+			e.Graphics.Clip = clip;
 			e.Handled = true;
 		}
 
@@ -1120,6 +1138,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 			{
 				TextRenderer.DrawText(e.Graphics, args.Info.DisplayText, Grid.Font, bounds, Grid.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
 			}
+		}
+
+		/// <summary>An image of an ImageList or ImageCollection.</summary>
+		private static Image GetImage(object images, int index)
+		{
+			var list = images as ImageList;
+			if (list != null) return index < list.Images.Count ? list.Images[index] : null;
+			var collection = images as ImageCollection;
+			return collection != null && index < collection.Images.Count ? collection.Images[index] : null;
 		}
 
 		private static object NullIfDbNull(object value) { return value == DBNull.Value ? null : value; }
