@@ -15,20 +15,15 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
-using DevExpress.Data.Filtering.Helpers;
 using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGauges.Core.Presets;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraSpellChecker;
@@ -338,12 +333,12 @@ namespace DallaNex.Client.Controls.Forms
 		/// </summary>
 		private void OnPreviousDayButtonItemClick(object sender, ItemClickEventArgs e)
 		{
-			_DateNavigator.DateTime = _DateNavigator.DateTime.AddDays(-1);
+			DateNavigatorDate = _DateNavigator.DateTime.AddDays(-1);
 		}
 
 		private void OnNextDayButtonItemClick(object sender, ItemClickEventArgs e)
 		{
-			_DateNavigator.DateTime = _DateNavigator.DateTime.AddDays(1);
+			DateNavigatorDate = _DateNavigator.DateTime.AddDays(1);
 		}
 
 		private void OnPoweredByNConstructStaticItemClick(object sender, ItemClickEventArgs e)
