@@ -249,7 +249,7 @@ namespace DevExpress.Utils
 	}
 
 	/// <summary>A list of images, like an ImageList, that a designer fills from its resources.</summary>
-	public class ImageCollection : Component
+	public class ImageCollection : Component, ISupportInitialize
 	{
 		public ImageCollection() { Images = new ImageCollectionImages(); ImageSize = new Size(16, 16); }
 
@@ -277,6 +277,9 @@ namespace DevExpress.Utils
 				foreach (var image in value.Images) Images.Add(image);
 			}
 		}
+
+		public void BeginInit() { }
+		public void EndInit() { }
 	}
 
 	#endregion
