@@ -381,12 +381,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 			editor.EditValue = NullIfDbNull(DataHelper.GetValue(row, column.FieldName));
 			int index = HandleToDgv(handle);
 			var bounds = grid.GetCellDisplayRectangle(grid.CurrentCellAddress.X, index, false);
-			editor.Bounds = new Rectangle(bounds.X, bounds.Y, bounds.Width, Math.Max(bounds.Height, editor is MemoEdit ? 60 : 20));
+			editor.Bounds = new Rectangle(grid.Left + bounds.X, grid.Top + bounds.Y, bounds.Width, Math.Max(bounds.Height, editor is MemoEdit ? 60 : 20));
 			editor.KeyDown += OnEditorKeyDown;
 			_Editor = editor;
 			_EditorColumn = column;
 			_EditorRow = row;
-			grid.Controls.Add(editor);
+			// As in the grid control, the in-place editor's parent is the grid control.
+			GridControl.Controls.Add(editor);
+			editor.BringToFront();
 			editor.Focus();
 			var textEdit = editor as TextEdit;
 			if (text != null && textEdit != null && !(editor is ComboBasedEdit) && !(editor is DateEdit) && !(editor is ColorEdit))
