@@ -595,6 +595,15 @@ namespace DevExpress.XtraEditors.Repository
 
 		public override void CreateDefaultButton() { }
 
+		public override void Assign(RepositoryItem item)
+		{
+			base.Assign(item);
+			var source = item as RepositoryItemHyperLinkEdit;
+			if (source == null) return;
+			Caption = source.Caption;
+			OpenLink = source.OpenLink;
+		}
+
 		internal bool RaiseOpenLink(object sender, OpenLinkEventArgs e)
 		{
 			if (OpenLink != null) OpenLink(sender, e);
