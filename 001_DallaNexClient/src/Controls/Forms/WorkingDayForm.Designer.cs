@@ -645,20 +645,20 @@ namespace DallaNex.Client.Controls.Forms
             this._ClosedListStatusGroupControl.Name = "_ClosedListStatusGroupControl";
             this._ClosedListStatusGroupControl.ShowCaption = false;
             this._ClosedListStatusGroupControl.Text = "Closed list status";
-            this._WillDoListStatusPicture.Location = new System.Drawing.Point(190, 8);
+            this._WillDoListStatusPicture.Location = new System.Drawing.Point(196, 8);
             this._WillDoListStatusPicture.Name = "_WillDoListStatusPicture";
             this._WillDoListStatusPicture.Size = new System.Drawing.Size(32, 32);
             this._WillDoListStatusPicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this._WillDoListStatusLabelControl.Location = new System.Drawing.Point(8, 10);
             this._WillDoListStatusLabelControl.Name = "_WillDoListStatusLabelControl";
             this._WillDoListStatusLabelControl.Text = "Status:";
-            this._WillDoListStatusLabel.Location = new System.Drawing.Point(90, 10);
+            this._WillDoListStatusLabel.Location = new System.Drawing.Point(105, 10);
             this._WillDoListStatusLabel.Name = "_WillDoListStatusLabel";
             this._WillDoListStatusLabel.Text = "Open";
             this._ClosedListBehaviourLabelControl.Location = new System.Drawing.Point(8, 32);
             this._ClosedListBehaviourLabelControl.Name = "_ClosedListBehaviourLabelControl";
             this._ClosedListBehaviourLabelControl.Text = "Behaviour:";
-            this._ClosedListBehaviourLabel.Location = new System.Drawing.Point(90, 32);
+            this._ClosedListBehaviourLabel.Location = new System.Drawing.Point(105, 32);
             this._ClosedListBehaviourLabel.Name = "_ClosedListBehaviourLabel";
             this._ClosedListBehaviourLabel.Text = "Changes allowed";
             // 
@@ -685,20 +685,20 @@ namespace DallaNex.Client.Controls.Forms
             this._TasksStatusGroupControl.Name = "_TasksStatusGroupControl";
             this._TasksStatusGroupControl.ShowCaption = false;
             this._TasksStatusGroupControl.Text = "Tasks status";
-            this._OverallStatusIncompletePicture.Location = new System.Drawing.Point(190, 8);
+            this._OverallStatusIncompletePicture.Location = new System.Drawing.Point(196, 8);
             this._OverallStatusIncompletePicture.Name = "_OverallStatusIncompletePicture";
             this._OverallStatusIncompletePicture.Size = new System.Drawing.Size(32, 32);
             this._OverallStatusIncompletePicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this._TasksStatusLabelControl.Location = new System.Drawing.Point(8, 10);
             this._TasksStatusLabelControl.Name = "_TasksStatusLabelControl";
             this._TasksStatusLabelControl.Text = "Status:";
-            this._TasksStatusLabel.Location = new System.Drawing.Point(90, 10);
+            this._TasksStatusLabel.Location = new System.Drawing.Point(105, 10);
             this._TasksStatusLabel.Name = "_TasksStatusLabel";
             this._TasksStatusLabel.Text = "No tasks defined";
             this._TasksCompletedLabelControl.Location = new System.Drawing.Point(8, 32);
             this._TasksCompletedLabelControl.Name = "_TasksCompletedLabelControl";
             this._TasksCompletedLabelControl.Text = "Completed:";
-            this._TasksCompletedLabel.Location = new System.Drawing.Point(90, 32);
+            this._TasksCompletedLabel.Location = new System.Drawing.Point(105, 32);
             this._TasksCompletedLabel.Name = "_TasksCompletedLabel";
             this._TasksCompletedLabel.Text = "0 of 0";
             // 
