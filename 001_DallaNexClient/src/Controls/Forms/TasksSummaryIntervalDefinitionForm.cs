@@ -194,10 +194,10 @@ namespace DallaNex.Client.Controls.Forms {
                 // Subscribers get these args in the EventArgs parameter and must cast to
                 // DateIntervalAndGroupsEventArgs or DateIntervalEventArgs according to whether
                 // groups were shown.
-                ConfirmTasksSummaryInterval(e, new DateIntervalAndGroupsEventArgs(dateInterval, groups, summaryOnly, includes));
+                ConfirmTasksSummaryInterval?.Invoke(this, new DateIntervalAndGroupsEventArgs(dateInterval, groups, summaryOnly, includes));
             }
             else {
-                ConfirmTasksSummaryInterval(e, new DateIntervalEventArgs(dateInterval));
+                ConfirmTasksSummaryInterval?.Invoke(this, new DateIntervalEventArgs(dateInterval));
             }
             Close();
         }

@@ -106,7 +106,7 @@ namespace DallaNex.Client.Controls.Reports
             this._WorkloadLabel.LocationFloat = new DevExpress.Utils.PointFloat(0F, 32F);
             this._WorkloadLabel.Name = "_WorkloadLabel";
             this._WorkloadLabel.SizeF = new System.Drawing.SizeF(667F, 27F);
-            this._WorkloadLabel.Text = "Average planned time: {0} h, average realised time: {1} h";
+            this._WorkloadLabel.Text = "Average planned time: {0}, average realised time: {1}";
             this._WorkloadLabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleLeft;
             // 
             // _PlannedAndUrgentTasksLabel
@@ -290,8 +290,8 @@ namespace DallaNex.Client.Controls.Reports
             if (data.WorkloadMonthlyData != null)
             {
                 _WorkloadLabel.Text = string.Format(_WorkloadLabel.Text,
-                                                    Math.Round(data.WorkloadMonthlyData.AvgPlannedTime, 2),
-                                                    Math.Round(data.WorkloadMonthlyData.AvgRealisedTime, 2));
+                                                    DateTimeUtils.GetTimeFromMinutes(data.WorkloadMonthlyData.AvgPlannedTime),
+                                                    DateTimeUtils.GetTimeFromMinutes(data.WorkloadMonthlyData.AvgRealisedTime));
             }
             if (data.PlannedAndUrgentTasksMonthly != null)
             {
