@@ -84,7 +84,6 @@ namespace DallaNex.Tests
             using (var form = new TasksSummaryIntervalDefinitionForm(monday.AddDays(3), DitEnums.TimePeriodTypes.Weekly))
             {
                 Invoke(form, "OnFormLoad");
-                Invoke(form, "OnDateNavigatorEditDateModified");
                 Invoke(form, "OnConfirmButtonClick");
                 form.ConfirmTasksSummaryInterval += (s, e) =>
                 {

@@ -666,7 +666,7 @@ namespace DevExpress.XtraEditors.Repository
 		{
 			get
 			{
-				if (!string.IsNullOrEmpty(DisplayFormat.FormatString)) return DisplayFormat.FormatString;
+				if (!string.IsNullOrEmpty(DisplayFormat.FormatString)) return DisplayFormat.FormatString.Length == 1 ? System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(DisplayFormat.FormatString[0])[0] : DisplayFormat.FormatString;
 				if (!string.IsNullOrEmpty(Mask.EditMask)) return Mask.EditMask.Length == 1 ? System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern : Mask.EditMask;
 				return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
 			}

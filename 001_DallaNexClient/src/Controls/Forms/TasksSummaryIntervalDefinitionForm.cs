@@ -145,6 +145,7 @@ namespace DallaNex.Client.Controls.Forms {
             _DateNavigator.TodayButton.Click += OnDateNavigatorEditDateModified;
             _DateNavigator.EditDateModified += OnDateNavigatorEditDateModified;
             _DateNavigator.DateTime = _DateTime;
+            OnDateNavigatorEditDateModified(this, EventArgs.Empty);
             SetLabelsByTimePeriodType(_TimePeriodType);
         }
 
