@@ -73,6 +73,8 @@ namespace DallaNex.Client.Android
                 return description;
             }
 
+            // The line carries no duration: the sort ID orders the phone's list only, so the
+            // tasks are saved without a duration.
             // The checks run in this order, so the day marker wins over the backlog marker. For
             // example, a line with NULL in both field 0 and field 4 is inserted as today's task,
             // not added to the backlog.
@@ -80,7 +82,7 @@ namespace DallaNex.Client.Android
             {
                 DitRemote.GetInstance().SaveTask(
                     new TaskContext(Server.Data.Enumerations.DitEnums.TaskTypeAction.Urgent, description,
-                                    sortID, false, false, 0, -1, date, "", 0));
+                                    null, false, false, 0, -1, date, "", 0));
             }
             else if (isBacklog)
             {
@@ -91,13 +93,13 @@ namespace DallaNex.Client.Android
                 // This branch differs from the final branch only in passing 3 instead of 1.
                 DitRemote.GetInstance().SaveTask(
                     new TaskContext(Server.Data.Enumerations.DitEnums.TaskTypeAction.Today, description,
-                                    sortID, false, true, 3, -1, date, "", 0));
+                                    null, false, true, 3, -1, date, "", 0));
             }
             else
             {
                 DitRemote.GetInstance().SaveTask(
                     new TaskContext(Server.Data.Enumerations.DitEnums.TaskTypeAction.Today, description,
-                                    sortID, false, true, 1, -1, date, "", 0));
+                                    null, false, true, 1, -1, date, "", 0));
             }
 
             return description;

@@ -38,7 +38,7 @@ namespace DallaNex.Client.Presenters
         private readonly IClientUserSettings _UserSettings = new ClientUserSettings();
         public delegate void MessageBoxYesNo(object sender, AnswerArg e);
         /// <summary>
-        /// Set in Delete. EditRecurrenceRaiseConfirm passes whatever it holds to
+        /// Set in Edit and Delete. EditRecurrenceRaiseConfirm passes whatever it holds to
         /// CreateActionRecurrence as the existing pattern.
         /// </summary>
         private Appointment _RecurrencePattern;
@@ -89,7 +89,7 @@ namespace DallaNex.Client.Presenters
             var addRecurrenceManager = new RecurrenceManager(_View.DitSchedulerStorage);
             addRecurrenceManager.AddRecurrence(pattern);
             _View.LoadDataAfterAddRecurrence();
-            AddWithRefresh(actionRecurrencesEntity);
+            AddWithRefresh(savedEntity);
         }
 
         private void AddWithRefresh(ActionRecurrencesEntity entity)

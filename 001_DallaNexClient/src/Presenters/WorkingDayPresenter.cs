@@ -795,24 +795,24 @@ namespace DallaNex.Client.Presenters
 
         /// <summary>
         /// Removes from the day after the selected date. RemoveRecurrence reloads tomorrow's grid,
-        /// and the today grid's data source is refreshed here.
+        /// whose data source is refreshed here.
         /// </summary>
         public void OnTomorrowRemoveRecurrence(RecurrenceInfo recurrenceInfo, String description,
                                             bool deleteTasksInTheFuture)
         {
             RemoveRecurrence(recurrenceInfo, description, _View.GetSelectedDate().AddDays(1), deleteTasksInTheFuture);
-            _View.RefreshTodayTasksDataSource();
+            _View.RefreshTomorrowTasksDataSource();
         }
 
         /// <summary>
-        /// Removes from the selected date itself, then refreshes tomorrow's data source, which
-        /// RemoveRecurrence has just reloaded.
+        /// Removes from the selected date itself, then refreshes the today grid's data source,
+        /// where the changed row is.
         /// </summary>
         public void OnTodayRemoveRecurrence(RecurrenceInfo recurrenceInfo, String description,
                                             bool deleteTasksInTheFuture)
         {
             RemoveRecurrence(recurrenceInfo, description, _View.GetSelectedDate(), deleteTasksInTheFuture);
-            _View.RefreshTomorrowTasksDataSource();
+            _View.RefreshTodayTasksDataSource();
         }
 
         #endregion

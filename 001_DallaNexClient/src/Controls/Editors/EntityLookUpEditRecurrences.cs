@@ -44,10 +44,10 @@ namespace DallaNex.Client.Controls.Editors
 
         protected override void OnClickButton(EditorButtonObjectInfoArgs buttonInfo)
         {
-            // The parent is cast to GridControl on every click, so the control must be hosted in
-            // one. The editor row captured here is the one OnGenericEntityFormRaiseRefreshData
-            // later rebinds.
-            _GridControl = (GridControl)Parent;
+            // The parent is a GridControl only inside an XtraGrid (in a vertical grid row it is
+            // not, so null). The editor row captured here is the one
+            // OnGenericEntityFormRaiseRefreshData later rebinds.
+            _GridControl = Parent as GridControl;
             _EditorRow = Properties.EditorRow;
             object tag = buttonInfo.Button.Tag;
             if (tag != null)

@@ -141,7 +141,8 @@ namespace DallaNex.Client.Controls.Editors {
                 // The beep plays before the arguments are built. An undefined button, icon or
                 // default-button value therefore throws after the sound but before any dialog is
                 // shown, and optionChecked is left unchanged.
-                MessageBeep((int)icon);
+                // Mono has no user32 MessageBeep: the box then shows without the sound.
+                try { MessageBeep((int)icon); } catch(Exception e) when (e is DllNotFoundException || e is EntryPointNotFoundException) { }
                 // The caller's current checkbox value goes in as the initial state. For example,
                 // YesNoCancel with Button2 becomes the results {Yes, No, Cancel} and index 1.
                 OptionMessageBoxArgs args = new OptionMessageBoxArgs(lookAndFeel, owner, text, caption, optionText, optionChecked, MessageBoxButtonsToDialogResults(buttons), MessageBoxIconToIcon(icon), MessageBoxDefaultButtonToInt(defaultButton));

@@ -122,9 +122,9 @@ namespace DallaNex.Client.Controls.Forms
             // Default selection
             this._MoveOrCopyRadioGroup.SelectedIndex = (int)MoveOrCopyRadioGroupOptions.Move;
 
-            // Overrides the default: for Move or Copy_To_Backlog the Copy option (index 0) starts
+            // Overrides the default: for Copy or CopyFromBacklog the Copy option (index 0) starts
             // selected, so Move stays the default only for the other actions.
-            if (this._Action.Equals(DitEnums.MoveOrCopyAction.Move)
+            if (this._Action.Equals(DitEnums.MoveOrCopyAction.Copy)
                 || this._Action.Equals(DitEnums.MoveOrCopyAction.CopyFromBacklog))
             {
                 this._MoveOrCopyRadioGroup.SelectedIndex = (int)MoveOrCopyRadioGroupOptions.Copy;
@@ -511,7 +511,7 @@ namespace DallaNex.Client.Controls.Forms
             {
                 this._TaskToMoveFromGroupControl.Text = string.Format(
                     LocalizationManager.GetLocalizedText("TasksToCopyMove"),
-                    this._Parent.GetSelectedDate().ToShortDateString(),
+                    this._CopyOrMoveFromDate.ToShortDateString(),
                     toDate.ToShortDateString());
             }
         }
@@ -564,9 +564,9 @@ namespace DallaNex.Client.Controls.Forms
 
         /// <summary>
         /// Picks exactly one server call from the radio choice and the opening action, checked in
-        /// this order: MoveToBacklog, CopyToBacklog, then the four action/choice pairs. For
-        /// example, opened with Move with Copy left selected, it sends MoveOrCopy(Move,
-        /// DateTime.MinValue, pickedDate, false, false, ids, false). A pair that matches no branch
+        /// this order: MoveToBacklog, CopyToBacklog, then the action/choice pairs. For
+        /// example, opened with Move with Move left selected, it sends MoveOrCopy(Move,
+        /// fromDate, pickedDate, false, false, ids, false). A pair that matches no branch
         /// makes no call, but the list is still refreshed and the form still closes.
         /// </summary>
         private void OnMoverOrCopy(object sender, EventArgs e)
@@ -612,16 +612,16 @@ namespace DallaNex.Client.Controls.Forms
                     DitEnums.MoveOrCopyAction.Copy, DateTime.MinValue, selectedDate, moveToBacklog, copyToBacklog,
                     taskIds, isScheduled);
             }
-            else if (this._Action.Equals(DitEnums.MoveOrCopyAction.Copy) && this._MoveOrCopyRadioGroup.SelectedIndex == (int)MoveOrCopyRadioGroupOptions.Move)
+            else if ((this._Action.Equals(DitEnums.MoveOrCopyAction.Copy) || this._Action.Equals(DitEnums.MoveOrCopyAction.Move)) && this._MoveOrCopyRadioGroup.SelectedIndex == (int)MoveOrCopyRadioGroupOptions.Copy)
             {
                 DitRemote.GetInstance().MoveOrCopy(
                     DitEnums.MoveOrCopyAction.Copy, this._CopyOrMoveFromDate, selectedDate, moveToBacklog, copyToBacklog,
                     taskIds, isScheduled);
             }
-            else if (this._Action.Equals(DitEnums.MoveOrCopyAction.Move) && this._MoveOrCopyRadioGroup.SelectedIndex == (int)MoveOrCopyRadioGroupOptions.Copy)
+            else if ((this._Action.Equals(DitEnums.MoveOrCopyAction.Copy) || this._Action.Equals(DitEnums.MoveOrCopyAction.Move)) && this._MoveOrCopyRadioGroup.SelectedIndex == (int)MoveOrCopyRadioGroupOptions.Move)
             {
                 DitRemote.GetInstance().MoveOrCopy(
-                    DitEnums.MoveOrCopyAction.Move, DateTime.MinValue, selectedDate, moveToBacklog, copyToBacklog,
+                    DitEnums.MoveOrCopyAction.Move, this._CopyOrMoveFromDate, selectedDate, moveToBacklog, copyToBacklog,
                     taskIds, isScheduled);
             }
             else if (this._Action.Equals(DitEnums.MoveOrCopyAction.CopyFromBacklog) && this._MoveOrCopyRadioGroup.SelectedIndex == (int)MoveOrCopyRadioGroupOptions.Copy)

@@ -157,7 +157,7 @@ namespace DallaNex.Client.Controls.Forms
                         // Nothing is sent when no task is checked.
                         if (ids.Count > 0)
                         {
-                            if (!_IsWorkingDayListClosed)
+                            // A closed day was checked above (strict mode refuses copy and move); every other case is sent.
                             {
                                 DateTime date = _StartDateEdit.DateTime.Date;
 

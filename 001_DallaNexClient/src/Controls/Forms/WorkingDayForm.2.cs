@@ -246,6 +246,8 @@ namespace DallaNex.Client.Controls.Forms
             _TodayTasksGridView.FormatConditions.Add(formatCondition);
             _TodayTasksGridView.EndUpdate();
 
+            // Detached first, so each reload leaves the handler attached once.
+            _TodayTasksGridControl.MouseUp -= OnTodayTasksGridViewMouseUp;
             _TodayTasksGridControl.MouseUp += OnTodayTasksGridViewMouseUp;
         }
 
