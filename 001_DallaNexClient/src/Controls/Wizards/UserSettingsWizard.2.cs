@@ -144,8 +144,6 @@ namespace DallaNex.Client.Controls.Wizards {
         private System.Windows.Forms.ImageList imageList1;
         private DevExpress.LookAndFeel.DefaultLookAndFeel _DefaultLookAndFeel;
         private DevExpress.XtraEditors.CheckEdit _SkipWizardCheckEdit;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
 
         #endregion
 
