@@ -214,18 +214,17 @@ namespace DallaNex.Client.Controls.Forms
         }
 
         /// <summary>
-        /// Raises the commercial event that matches the clicked button. The event is invoked
-        /// directly, so a handler must be attached.
+        /// Raises the commercial event that matches the clicked button, when a handler is attached.
         /// </summary>
         private void ProcessFullVersion(bool manualActivation)
         {
             if (manualActivation)
             {
-                RaiseManualActivation(this, null);
+                if (RaiseManualActivation != null) RaiseManualActivation(this, null);
             }
             else
             {
-                RaiseAutomaticActivation(this, null);
+                if (RaiseAutomaticActivation != null) RaiseAutomaticActivation(this, null);
             }
         }
 
@@ -240,18 +239,17 @@ namespace DallaNex.Client.Controls.Forms
         }
 
         /// <summary>
-        /// Trial counterpart of ProcessFullVersion, which also needs an attached handler for each
-        /// event.
+        /// Trial counterpart of ProcessFullVersion.
         /// </summary>
         private void ProcessTrialVersion(bool manualActivation)
         {
             if (manualActivation)
             {
-                RaiseTrialManualActivation(this, null);
+                if (RaiseTrialManualActivation != null) RaiseTrialManualActivation(this, null);
             }
             else
             {
-                RaiseTrialAutomaticActivation(this, null);
+                if (RaiseTrialAutomaticActivation != null) RaiseTrialAutomaticActivation(this, null);
             }
         }
 
@@ -311,7 +309,7 @@ namespace DallaNex.Client.Controls.Forms
         private void OnDeactivateButtonClick(object sender, EventArgs e)
         {
             // Only raises the event; the outcome arrives later through AfterDeactivation.
-            RaiseDeactivate(this, null);
+            if (RaiseDeactivate != null) RaiseDeactivate(this, null);
         }
 
         /// <summary>
@@ -331,7 +329,7 @@ namespace DallaNex.Client.Controls.Forms
         {
             // Runs on every close, including the Close button and the automatic closes after a
             // successful activation or deactivation.
-            RaiseCloseApplication(this, null);
+            if (RaiseCloseApplication != null) RaiseCloseApplication(this, null);
         }
 
         /// <summary>

@@ -76,6 +76,7 @@ namespace DallaNex.Client.Controls.Forms {
 
             var archiveLocation = archiveSettings.MoveOldTasksToArhiveLocation;
             _ArchiveDatabasePathTextEdit.Text = archiveLocation;
+            _ArchivingOutputRadioGroup.EditValue = archiveSettings.PermanentlyDeleteOldTasks ? "Delete" : "Move";
 
             // The palette names have to be in the list before the stored theme is assigned, so
             // that the value matches an existing item.
@@ -100,6 +101,7 @@ namespace DallaNex.Client.Controls.Forms {
             _CurrentInitiativeTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.CurrentInitiativeAgrbColour)));
             _CommonTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.CommonTaskAgrbColour)));
             _ImportedTaskTypeBackgroundColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.ImportedTaskTypeArgbColour)));
+            _DefaultBreakColorEdit.EditValue = Color.FromArgb(Convert.ToInt32(remote.UserSetting(DitEnums.UserSettingsKeys.BreakTaskAgrbColour)));
 
             // These are kept as raw strings, and each one is converted further down next to the
             // control it fills.

@@ -61,6 +61,7 @@ namespace DallaNex.Client.Controls.Forms
                     {
                         // Create a backup copy of the current database
                         CreateBackup(_CurrentDatabaseWithPath, _DatabasePath);
+                        CreateDatabase(_CurrentDatabaseWithPath, _DatabaseLocationTextEdit.Text);
                         // The new location is stored in the client config file, not in the
                         // database, so it only takes effect when the application starts again.
                         var assemblyFilePath = DitStaticInfo.GetConfigPathAndFileName();
@@ -166,8 +167,7 @@ namespace DallaNex.Client.Controls.Forms
                 var synchronizationScopes = ((DitEnums.SynchronizationScopes)Enum.ToObject(typeof(DitEnums.SynchronizationScopes), (int)outlookImportTimeScaleIndex)).ToString();
                 var selectedLanguage = ((DitEnums.Languages)Enum.ToObject(typeof(DitEnums.Languages), (int)language)).ToString();
                 var actionForUncompletedTasks = ((DitEnums.ActionForUncompletedTasks)Enum.ToObject(typeof(DitEnums.ActionForUncompletedTasks), (int)actionForUncompletedTasksIndex)).ToString();
-                // The spell-check box's state is what is saved under ShowMessageBoxForDoubleTasks,
-                // as "True" or "False".
+                // The spell-check box's state is saved under SpellCheckEnabled, as "True" or "False".
                 var showMessageBoxForDoubleTasks = _SpellCheckCheckEdit.Checked.ToString();
                 var workCompletionOption = ((DitEnums.WorkCompletion)Enum.ToObject(typeof(DitEnums.WorkCompletion), (int)workCompletion)).ToString();
                 // Each setting is saved separately under its own key.
@@ -193,6 +193,8 @@ namespace DallaNex.Client.Controls.Forms
                 // The archive path is saved as typed, including the DitArchive.sdf file name added
                 // by the folder picker.
                 remote.SaveUserSetting(DitEnums.UserSettingsKeys.MoveOldTasksToArhiveLocation, archiveDbPath);
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.PermanentlyDeleteOldTasks, "Delete".Equals(_ArchivingOutputRadioGroup.EditValue).ToString());
+                remote.SaveUserSetting(DitEnums.UserSettingsKeys.BreakTaskAgrbColour, ((Color)_DefaultBreakColorEdit.EditValue).ToArgb().ToString());
 
                 // A null theme selection is stored as "Urban".
                 string chartColorThemeName = _ChartThemeComboBox.EditValue == null ? "Urban" : (string)_ChartThemeComboBox.EditValue;
@@ -226,12 +228,11 @@ namespace DallaNex.Client.Controls.Forms
                                             MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
                                             MessageBoxOptions.DefaultDesktopOnly);
 
-                        // There is no return after Exit here, so the skin and grid refresh below
-                        // still run after Close.
                         if (dialogResult == DialogResult.Yes)
                         {
                             Close();
                             Application.Exit();
+                            return;
                         }
                     }
                     catch (Exception)
@@ -264,7 +265,7 @@ namespace DallaNex.Client.Controls.Forms
             {
                 return false;
             }
-            generalSettingsIsValid = ValidatorUtils.ValidateInput(_GeneralSettingsGroupControl.Controls.GetEnumerator());
+            generalSettingsIsValid = ValidatorUtils.ValidateInput(_WorkingDayGroupControl.Controls.GetEnumerator());
             if (!generalSettingsIsValid)
             {
                 return false;

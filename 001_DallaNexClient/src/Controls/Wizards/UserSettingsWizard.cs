@@ -194,7 +194,7 @@ namespace DallaNex.Client.Controls.Wizards {
             _DeleteDeletedRecurrencePatternsTasksInTheFutureComboBoxEdit.SetNcLookUpEdit(EnumManager.CreateEnumObject((int)Enum.Parse(typeof(DitEnums.DeleteDeletedRecurrencePatternsTasksInTheFutureOptions), deleteDeletedPeriodicTasks), deleteDeletedPeriodicTasks), deleteDeletedRecurrencePatternsTasksInTheFutureAlternatives);
 
             // Outlook import behaviour is bound to ImportFromOutlookBehaviourOptions and saved
-            // under the OutlookImportMode key.
+            // under the ImportFromOutlookBehaviour key.
             _OutlookImportBehaviourComboBoxEdit.IsRequiredField = true;
             _OutlookImportBehaviourComboBoxEdit.ValueMember = "Id";
             _OutlookImportBehaviourComboBoxEdit.DisplayMember = "Name";
@@ -229,7 +229,7 @@ namespace DallaNex.Client.Controls.Wizards {
 
 
             // The Outlook import time scale is bound to SynchronizationScopes and stored under
-            // OutlookImportSynchronizationLevel.
+            // SynchronizationScope.
             _OutlookImportTimeScaleComboBoxEdit.IsRequiredField = true;
             _OutlookImportTimeScaleComboBoxEdit.ValueMember = "Id";
             _OutlookImportTimeScaleComboBoxEdit.DisplayMember = "Name";

@@ -205,7 +205,8 @@ namespace DallaNex.Server.Data.Enumerations
             WorkCompletion,
             DismissedTaskAgrbColour,
             EmailAddress,
-            AndroidPinCode
+            AndroidPinCode,
+            BreakTaskAgrbColour
         }
 
         public enum WorkCompletion

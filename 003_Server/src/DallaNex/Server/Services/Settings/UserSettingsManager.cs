@@ -143,6 +143,12 @@ namespace DallaNex.Server.Services.Settings
                 e.ArgbColour = Convert.ToInt32(value);
                 session.Update(e);
             }
+            else if (key.Equals(DitEnums.UserSettingsKeys.BreakTaskAgrbColour))
+            {
+                TaskTypesEntity e = session.Load<TaskTypesEntity>((int)DitEnums.TaskTypes.Break);
+                e.ArgbColour = Convert.ToInt32(value);
+                session.Update(e);
+            }
         }
 
         public void Process()
