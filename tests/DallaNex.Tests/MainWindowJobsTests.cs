@@ -1,0 +1,116 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using DallaNex.Client.Controls.Forms;
+using DallaNex.Server.Data.DallaNex.DTO;
+using DallaNex.Server.Data.Enumerations;
+using DallaNex.Server.Services;
+using DevExpress.XtraEditors;
+using DevExpress.XtraScheduler;
+using Xunit;
+
+namespace DallaNex.Tests
+{
+    /// <summary>
+    /// Jobs of the main window through its own forms, on tasks of the year 2048 saved through the
+    /// server. The confirm handlers are called directly, so no dialog is shown.
+    /// </summary>
+    [Collection("Database")]
+    public class MainWindowJobsTests
+    {
+        private readonly DallaNexFacade _Facade = new DallaNexFacade();
+
+        private int Save(string description, DateTime date)
+        {
+            return (int)_Facade.SaveTask(null, new TaskContext(DitEnums.TaskTypeAction.Today, description, 30, false, true, 1, -1, date, null, 0)).Id;
+        }
+
+        private IEnumerable<string> Day(DateTime date)
+        {
+            return _Facade.LoadClosedListTasks(null, date).Cast<TaskSummary>().Select(t => t.Description);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Call(object owner, string name, params object[] args)
+        {
+            try
+            {
+                owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>Opens the move/copy form on the given tasks and picks the target day.</summary>
+        private static MoveOrCopyForm OpenMoveOrCopy(DitEnums.MoveOrCopyAction action, DateTime from, DateTime to, params object[] idsAndTexts)
+        {
+            var table = new DataTable();
+            table.Columns.Add("Id", typeof(int));
+            table.Columns.Add("Description", typeof(string));
+            for (int i = 0; i < idsAndTexts.Length; i += 2)
+            {
+                table.Rows.Add(idsAndTexts[i], idsAndTexts[i + 1]);
+            }
+            var form = new MoveOrCopyForm(action, null, table.DefaultView.Cast<DataRowView>().ToList(), from);
+            Field<DateNavigator>(form, "_MoveOrCopyDateNavigator").DateTime = to;
+            form.RefreshAfterCopyOrMove = (s, e) => { };
+            return form;
+        }
+
+        [Fact]
+        public void MoveOrCopyFormSendsTheChosenActionFromTheListsDay()
+        {
+            var from = new DateTime(2048, 1, 6);
+            var to = new DateTime(2048, 1, 13);
+            int moved = Save("MOC 2048 moved", from);
+            int copied = Save("MOC 2048 copied", from);
+
+            // Opened with Move, Move is preselected.
+            var form = OpenMoveOrCopy(DitEnums.MoveOrCopyAction.Move, from, to, moved, "MOC 2048 moved");
+            Assert.Equal(1, Field<RadioGroup>(form, "_MoveOrCopyRadioGroup").SelectedIndex);
+            Call(form, "OnMoverOrCopy", form, EventArgs.Empty);
+
+            // Opened with Move, picking Copy copies.
+            form = OpenMoveOrCopy(DitEnums.MoveOrCopyAction.Move, from, to, copied, "MOC 2048 copied");
+            Field<RadioGroup>(form, "_MoveOrCopyRadioGroup").SelectedIndex = 0;
+            Call(form, "OnMoverOrCopy", form, EventArgs.Empty);
+
+            Assert.Equal(new[] { "MOC 2048 copied" }, Day(from));
+            Assert.Equal(new[] { "MOC 2048 copied", "MOC 2048 moved" }, Day(to).OrderBy(d => d));
+
+            // A move out of a strictly closed list is refused, since the list's day is sent.
+            _Facade.CloseList(null, from);
+            form = OpenMoveOrCopy(DitEnums.MoveOrCopyAction.Move, from, to, copied, "MOC 2048 copied");
+            Assert.ThrowsAny<Exception>(() => Call(form, "OnMoverOrCopy", form, EventArgs.Empty));
+            Assert.Equal(new[] { "MOC 2048 copied" }, Day(from));
+        }
+
+        [Fact]
+        public void TasksDismissalFormSendsBacklogMovesForAClosedDay()
+        {
+            var day = new DateTime(2048, 2, 3);
+            var closedDay = new DateTime(2048, 2, 10);
+            string description = "Dismissal 2048 " + Guid.NewGuid();
+            int id = Save(description, day);
+            Save("Dismissal 2048 closed day", closedDay);
+            _Facade.CloseList(null, closedDay);
+
+            var form = new TasksDismissalForm(new ArrayList { new UncompletedTask(id, description, null, 0, day) });
+            Field<DateEdit>(form, "_StartDateEdit").EditValue = closedDay;
+            Field<RadioGroup>(form, "_ActionRadioGroup").SelectedIndex = 3;
+            Call(form, "OnConfirmClick", form, EventArgs.Empty);
+
+            Assert.DoesNotContain(description, Day(day));
+            Assert.Contains(_Facade.LoadBacklogTasks(null).Cast<TaskSummary>(), t => t.Description == description);
+        }
+    }
+}
