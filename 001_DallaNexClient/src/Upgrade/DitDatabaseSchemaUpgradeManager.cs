@@ -2,9 +2,8 @@
  * Compares the schema version the application asks for with the version stored in the single-row
  * DitDbInfo table of the SQL Server Compact database. When the database is older, it copies the
  * database file and then runs one reflected UpgradeToN method for each missing version. It records
- * the new version last. All static helpers share one static connection string, which the
- * constructors set, so a manager must be constructed with a connection before any version check or
- * upgrade runs.
+ * the new version last. Each manager keeps the connection string it was constructed with, so a
+ * manager must be constructed with a connection before any version check or upgrade runs.
  */
 namespace DallaNex.Client.Upgrade
 {
@@ -27,10 +26,9 @@ namespace DallaNex.Client.Upgrade
     public class DitDatabaseSchemaUpgradeManager : IDitSchemaUpgradeManager
     {
         /// <summary>
-        /// Static, so it is shared by every instance; each constructor overwrites it, and the
-        /// parameterless one keeps whatever value was set last.
+        /// Per instance, so a manager made for the archive does not move the main one.
         /// </summary>
-        private static string _ConnectionString;
+        private readonly string _ConnectionString;
         private readonly DatabaseSchemaUpgradeManager.AnswerArg _AnswerArg = new DatabaseSchemaUpgradeManager.AnswerArg();
         public DitDatabaseSchemaUpgradeManager()
         {
@@ -92,7 +90,7 @@ namespace DallaNex.Client.Upgrade
             return new Pair<bool, bool>(true, false);
         }
 
-        private static int GetVersion()
+        private int GetVersion()
         {
             int dbVersion;
             using (SqlCeConnection ceConnection = new SqlCeConnection(_ConnectionString))
@@ -106,7 +104,7 @@ namespace DallaNex.Client.Upgrade
             return dbVersion;
         }
 
-        public static void SetVersion(int applicationRequestedDbVersion)
+        public void SetVersion(int applicationRequestedDbVersion)
         {
             // The UPDATE has no WHERE, so it sets every row. Only when no row exists yet does the
             // INSERT create one, which keeps exactly one version row in the table.
@@ -123,7 +121,7 @@ namespace DallaNex.Client.Upgrade
         /// Opens a new connection for each statement and closes it through using; returns the
         /// number of affected rows.
         /// </summary>
-        public static int ExecuteMsSqlNonQuery(string readText)
+        public int ExecuteMsSqlNonQuery(string readText)
         {
             using (SqlCeConnection ceConnection = new SqlCeConnection(_ConnectionString))
             {
@@ -136,7 +134,7 @@ namespace DallaNex.Client.Upgrade
         public void UpdateSchema(int dbUserVersion)
         {
             // The copy is made before any upgrade step runs and is named after the old version,
-            // e.g. DallaNex_3.sdf when upgrading from 3.
+            // e.g. DallaNex_3.sdf beside DallaNex.sdf when upgrading from 3.
             CreateBackup(dbUserVersion);
 
             Upgrade(dbUserVersion, NcApplicationContext.ApplicationRequestedDbVersion);
@@ -149,15 +147,14 @@ namespace DallaNex.Client.Upgrade
         /// overwrite flag, File.Copy throws if a copy for this version already exists, and that
         /// error is only logged.
         /// </summary>
-        private static void CreateBackup(int dbUserVersion)
+        private void CreateBackup(int dbUserVersion)
         {
-            string mydocs = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             try
             {
-                string databaseTmpFileName = String.Format("{0}\\{1}\\Database\\DallaNex.sdf", mydocs, "DallaNex");
+                string databaseTmpFileName = new SqlCeConnection(_ConnectionString).DataSource;
                 if (File.Exists(databaseTmpFileName))
                 {
-                    File.Copy(databaseTmpFileName, String.Format("{0}\\{1}\\Database\\DallaNex_{2}.sdf", mydocs, "DallaNex", dbUserVersion));
+                    File.Copy(databaseTmpFileName, Path.ChangeExtension(databaseTmpFileName, null) + "_" + dbUserVersion + ".sdf");
                 }
                 else {
                     _Log.Info(String.Format("No backup created since the file does not exist: {0}", databaseTmpFileName) );
@@ -192,7 +189,8 @@ namespace DallaNex.Client.Upgrade
         /// Starts with class UpgradeTo0_0 in the DallaNex.Server assembly and looks for a public
         /// method UpgradeTo{i+1} for each missing version. If the method is not found, it moves on
         /// to UpgradeTo0_1, UpgradeTo0_2 and so on. Because lowVersion only grows, later versions
-        /// must live in the same or later classes.
+        /// must live in the same or later classes. When no class has the method, as for versions
+        /// below 31, it throws a ClientApplicationException.
         /// </summary>
         public void Upgrade(int fromVersion, int toVersion)
         {
@@ -220,6 +218,7 @@ namespace DallaNex.Client.Upgrade
                     {
                         lowVersion++;
                         upgradeType = Type.GetType(String.Format("DallaNex.Server.Upgrade.UpgradeTo0x.UpgradeTo0_{0}, DallaNex.Server", lowVersion));
+                        if (upgradeType == null) throw new ClientApplicationException(String.Format("No schema upgrade step leads to version {0}.", i + 1));
                     }
                 } while (methodInfo == null);
 

@@ -1,8 +1,9 @@
 /*
  * Moves old tasks and not-yet-archived recurrence patterns into the archive database, either when
  * the user starts it or on scheduled days after the user confirms. Both entry points load the
- * archive settings and stop with an error box when the archive file is missing. They then check
- * the archive schema version and query the candidates into shared fields. When anything was found
+ * archive settings and make the archive file when it is missing (an error box stops the run when
+ * it still is not there). They then check the archive schema version and query the candidates
+ * into shared fields. When anything was found
  * they open a modal progress form built with this instance, and Execute walks those same fields,
  * sending each item to the remote archive calls. Execute therefore depends on settings and data
  * having been loaded first and on ProgressView having been set.
@@ -10,6 +11,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Data.SqlServerCe;
 using System.IO;
 using System.Windows.Forms;
 using DallaNex.Client.Controls.Forms;
@@ -26,6 +28,8 @@ using NConstruct.Server.Data.Core.Entity;
 using NConstruct.Client.Common;
 using Itenso.TimePeriod;
 using DallaNex.Client.Upgrade;
+using DallaNex.Server.Upgrade.UpgradeTo0x;
+using NConstruct.Client.Common.ApplicationEngine;
 
 namespace DallaNex.Client.Common.Managers
 {
@@ -81,7 +85,7 @@ namespace DallaNex.Client.Common.Managers
 
         if (result)
         {
-          // Checked before the schema step so a missing file never reaches the connection string.
+          CreateMissingArchive();
           if (!File.Exists(_ArchiveSettings.MoveOldTasksToArhiveLocation))
           {
             MessageBox.Show(Localize("FileDoesNotExist") + _ArchiveSettings.MoveOldTasksToArhiveLocation +
@@ -98,9 +102,26 @@ namespace DallaNex.Client.Common.Managers
           // The progress form is not shown when there is nothing to archive.
           if (_Data.Count > 0 || _ActionRecurrencesData.Count > 0)
           {
-            new ArchiveProgressForm(false, this, _Data, _ActionRecurrencesData).ShowDialog();
+            new ArchiveProgressForm(true, this, _Data, _ActionRecurrencesData).ShowDialog();
           }
         }
+      }
+    }
+
+    /// <summary>
+    /// Makes the archive file when it does not exist, the way a new main database is made: the
+    /// base schema (version 31), then the upgrade steps up to the version the application asks for.
+    /// </summary>
+    private void CreateMissingArchive()
+    {
+      string location = _ArchiveSettings.MoveOldTasksToArhiveLocation;
+      if (!File.Exists(location))
+      {
+        string connectionString = SomeRepository.GetConnectionString(location);
+        Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(new SqlCeConnection(connectionString).DataSource)));
+        new UpgradeTo0_0(connectionString).CreateBaseSchema();
+        NcApplicationContext.ApplicationRequestedDbVersion = NcApplicationContext.LoadDbInfoFromXml();
+        new DitDatabaseSchemaUpgradeManager(connectionString).UpdateSchema(31);
       }
     }
 
@@ -116,7 +137,7 @@ namespace DallaNex.Client.Common.Managers
     public void ArchiveManually()
     {
       _ArchiveSettings = _Remote.GetArchiveSettings();
-
+      CreateMissingArchive();
       if (!File.Exists(_ArchiveSettings.MoveOldTasksToArhiveLocation))
       {
         MessageBox.Show(Localize("FileDoesNotExist") + _ArchiveSettings.MoveOldTasksToArhiveLocation +
