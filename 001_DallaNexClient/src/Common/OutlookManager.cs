@@ -218,7 +218,7 @@ namespace DallaNex.Client.Common
 
                 // The Outlook EntryID goes with the task, together with the minutes still
                 // available from the parent form.
-                DitRemote.GetInstance().CreateTaskOrRecPattern(appointment.EntryID, apt, startDate, desc, allDay,taskType, _Parent.GetAvailableMinutes(),aptType);
+                DitRemote.GetInstance().CreateTaskOrRecPattern(appointment.EntryID, apt, convStartD, desc, allDay,taskType, _Parent.GetAvailableMinutes(),aptType);
 
                 convStartD = convStartD.AddDays(1);
             }
@@ -433,13 +433,14 @@ namespace DallaNex.Client.Common
         }
 
         /// <summary>
-        /// Operating system major versions below 6 skip the check. Otherwise the user is asked
+        /// Operating system major versions below 6, and systems other than Windows NT (which have
+        /// no such service), skip the check. Otherwise the user is asked
         /// again and again while the AxInstSV service is not running, until it runs (true) or they
         /// answer No (false).
         /// </summary>
         private bool CheckActiveXInstallerService()
         {
-            if (Environment.OSVersion.Version.Major < 6)
+            if (Environment.OSVersion.Version.Major < 6 || Environment.OSVersion.Platform != PlatformID.Win32NT)
             {
                 return true;
             }

@@ -611,8 +611,8 @@ namespace DallaNex.Client.Controls.Forms
 
         /// <summary>
         /// Import runs only when the stored email and PIN both exist and authenticate. If either is
-        /// missing, the login form opens with checking on; if they are rejected, it opens with
-        /// checking off, so no import follows.
+        /// missing or they are rejected, the login form opens, and the import follows once it has
+        /// accepted and stored new ones.
         /// </summary>
         private void Import()
         {
@@ -632,7 +632,7 @@ namespace DallaNex.Client.Controls.Forms
 
             if (!isAuthenticated)
             {
-                OpenAndroidAuthentication(false, email, pin);
+                OpenAndroidAuthentication(true, null, null);
                 return;
             }
 
@@ -644,8 +644,8 @@ namespace DallaNex.Client.Controls.Forms
 
         /// <summary>
         /// Import follows the dialog only when checkAuthentication is true and the login form
-        /// reports success. Empty email or PIN arguments are then read again from user settings,
-        /// and non-empty ones are kept.
+        /// reports success. Empty email or PIN arguments are then read from user settings, where
+        /// the login form stored the ones it accepted, and non-empty ones are kept.
         /// </summary>
         private void OpenAndroidAuthentication(bool checkAuthentication, string email, string pin)
         {

@@ -17,6 +17,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DallaNex.Client.Common;
 using DallaNex.Server.Data.DallaNex.DTO;
+using NConstruct.Client.Common;
 
 namespace DallaNex.Client.Controls.Gemini
 {
@@ -198,8 +199,8 @@ namespace DallaNex.Client.Controls.Gemini
             issueResources.Add(issueResource);
             issue.IssueResources = issueResources.ToArray();
 
-            // A failure from CreateIssue is only written to the console. The selection is saved
-            // and the dialog closes whether or not the issue was created.
+            // A failure from CreateIssue is reported and the dialog stays open; the selection is
+            // saved and the dialog closes only once the issue was created.
             try
             {
                 var issueEn = _ServiceManager.IssuesService.CreateIssue(issue);
@@ -207,7 +208,8 @@ namespace DallaNex.Client.Controls.Gemini
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex);
+                ANcFactory.Instance().CreateSuperMessageBox(ex.Message, ex);
+                return;
             }
             SaveToXml();
             Close();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using NHibernate;
 using DevExpress.XtraScheduler;
 using DallaNex.Server.Data.DallaNex.Entity;
@@ -169,9 +170,9 @@ namespace DallaNex.Server.Services.Dao {
 
         public int CreateTaskOrRecPattern(Appointment appointment, DateTime dateTime, string formattedMessage, bool shouldCreateRecurrence, DitEnums.TaskTypeAction taskTypeAction, int availableMinutes, AppointmentType appointmentType, string externalEntryId) {
             var tasks = GetOutlookTasks(externalEntryId);
-            // -1 means this calendar entry has already been imported, so no second task is created
-            // for it.
-            if (tasks.Count != 0) {
+            // -1 means this calendar entry has already been imported for this day (a multi-day
+            // entry has one task per day), so no second task is created for it.
+            if (tasks.Any(task => task.WorkingDay != null && task.WorkingDay.WorkingDate.Date == dateTime.Date)) {
                 return -1;
             }
 
