@@ -22,6 +22,12 @@ namespace NConstruct.Client.Controls.Dx.Common.Printing
         /// </summary>
         public static void ShowPreview(GridControl gridControl, PaperKind paperKind)
         {
+            if (PrinterSettings.InstalledPrinters.Count == 0)
+            {
+                // Without a printer there is no paper to choose; the grid's own page preview shows.
+                gridControl.ShowPrintPreview();
+                return;
+            }
             using (PrintDocument document = gridControl.CreatePrintDocument())
             using (var dialog = new PrintPreviewDialog { Document = document, Width = 900, Height = 700 })
             {
