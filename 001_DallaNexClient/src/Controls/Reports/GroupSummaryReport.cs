@@ -283,6 +283,8 @@ namespace DallaNex.Client.Controls.Reports
                 _TasksGridView.GroupFormat = "{1}";
                 _TasksGridView.Columns["TaskGroup"].GroupIndex = 0;
                 _TasksGridView.Columns["Description"].ColumnEdit = new DevExpress.XtraEditors.Repository.RepositoryItemMemoEdit();
+                _TasksGridView.Columns["WorkingDate"].DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+                _TasksGridView.Columns["WorkingDate"].DisplayFormat.FormatString = "d";
             }
         }
 
