@@ -16,7 +16,6 @@ using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.UI;
 using DallaNex.Client.Common;
