@@ -249,13 +249,9 @@ namespace DevExpress.Utils
 	}
 
 	/// <summary>A list of images, like an ImageList, that a designer fills from its resources.</summary>
-	public class ImageCollection : Component, ISupportInitialize
+	public class ImageCollection : Component
 	{
 		public ImageCollection() { Images = new ImageCollectionImages(); ImageSize = new Size(16, 16); }
-
-		public void BeginInit() { }
-
-		public void EndInit() { }
 
 		public ImageCollection(IContainer container) : this()
 		{
