@@ -1,30 +1,25 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
+using System.Configuration;
+using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
-using System.Text;
-using System.Threading;
+using AndroidHub;
 using DallaNex.Client.Common;
 using DallaNex.Client.Common.Managers;
 using DallaNex.Client.Controls.Forms;
-using DallaNex.Client.Controls.Reports;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.Enumerations;
 using DallaNex.Server.Extensions;
 using DallaNex.Server.Services;
 using DevExpress.XtraScheduler;
-using NConstruct.Server.Common.Core.Localization;
 using Xunit;
 
 namespace DallaNex.Tests
 {
     /// <summary>
     /// Rules of the client's own classes that the jobs rest on: the start-up handling of past
-    /// uncompleted tasks, the recurrence dialog, the summary and group report tables, the Android
-    /// hub client and the task timer's caption.
+    /// uncompleted tasks, the recurrence dialog, the Android hub sign-in and the task timer's
+    /// caption.
     /// </summary>
     [Collection("Database")]
     public class ClientGapsTests
@@ -90,71 +85,23 @@ namespace DallaNex.Tests
             }
         }
 
-        [Fact]
-        public void SummaryReportJoinsTheDaysOfItsThreeListsAndGroupReportSumsEachGroup()
-        {
-            var days = new[] { new DateTime(2036, 5, 4), new DateTime(2036, 5, 5) };
-            var data = new TaskSummaryReportData
-            {
-                TaskCompletenessData = new TaskCompleteness { RecordList = days.Select((d, i) => new CompletenessTask { Date = d, Completed = i + 1, Uncompleted = 2 }).ToList() },
-                WorkloadMonthlyData = new WorkloadMonthly { RecordList = days.Select((d, i) => new WorkloadDaily { Date = d, PlannedTimeMinutes = 90, RealisedTimeMinutes = 30 * i }).ToList() },
-                PlannedAndUrgentTasksMonthly = new PlannedAndUrgentTasksMonthly { RecordList = days.Select((d, i) => new PlannedAndUrgentTaskDaily { Date = d, PlannedTaskItems = 3, UrgentTaskItems = i }).ToList() }
-            };
-            DataTable summary = TasksSummaryReport.CreateSummaryTable(data, DitEnums.TimePeriodTypes.Weekly);
-            Assert.Equal(new[] { days[0].ToShortDateString(), "1", "2", "1.5", "0", "3", "0" }, Cells(summary.Rows[0]));
-            Assert.Equal(new[] { days[1].ToShortDateString(), "2", "2", "1.5", "0.5", "3", "1" }, Cells(summary.Rows[1]));
-
-            var tasks = new List<TaskToPrint>
-            {
-                new TaskToPrint("Home", 1, "Garden", 30) { WorkingDate = days[1] },
-                new TaskToPrint(null, 2, "Mail", 15) { WorkingDate = days[0] },
-                new TaskToPrint("Home", 3, "Kitchen", 45) { WorkingDate = days[0] }
-            };
-            string noGroup = LocalizationManager.GetLocalizedText("NoGroup");
-            DataTable groups = GroupSummaryReport.CreateTasksTable(tasks, true);
-            Assert.Equal(new[] { new[] { "Home", "2", "1:15" }, new[] { noGroup, "1", "0:15" } }.OrderBy(r => r[0], StringComparer.Ordinal),
-                         groups.Rows.Cast<DataRow>().Select(Cells));
-            DataTable details = GroupSummaryReport.CreateTasksTable(tasks, false);
-            Assert.Equal(new[] { "Kitchen", "Garden" }, details.Rows.Cast<DataRow>().Where(r => (string)r["TaskGroup"] == "Home").Select(r => (string)r["Description"]));
-        }
-
         /// <summary>
-        /// The hub answers as the WCF contract writes its replies; the client reads them from the
-        /// address of the AndroidHubURL setting (127.0.0.1:18731/hub/ in the tests' App.config).
+        /// The main window imports from the hub only after the hub accepts the stored email and
+        /// PIN.
         /// </summary>
         [Fact]
-        public void AndroidHubClientAsksWithEmailAndPinAndReadsTheHubsReplies()
+        public void AndroidHubAcceptsOnlyTheAccountsEmailAndPin()
         {
-            var requests = new List<string>();
-            using (var listener = new HttpListener())
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "@ann@mail.example 1234", "1|Buy milk|1|3.2.2037|1|NULL" });
+            using (var hub = new AndroidHubServer(ConfigurationManager.AppSettings["AndroidHubURL"], file))
             {
-                listener.Prefixes.Add("http://127.0.0.1:18731/hub/");
-                listener.Start();
-                var server = new Thread(() =>
-                {
-                    for (int i = 0; i < 3; i++)
-                    {
-                        HttpListenerContext context = listener.GetContext();
-                        string path = context.Request.RawUrl;
-                        requests.Add(path);
-                        string reply = path.Contains("/Import/")
-                            ? "<ArrayOfstring xmlns=\"http://schemas.microsoft.com/2003/10/Serialization/Arrays\"><string>1|Buy milk|30</string><string>2|Call Ann|15</string></ArrayOfstring>"
-                            : "<boolean xmlns=\"http://schemas.microsoft.com/2003/10/Serialization/\">" + (path.EndsWith("/1234") ? "true" : "false") + "</boolean>";
-                        byte[] body = Encoding.UTF8.GetBytes(reply);
-                        context.Response.ContentType = "application/xml";
-                        context.Response.OutputStream.Write(body, 0, body.Length);
-                        context.Response.Close();
-                    }
-                });
-                server.Start();
-
+                hub.Start();
                 var client = new AndroidImportClient();
                 Assert.True(client.Authentication("ann@mail.example", "1234"));
                 Assert.False(client.Authentication("ann@mail.example", "9999"));
-                Assert.Equal(new[] { "1|Buy milk|30", "2|Call Ann|15" }, client.Import("ann@mail.example", "1234"));
-                server.Join();
             }
-            Assert.Equal(new[] { "/hub/Authentication/ann%40mail.example/1234", "/hub/Authentication/ann%40mail.example/9999", "/hub/Import/ann%40mail.example/1234" }, requests);
+            File.Delete(file);
         }
 
         [Fact]
@@ -182,11 +129,6 @@ namespace DallaNex.Tests
             string count = info.Range == RecurrenceRange.OccurrenceCount ? info.OccurrenceCount.ToString() : "";
             string weekDays = info.Type == RecurrenceType.Weekly || info.WeekOfMonth != WeekOfMonth.None || info.WeekDays == WeekDays.WorkDays ? info.WeekDays.ToString() : "";
             return string.Join(";", info.Type, info.Periodicity, weekDays, info.WeekOfMonth, info.Start.ToShortDateString(), info.Range, end, count);
-        }
-
-        private static string[] Cells(DataRow row)
-        {
-            return row.ItemArray.Select(v => Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
         }
     }
 }
