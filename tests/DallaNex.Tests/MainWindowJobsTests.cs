@@ -4,11 +4,14 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using DallaNex.Client.Common.Managers;
 using DallaNex.Client.Controls.Forms;
+using DallaNex.Client.Presenters;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.Enumerations;
 using DallaNex.Server.Services;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
 using DevExpress.XtraScheduler;
 using Xunit;
 
@@ -111,6 +114,40 @@ namespace DallaNex.Tests
 
             Assert.DoesNotContain(description, Day(day));
             Assert.Contains(_Facade.LoadBacklogTasks(null).Cast<TaskSummary>(), t => t.Description == description);
+        }
+
+        [Fact]
+        public void TextSearchShowsTheFoundTasksWithTheirDays()
+        {
+            var date = new DateTime(2048, 3, 2);
+            string word = Guid.NewGuid().ToString("N");
+            Save("Search 2048 " + word, date);
+            var window = new WorkingDayForm();
+
+            new TextSearchProcessor(window).FindFirst(word);
+
+            var rows = ((DataTable)Field<GridControl>(window, "_SearchResultsGridControl").DataSource).Rows.Cast<DataRow>();
+            Assert.Equal(new[] { "Search 2048 " + word }, rows.Select(r => (string)r["Description"]));
+            Assert.Equal(date, (DateTime)rows.Single()["WorkingDate"]);
+        }
+
+        [Fact]
+        public void CurrentInitiativeToggleMarksTheTaskAndItsRow()
+        {
+            var date = new DateTime(2048, 3, 9);
+            int id = Save("Initiative 2048", date);
+            var table = new DataTable();
+            table.Columns.Add("Id", typeof(int));
+            table.Columns.Add("TaskTypeId", typeof(int));
+            table.Columns.Add("ArgbColour", typeof(int));
+            table.Rows.Add(id, (int)DitEnums.TaskTypes.CommonTask, 0);
+            var presenter = new WorkingDayPresenter(new WorkingDayForm());
+            typeof(WorkingDayPresenter).GetField("_CurrentlyProcessedDataRowView", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(presenter, table.DefaultView[0]);
+
+            Call(presenter, "UpdateTaskAsCurrentInitiative");
+
+            Assert.Equal((int)DitEnums.TaskTypes.CurrentInitiative, table.Rows[0]["TaskTypeId"]);
+            Assert.Equal((int)DitEnums.TaskTypes.CurrentInitiative, _Facade.LoadClosedListTasks(null, date).Cast<TaskSummary>().Single().TaskTypeId);
         }
     }
 }
