@@ -1,10 +1,19 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using DallaNex.Client.Common;
+using DallaNex.Client.Controls.Wizards;
 using DallaNex.Client.Upgrade;
+using DallaNex.Server.Data.DallaNex.DTO;
+using DallaNex.Server.Data.DallaNex.Entity;
+using DallaNex.Server.Data.Enumerations;
 using DallaNex.Server.Services;
 using DallaNex.Server.Upgrade.UpgradeTo0x;
 using NConstruct.Client.Common.ApplicationEngine;
 using NConstruct.Client.Common.Presentation.Exceptions;
+using NConstruct.Client.Common;
 using NConstruct.Server.Common.Core.ValueObjects;
 using Xunit;
 
@@ -58,6 +67,45 @@ namespace DallaNex.Tests
             Task run = Task.Run(() => Assert.Throws<ClientApplicationException>(() => manager.Upgrade(20, 21)));
             Assert.Same(run, await Task.WhenAny(run, Task.Delay(5000)));
             await run;
+        }
+
+        /// <summary>
+        /// Tasks archived through the client remote are listed by the wizard from the archive file
+        /// and imported back into the live database (the wizard's non-modal data path).
+        /// </summary>
+        [Fact]
+        public void ArchivedTasksAreImportedBackByTheWizard()
+        {
+            const string archiveFile = "DallaNexWizardTests.sdf";
+            var date = new DateTime(2036, 3, 4);
+            var facade = new DallaNexFacade();
+            try
+            {
+                DatabaseFixture.CreateDatabase(archiveFile, SomeRepository.GetConnectionString(archiveFile));
+            }
+            finally
+            {
+                new UpgradeTo0_0(_Database.ConnectionString);
+            }
+            facade.SaveTask(null, new TaskContext(DitEnums.TaskTypeAction.Today, "Wizard 2036 task", 35, false, true, 1, -1, date, null, 0));
+            foreach (TasksEntity task in Remote<TasksEntity>.GetInstance().GetData(t => t.Description == "Wizard 2036 task"))
+            {
+                DitRemote.GetInstance().ArhiveTask(task, new ArchiveSettings { MoveOldTasksToArhiveLocation = archiveFile });
+            }
+            Assert.Empty(facade.LoadClosedListTasks(null, date));
+
+            using (var wizard = new ImportWizard(null))
+            {
+                Call(wizard, "LoadLists", archiveFile);
+                Call(wizard, "Import");
+            }
+
+            Assert.Contains(facade.LoadClosedListTasks(null, date).Cast<ClosedListTaskSummary>(), t => t.Description == "Wizard 2036 task" && t.DurationMinutes == 35);
+        }
+
+        private static void Call(ImportWizard wizard, string method, params object[] arguments)
+        {
+            typeof(ImportWizard).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(wizard, arguments);
         }
 
         /// <summary>
