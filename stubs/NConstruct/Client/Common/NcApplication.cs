@@ -23,11 +23,12 @@ namespace NConstruct.Client.Common
         #region Properties
 
         /// <summary>
-        /// Language of the user interface, e.g. "en"; the current UI culture's until set.
+        /// Language of the user interface, e.g. "en"; the current UI culture's until set ("en" when
+        /// that is the invariant culture, whose "iv" names no culture).
         /// </summary>
         public static string GetTwoLetterISOLanguageName
         {
-            get { return _TwoLetterISOLanguageName ?? CultureInfo.CurrentUICulture.TwoLetterISOLanguageName; }
+            get { return _TwoLetterISOLanguageName ?? (CultureInfo.CurrentUICulture.Equals(CultureInfo.InvariantCulture) ? "en" : CultureInfo.CurrentUICulture.TwoLetterISOLanguageName); }
             set { _TwoLetterISOLanguageName = value; }
         }
 
