@@ -23,8 +23,8 @@ namespace NConstruct.Client.Common
         #region Properties
 
         /// <summary>
-        /// Language of the user interface, e.g. "en"; the current UI culture's until set ("en" when
-        /// that is the invariant culture, whose "iv" names no culture).
+        /// Language of the user interface, e.g. "en"; the current UI culture's until set ("en" for
+        /// the invariant culture, whose "iv" names no culture).
         /// </summary>
         public static string GetTwoLetterISOLanguageName
         {
