@@ -138,7 +138,7 @@ namespace DallaNex.Client.Controls.Gemini
             this._ConfirmButton.BackgroundImage = null;
             this._ConfirmButton.Image = global::DallaNex.Client.Properties.Resources.tick;
             this._ConfirmButton.Name = "_ConfirmButton";
-            this._ConfirmButton.Click += new System.EventHandler(this._ConfirmButton_Click);
+            this._ConfirmButton.Click += (sender, e) => NConstruct.Client.Common.Presentation.Exceptions.ExceptionEventHandler.Run(this._ConfirmButton_Click, sender, e);
             // 
             // _CancelButton
             // 
