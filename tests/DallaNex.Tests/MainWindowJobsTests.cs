@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using DallaNex.Client.Android;
 using DallaNex.Client.Common.Managers;
 using DallaNex.Client.Controls.Forms;
 using DallaNex.Client.Presenters;
@@ -148,6 +149,17 @@ namespace DallaNex.Tests
 
             Assert.Equal((int)DitEnums.TaskTypes.CurrentInitiative, table.Rows[0]["TaskTypeId"]);
             Assert.Equal((int)DitEnums.TaskTypes.CurrentInitiative, _Facade.LoadClosedListTasks(null, date).Cast<TaskSummary>().Single().TaskTypeId);
+        }
+
+        [Fact]
+        public void AndroidImportSavesALinesTaskOnItsDayWithoutTakingTheSortNumberAsDuration()
+        {
+            string description = "Android 2048 " + Guid.NewGuid();
+
+            new AndroidTaskImporter(null).Parse("1|" + description + "|7|05.04.2048|1|");
+
+            var task = _Facade.LoadClosedListTasks(null, new DateTime(2048, 4, 5)).Cast<ClosedListTaskSummary>().Single(t => t.Description == description);
+            Assert.Null(task.DurationMinutes);
         }
     }
 }
