@@ -66,6 +66,7 @@ namespace DallaNex.Client.Controls.GridColumnBuilders
                 // check for NewItemRow
                 if (selectedRowOffsets[0] == -1)
                 {
+                    grid.Enabled = true;
                     return;
                 }
 
