@@ -1,7 +1,8 @@
 using System;
 using System.IO;
-using System.Reflection;
+using DallaNex.Client.Upgrade;
 using DallaNex.Server.Upgrade.UpgradeTo0x;
+using NConstruct.Client.Common.ApplicationEngine;
 using NConstruct.Server.Services.SystemRemote;
 using Xunit;
 
@@ -20,18 +21,16 @@ namespace DallaNex.Tests
         }
 
         /// <summary>
-        /// Makes a new database file: the version 31 schema, then UpgradeTo32 .. UpgradeTo62 on the
-        /// given connection string. SchemaUpgrade keeps that string for every later instance.
+        /// Makes a new database file as the start program does: the version 31 schema, then the
+        /// schema manager's upgrade to the version of DbInfo.xml. SchemaUpgrade keeps the given
+        /// connection string for every later instance.
         /// </summary>
         public static void CreateDatabase(string file, string connectionString)
         {
             File.Delete(file);
-            var upgrade = new UpgradeTo0_0(connectionString);
-            upgrade.CreateBaseSchema();
-            for (int version = 32; version <= 62; version++)
-            {
-                typeof(UpgradeTo0_0).GetMethod("UpgradeTo" + version).Invoke(upgrade, null);
-            }
+            new UpgradeTo0_0(connectionString).CreateBaseSchema();
+            NcApplicationContext.ApplicationRequestedDbVersion = NcApplicationContext.LoadDbInfoFromXml();
+            new DitDatabaseSchemaUpgradeManager(connectionString).UpdateSchema(31);
         }
 
         public string ConnectionString { get; private set; }

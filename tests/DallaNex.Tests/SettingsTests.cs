@@ -2,9 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Linq;
+using DallaNex.Client.Upgrade;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.Enumerations;
 using DallaNex.Server.Services;
+using NConstruct.Client.Common.ApplicationEngine;
+using NConstruct.Server.Common.Core.ValueObjects;
 using Xunit;
 
 namespace DallaNex.Tests
@@ -23,6 +26,9 @@ namespace DallaNex.Tests
         [Fact]
         public void UpgradeChainSeedsEverySettingAndTaskTypesOneToFive()
         {
+            Pair<bool, bool> versionCheck = new DitDatabaseSchemaUpgradeManager(_Database.ConnectionString).CheckDatabaseVersion();
+            Assert.True(versionCheck.First);
+            Assert.Equal(62, NcApplicationContext.ApplicationRequestedDbVersion);
             Assert.All(Enum.GetValues(typeof(DitEnums.UserSettingsKeys)).Cast<DitEnums.UserSettingsKeys>(), key => Assert.NotNull(_Facade.UserSetting(key)));
             Assert.Equal("480", _Facade.UserSetting(DitEnums.UserSettingsKeys.WorkingDayDefaultAvailableMinutes));
             Assert.Equal("StrictlyClosed", _Facade.UserSetting(DitEnums.UserSettingsKeys.StrictClosedList));
