@@ -274,6 +274,7 @@ namespace DallaNex.Client.Controls.Forms
 		{
 			Size = workingDayLayout.FormSize;
 			var location = new Point(workingDayLayout.LocationX, workingDayLayout.LocationY);
+			StartPosition = FormStartPosition.Manual;
 			Location = location;
 			// Only a stored value of 0 restores Normal; any other value, including 1 (Minimized),
 			// restores Maximized.
