@@ -479,6 +479,10 @@ namespace DevExpress.XtraEditors.Repository
 			if (info == null) return null;
 			var editor = (BaseEdit)Activator.CreateInstance(info.EditorType);
 			editor.Properties.Assign(this);
+			// The editor follows later changes of these settings (a new list, buttons) while it lives.
+			EventHandler follow = delegate { editor.Properties.Assign(this); };
+			PropertiesChanged += follow;
+			editor.Disposed += delegate { PropertiesChanged -= follow; };
 			return editor;
 		}
 
