@@ -417,6 +417,9 @@ namespace DevExpress.XtraEditors
 
 		protected override Type DefaultPropertiesType { get { return typeof(RepositoryItemSpinEdit); } }
 
+		/// <summary>The designer's first button is the spin button, which the inner control draws itself.</summary>
+		protected override bool ShowsButton(EditorButton button) { return button.Visible && Properties.Buttons.IndexOf(button) > 0; }
+
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
 
