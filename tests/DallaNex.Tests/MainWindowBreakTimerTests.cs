@@ -11,6 +11,7 @@ using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.DallaNex.Entity;
 using DallaNex.Server.Data.Enumerations;
 using DallaNex.Server.Services;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraScheduler;
 using NConstruct.Client.Common;
@@ -20,7 +21,7 @@ using Xunit;
 namespace DallaNex.Tests
 {
     /// <summary>
-    /// The break and the task timer of the main window, on a day of the year 2049. Both run from the
+    /// The break, the task timer and the available-time calculator of the main window, on a day of the year 2049. Both run from the
     /// context menu's handlers, which show no dialog while the timer has time left.
     /// </summary>
     [Collection("Database")]
@@ -36,6 +37,11 @@ namespace DallaNex.Tests
         private static void Set(object owner, string name, object value)
         {
             owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
+        }
+
+        private static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
         }
 
         [Fact]
@@ -72,6 +78,28 @@ namespace DallaNex.Tests
 
             timer.StopTaskTimer();
             Assert.Equal(window.GetDefaultFormCaption(), window.Text);
+        }
+
+        [Fact]
+        public void AvailableTimeCalculatorSavesTheWorkdaySpanForTheSelectedDay()
+        {
+            var date = new DateTime(2049, 3, 11);
+            var window = new WorkingDayForm();
+            ((DateNavigator)Field(window, "_DateNavigator")).DateTime = date;
+            var form = new AvailableTimeCalculatorForm(window);
+            bool confirmed = false;
+            form.Confirm += (s, e) => confirmed = true;
+
+            // 8:00 to 16:30, as typed into the working-time editors, then Calculate and Confirm.
+            ((SpinEdit)Field(form, "_BeginsHoursSpinEdit")).EditValue = 8;
+            ((SpinEdit)Field(form, "_EndsHoursSpinEdit")).EditValue = 16;
+            ((SpinEdit)Field(form, "_EndsMinSpinEdit")).EditValue = 30;
+            Call(form, "OnCalculate", form, EventArgs.Empty);
+            Call(form, "OnConfirmClick", form, EventArgs.Empty);
+
+            Assert.True(confirmed);
+            Assert.Equal(510m, window.AvailableMinutes);
+            Assert.Equal(510, _Facade.GetAvailableMinutes(null, date));
         }
     }
 }

@@ -561,6 +561,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 				case Keys.Escape:
 					CancelUpdateCurrentRow();
 					return true;
+				case Keys.Down:
+					// With no data row to move to, Down posts the new-item row as leaving it would.
+					return FocusedRowHandle == GridControl.NewItemRowHandle && _NewRow != null && RowCount == 0 && UpdateCurrentRow();
 				case Keys.Space:
 					var column = FocusedColumn;
 					if (column == null || !IsCheckColumn(column)) return false;
