@@ -1,17 +1,26 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DallaNex.Client.Common;
+using DallaNex.Client.Controls.Editors;
 using DallaNex.Client.Controls.Forms;
 using DallaNex.Client.Controls.Layouts;
+using DallaNex.Server.Data.DallaNex.Entity;
+using DevExpress.XtraEditors.Drawing;
+using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraVerticalGrid.Rows;
+using NConstruct.Client.Common;
+using NConstruct.Client.Common.Presentation.Context;
 using Xunit;
 
 namespace DallaNex.Tests
 {
     /// <summary>
     /// The main window's layout as saved on close and restored at start, through the layout
-    /// manager's files in the user's design folder (kept and put back by the test).
+    /// manager's files in the user's design folder (kept and put back by the test), and the task's
+    /// recurrence lookup of the module forms.
     /// </summary>
     [Collection("Database")]
     public class MainWindowLayoutTests
@@ -48,6 +57,35 @@ namespace DallaNex.Tests
                 {
                     File.WriteAllBytes(file.Key, file.Value);
                 }
+            }
+        }
+
+        [Fact]
+        public void RecurrenceLookupSelectsThePatternSavedThroughItsAddButton()
+        {
+            var row = new EditorRow();
+            row.Properties.RowEdit = new RepositoryItemLookUpEditRecurrences { AssociatedType = typeof(ActionRecurrencesEntity), EditorRow = row, ValueMember = "Id", DisplayMember = "Name" };
+            var grid = new VGridControl();
+            grid.Rows.Add(row);
+            var form = new Form();
+            form.Controls.Add(grid);
+            form.Show();
+            try
+            {
+                var editor = grid.Controls.OfType<EntityLookUpEditRecurrences>().Single();
+                typeof(EntityLookUpEditRecurrences).GetMethod("OnClickButton", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(editor, new object[] { new EditorButtonObjectInfoArgs(editor.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => "Add".Equals(b.Tag))) });
+                var saved = (ActionRecurrencesEntity)Remote.GetInstance().Save(new ActionRecurrencesEntity { Name = "Lookup pattern 2049", OccurrenceCount = 3 });
+
+                typeof(EntityLookUpEditRecurrences).GetMethod("OnGenericEntityFormRaiseRefreshData", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(editor, new object[] { null, new ContextData(new EntityContext(saved)) });
+
+                Assert.Equal(saved.Id, row.Properties.Value);
+                Assert.Equal("Lookup pattern 2049", editor.Text);
+            }
+            finally
+            {
+                form.Close();
             }
         }
     }
