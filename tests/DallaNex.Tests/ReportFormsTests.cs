@@ -110,7 +110,7 @@ namespace DallaNex.Tests
             Assert.Equal("Tasks: 2, time: 1:15", Text(detail, "_TotalLabel"));
             var onlyGroups = new GroupSummaryReport(new DateIntervalAndGroupsEventArgs(interval, groups, true, new IncludeOptions { ShowRepetitive = true }));
             var rows = (DataTable)Field<DevExpress.XtraGrid.GridControl>(onlyGroups, "_TasksGridControl").DataSource;
-            Assert.Equal(new object[] { "Reports2046", 1, "0:45" }, rows.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "Reports2046", 1, "0:30" }, rows.Rows[0].ItemArray);
         }
 
         private static void Invoke(object form, string handler)

@@ -61,8 +61,8 @@ namespace DallaNex.Tests
             Assert.Contains(null, _Facade.GetGroups(null, Interval(from, to)));
             Assert.Equal(new[] { "Done A", "Open A" }, _Facade.GetTasks(null, Interval(from, to), new List<string> { "A" }, all).Select(t => t.Description).OrderBy(d => d));
             Assert.Equal(new[] { "Dismissed B", "No group" }, _Facade.GetTasks(null, Interval(from, to), new List<string> { "B", DitEnums.TaskGroups.NoGroup.ToString() }, all).Select(t => t.Description).OrderBy(d => d));
-            var openOnly = new IncludeOptions { ShowRepetitive = true };
-            Assert.Equal(new[] { "No group", "Open A" }, _Facade.GetTasks(null, Interval(from, to), new List<string> { "A", "B", DitEnums.TaskGroups.NoGroup.ToString() }, openOnly).Select(t => t.Description).OrderBy(d => d));
+            var completedOnly = new IncludeOptions { ShowRepetitive = true };
+            Assert.Equal(new[] { "Done A" }, _Facade.GetTasks(null, Interval(from, to), new List<string> { "A", "B", DitEnums.TaskGroups.NoGroup.ToString() }, completedOnly).Select(t => t.Description).OrderBy(d => d));
         }
 
         [Fact]

@@ -332,19 +332,19 @@ namespace DallaNex.Server.Services.Dao
 
          // The options filter only narrows: when all three flags are set no extra restriction is
          // added. Each flag left off adds its own rule: repetitive off requires no
-         // ActionRecurrence, unfinished off requires IsCompleted false, dismissed off excludes the
+         // ActionRecurrence, unfinished off requires IsCompleted true, dismissed off excludes the
          // Dismissed task type. Every branch below is that mapping for one combination.
          if (!(options.ShowRepetitive && options.ShowUnfinished && options.ShowDismissed))
          {
             if (!options.ShowRepetitive && !options.ShowUnfinished && !options.ShowDismissed)
             {
                conjunction.Add(Restrictions.IsNull("ActionRecurrence"));
-               conjunction.Add(Restrictions.Eq("IsCompleted", false));
+               conjunction.Add(Restrictions.Eq("IsCompleted", true));
                conjunction.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Dismissed)));
             }
             else if (options.ShowRepetitive && !options.ShowUnfinished && !options.ShowDismissed)
             {
-               conjunction.Add(Restrictions.Eq("IsCompleted", false));
+               conjunction.Add(Restrictions.Eq("IsCompleted", true));
                conjunction.Add(Restrictions.Not(Restrictions.Eq("TaskType.Id", (int)DitEnums.TaskTypes.Dismissed)));
             }
             else if (!options.ShowRepetitive && options.ShowUnfinished && !options.ShowDismissed)
@@ -355,7 +355,7 @@ namespace DallaNex.Server.Services.Dao
             else if (!options.ShowRepetitive && !options.ShowUnfinished && options.ShowDismissed)
             {
                conjunction.Add(Restrictions.IsNull("ActionRecurrence"));
-               conjunction.Add(Restrictions.Eq("IsCompleted", false));
+               conjunction.Add(Restrictions.Eq("IsCompleted", true));
             }
             else if (options.ShowRepetitive && options.ShowUnfinished && !options.ShowDismissed)
             {
@@ -367,7 +367,7 @@ namespace DallaNex.Server.Services.Dao
             }
             else if (options.ShowRepetitive && !options.ShowUnfinished && options.ShowDismissed)
             {
-               conjunction.Add(Restrictions.Eq("IsCompleted", false));
+               conjunction.Add(Restrictions.Eq("IsCompleted", true));
             }
          }
 
