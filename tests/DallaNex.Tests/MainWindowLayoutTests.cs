@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -7,12 +8,15 @@ using DallaNex.Client.Common;
 using DallaNex.Client.Controls.Editors;
 using DallaNex.Client.Controls.Forms;
 using DallaNex.Client.Controls.Layouts;
+using DallaNex.Client.Presentation.Actions.DallaNex;
 using DallaNex.Server.Data.DallaNex.Entity;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using NConstruct.Client.Common;
-using NConstruct.Client.Common.Presentation.Context;
+using NConstruct.Client.Common.Core.Generators;
+using NConstruct.Server.Data.Core.DTO;
 using Xunit;
 
 namespace DallaNex.Tests
@@ -61,32 +65,52 @@ namespace DallaNex.Tests
         }
 
         [Fact]
-        public void RecurrenceLookupSelectsThePatternSavedThroughItsAddButton()
+        public void TasksActionOpensATaskWhoseRecurrenceLookupSavesThePatternAddedThroughIt()
         {
-            var row = new EditorRow();
-            row.Properties.RowEdit = new RepositoryItemLookUpEditRecurrences { AssociatedType = typeof(ActionRecurrencesEntity), EditorRow = row, ValueMember = "Id", DisplayMember = "Name" };
-            var grid = new VGridControl();
-            grid.Rows.Add(row);
-            var form = new Form();
-            form.Controls.Add(grid);
-            form.Show();
+            var task = (TasksEntity)Remote.GetInstance().Save(new TasksEntity { Description = "Generic form task 2049", TaskType = (TaskTypesEntity)Remote.GetInstance().Load(typeof(TaskTypesEntity), 1) });
+            NcApplication.LoggedUserSettings.ShowDialogGenericEntityForms = false;
             try
             {
-                var editor = grid.Controls.OfType<EntityLookUpEditRecurrences>().Single();
-                typeof(EntityLookUpEditRecurrences).GetMethod("OnClickButton", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(editor, new object[] { new EditorButtonObjectInfoArgs(editor.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => "Add".Equals(b.Tag))) });
-                var saved = (ActionRecurrencesEntity)Remote.GetInstance().Save(new ActionRecurrencesEntity { Name = "Lookup pattern 2049", OccurrenceCount = 3 });
+                var actions = new AActionsManager(typeof(WorkingDayAction).Assembly);
+                actions.GetGroups().SelectMany(actions.GetActions).OfType<TasksAction>().Single().Execute(null, EventArgs.Empty);
+                var table = OpenForms("ModuleTableForm").Single();
+                var list = table.Controls.OfType<DataGridView>().Single();
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => Equals(((GenericBaseDTO)r.DataBoundItem).Id, task.Id)).Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Invoke(table, "OpenEntity", false);
+                var taskForm = OpenForms("GenericEntityForm").Single();
+                var editor = taskForm.Controls.OfType<VGridControl>().Single().Controls.OfType<EntityLookUpEditRecurrences>().Single();
+                Assert.Equal("ActionRecurrence", editor.Properties.EditorRow.Properties.FieldName);
 
-                typeof(EntityLookUpEditRecurrences).GetMethod("OnGenericEntityFormRaiseRefreshData", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(editor, new object[] { null, new ContextData(new EntityContext(saved)) });
+                Invoke(editor, "OnClickButton", new EditorButtonObjectInfoArgs(editor.Properties.Buttons.Cast<EditorButton>().Single(b => "Add".Equals(b.Tag))));
+                var patternForm = OpenForms("GenericEntityForm").Single(f => f != taskForm);
+                var patternRows = patternForm.Controls.OfType<VGridControl>().Single().Rows.OfType<EditorRow>().ToList();
+                patternRows.Single(r => r.Properties.FieldName == "Name").Properties.Value = "Generic form pattern 2049";
+                patternRows.Single(r => r.Properties.FieldName == "OccurrenceCount").Properties.Value = 3m;
+                Invoke(patternForm, "OnSaveClick", null, EventArgs.Empty);
+                Assert.Equal("Generic form pattern 2049", editor.Text);
+                Invoke(taskForm, "OnSaveClick", null, EventArgs.Empty);
 
-                Assert.Equal(saved.Id, row.Properties.Value);
-                Assert.Equal("Lookup pattern 2049", editor.Text);
+                var saved = (TasksEntity)Remote.GetInstance().Load(typeof(TasksEntity), task.Id);
+                Assert.Equal("Generic form pattern 2049", saved.ActionRecurrence.Name);
             }
             finally
             {
-                form.Close();
+                NcApplication.LoggedUserSettings.ShowDialogGenericEntityForms = true;
+                foreach (var form in OpenForms("ModuleTableForm").Concat(OpenForms("GenericEntityForm")))
+                {
+                    form.Close();
+                }
             }
+        }
+
+        private static Form[] OpenForms(string typeName)
+        {
+            return Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == typeName).ToArray();
+        }
+
+        private static void Invoke(object target, string method, params object[] arguments)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, arguments);
         }
     }
 }

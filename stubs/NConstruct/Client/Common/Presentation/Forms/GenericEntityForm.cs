@@ -1,24 +1,49 @@
 // Stand-in for the NConstruct application framework (client): the plain generic entity form.
-// It shows the properties of one entity for editing and stores them through Remote.
+// It shows the visible properties of one entity in a vertical grid, one editor row each, and
+// stores them through Remote.
 using System;
+using System.Collections;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Registrator;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraVerticalGrid;
+using DevExpress.XtraVerticalGrid.Rows;
 using NConstruct.Client.Common.Presentation.Context;
 using NConstruct.Client.Common.Presentation.Exceptions;
+using NConstruct.Client.Controls.Dx.Core.Controls;
+using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Common.Core.Localization;
+using NConstruct.Server.Data.Core.Entity;
+using NConstruct.Server.Data.Core.Utils;
 
 namespace NConstruct.Client.Common.Presentation.Forms
 {
     /// <summary>
-    /// Edits an entity loaded by id, or a new one in add mode. Save stores it (Save for a new
+    /// Edits an entity loaded by id, or a new one in add mode: a row per visible property in Sort
+    /// order, captioned by the localized text of the key TypeName + PropertyName; the entities
+    /// leave Editable to grid columns, so every row is edited. Save stores it (Save for a new
     /// entity, Update otherwise), raises RaiseRefreshData with the stored entity and closes.
     /// </summary>
     internal class GenericEntityForm : Form, IEntityManageableWindowsComponent
     {
         #region Private members
 
+        /// <summary>
+        /// The start of the names of the lookup editors an application registers for an entity type.
+        /// </summary>
+        private const string CEntityLookUpEditName = "EntityLookUpEdit";
+
+        private static bool _ApplicationEditorsRegistered;
+
+        private readonly Type _EntityType;
         private readonly object _Entity;
         private readonly bool _AddMode;
+        private readonly VGridControl _Grid;
 
         #endregion
 
@@ -32,21 +57,25 @@ namespace NConstruct.Client.Common.Presentation.Forms
 
         public GenericEntityForm(Type entityType, object id, bool addMode)
         {
+            _EntityType = entityType;
             _AddMode = addMode;
             _Entity = addMode ? Activator.CreateInstance(entityType) : Remote.GetInstance().Load(entityType, id);
 
             Text = LocalizationManager.GetLocalizedText(entityType.Name);
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(420, 400);
+            ClientSize = new Size(460, 400);
             ShowInTaskbar = false;
 
-            var propertyGrid = new PropertyGrid
-                                   {
-                                       Dock = DockStyle.Fill,
-                                       ToolbarVisible = false,
-                                       PropertySort = PropertySort.Alphabetical,
-                                       SelectedObject = _Entity
-                                   };
+            _Grid = new VGridControl { Dock = DockStyle.Fill, RowHeaderWidth = 170 };
+            _Grid.BeginInit();
+            foreach (EntityAttributesData attributes in entityType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                .Select(p => new EntityAttributesData(p))
+                .Where(a => a.Visible && a.PropertyInfo.CanWrite)
+                .OrderBy(a => a.Sort))
+            {
+                _Grid.Rows.Add(CreateRow(attributes));
+            }
+            _Grid.EndInit();
             var buttonsPanel = new FlowLayoutPanel
                                    {
                                        Dock = DockStyle.Bottom,
@@ -59,7 +88,7 @@ namespace NConstruct.Client.Common.Presentation.Forms
             buttonsPanel.Controls.Add(cancelButton);
             buttonsPanel.Controls.Add(saveButton);
 
-            Controls.Add(propertyGrid);
+            Controls.Add(_Grid);
             Controls.Add(buttonsPanel);
             AcceptButton = saveButton;
             CancelButton = cancelButton;
@@ -69,8 +98,152 @@ namespace NConstruct.Client.Common.Presentation.Forms
 
         #region Private methods
 
+        private EditorRow CreateRow(EntityAttributesData attributes)
+        {
+            PropertyInfo property = attributes.PropertyInfo;
+            Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+            object value = property.GetValue(_Entity, null);
+            var row = new EditorRow(property.Name) { Height = 24 };
+            row.Properties.Caption = LocalizationManager.GetLocalizedText(_EntityType.Name + property.Name);
+            if (typeof(IGenericBaseEntity).IsAssignableFrom(type))
+            {
+                row.Properties.RowEdit = CreateLookUp(row, type);
+                value = value == null ? null : ((IGenericBaseEntity)value).Id;
+            }
+            else if (type == typeof(bool))
+            {
+                row.Properties.RowEdit = new RepositoryItemCheckEdit { Caption = String.Empty };
+            }
+            else if (type == typeof(DateTime))
+            {
+                row.Properties.RowEdit = new RepositoryItemDateEdit();
+            }
+            else if (type.IsEnum)
+            {
+                var comboBox = new RepositoryItemComboBox { TextEditStyle = TextEditStyles.DisableTextEditor };
+                comboBox.Items.AddRange(Enum.GetValues(type).Cast<object>().ToArray());
+                row.Properties.RowEdit = comboBox;
+            }
+            else if ((type == typeof(int) || type == typeof(decimal)) && type == property.PropertyType)
+            {
+                // A nullable number stays a text row, where an empty text is no value.
+                row.Properties.RowEdit = new RepositoryItemSpinEdit { IsFloatValue = type == typeof(decimal) };
+            }
+            else if (attributes.UseMemoField)
+            {
+                row.Properties.RowEdit = new RepositoryItemMemoEdit();
+            }
+            else
+            {
+                // Strings and numbers are edited as text; other values are shown only.
+                row.Properties.ReadOnly = type != typeof(string) && !type.IsPrimitive;
+            }
+            row.Properties.Value = value;
+            return row;
+        }
+
+        /// <summary>
+        /// The lookup of a many-to-one property: the editor the application registered for the
+        /// entity type, else a plain lookup, listing the entities of the type by the label field of
+        /// their Default attribute and holding the chosen one's Id. The rule: a registered editor
+        /// named EntityLookUpEdit + a suffix with which the entity type's name without "Entity"
+        /// ends (EntityLookUpEditRecurrences for ActionRecurrencesEntity). Such an editor gets the
+        /// framework's AssociatedType and EditorRow, and its Add and Edit buttons open the generic
+        /// form of the entity type through its own OpenGenericEntityComponent, which reselects the
+        /// saved entity.
+        /// </summary>
+        private RepositoryItemLookUpEdit CreateLookUp(EditorRow row, Type entityType)
+        {
+            RegisterApplicationEditors();
+            string typeName = entityType.Name.EndsWith("Entity") ? entityType.Name.Substring(0, entityType.Name.Length - "Entity".Length) : entityType.Name;
+            EditorClassInfo registered = EditorRegistrationInfo.Default.Editors.FirstOrDefault(
+                info => info.Name.StartsWith(CEntityLookUpEditName) && info.Name.Length > CEntityLookUpEditName.Length
+                        && typeName.EndsWith(info.Name.Substring(CEntityLookUpEditName.Length))
+                        && typeof(RepositoryItemLookUpEdit).IsAssignableFrom(info.PropertiesType));
+            RepositoryItemLookUpEdit lookUp;
+            if (registered == null)
+            {
+                lookUp = new RepositoryItemLookUpEdit { NullText = String.Empty };
+            }
+            else
+            {
+                lookUp = (RepositoryItemLookUpEdit)Activator.CreateInstance(registered.PropertiesType);
+                lookUp.GetType().GetProperty("AssociatedType").SetValue(lookUp, entityType, null);
+                lookUp.GetType().GetProperty("EditorRow").SetValue(lookUp, row, null);
+                lookUp.GetType().GetEvent("AddItemEvent").AddEventHandler(lookUp, (EventHandler)((sender, e) => OpenLookUpEntity(sender, entityType, true)));
+                lookUp.GetType().GetEvent("EditItemEvent").AddEventHandler(lookUp, (EventHandler)((sender, e) => OpenLookUpEntity(sender, entityType, false)));
+            }
+            var defaultAttribute = (DefaultAttribute)Attribute.GetCustomAttribute(entityType, typeof(DefaultAttribute));
+            lookUp.ValueMember = "Id";
+            lookUp.DisplayMember = defaultAttribute == null || defaultAttribute.DefaultLabelField == null ? "Id" : defaultAttribute.DefaultLabelField;
+            lookUp.DataSource = Remote.GetInstance().LoadEntityList(entityType);
+            return lookUp;
+        }
+
+        /// <summary>
+        /// Opens the generic form of the lookup's entity type, a new entity or the chosen one, from
+        /// the lookup editor whose button was clicked (the sender is that editor's settings).
+        /// </summary>
+        private static void OpenLookUpEntity(object sender, Type entityType, bool addMode)
+        {
+            var editor = ((RepositoryItem)sender).OwnerEdit;
+            if (editor == null || (!addMode && editor.EditValue == null))
+            {
+                return;
+            }
+            editor.GetType().GetMethod("OpenGenericEntityComponent")
+                .Invoke(editor, new[] { entityType, addMode ? null : editor.EditValue, addMode, sender, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// The editors of an application register themselves in their static constructors; these
+        /// run once here for the repository items of the loaded assemblies that use DevExpress.
+        /// </summary>
+        private static void RegisterApplicationEditors()
+        {
+            if (_ApplicationEditorsRegistered)
+            {
+                return;
+            }
+            _ApplicationEditorsRegistered = true;
+            string devExpressName = typeof(RepositoryItem).Assembly.GetName().Name;
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies()
+                .Where(a => !a.IsDynamic && a.GetReferencedAssemblies().Any(r => r.Name == devExpressName)))
+            {
+                foreach (Type type in assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(RepositoryItem))))
+                {
+                    RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The row's value for its property: the chosen entity of a lookup, the value converted to
+        /// the property's type, or null for an empty text; an empty value leaves a value type as it is.
+        /// </summary>
+        private object GetPropertyValue(EditorRow row, PropertyInfo property)
+        {
+            object value = row.Properties.Value;
+            var lookUp = row.Properties.RowEdit as RepositoryItemLookUpEdit;
+            if (lookUp != null)
+            {
+                return value == null ? null : EntityUtils.GetInstance().FindEntityById((IList)lookUp.DataSource, value);
+            }
+            Type type = Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+            if (value == null || (type != typeof(string) && value as string == String.Empty))
+            {
+                return type == property.PropertyType && type.IsValueType ? property.GetValue(_Entity, null) : null;
+            }
+            return type.IsInstanceOfType(value) ? value : Convert.ChangeType(value, type);
+        }
+
         private void OnSaveClick(object sender, EventArgs e)
         {
+            foreach (EditorRow row in _Grid.Rows.OfType<EditorRow>().Where(r => !r.Properties.ReadOnly))
+            {
+                PropertyInfo property = _EntityType.GetProperty(row.Properties.FieldName);
+                property.SetValue(_Entity, GetPropertyValue(row, property), null);
+            }
             object entity = _AddMode ? Remote.GetInstance().Save(_Entity) : Remote.GetInstance().Update(_Entity);
             if (RaiseRefreshData != null)
             {

@@ -82,7 +82,14 @@ namespace NConstruct.Client.Common.Presentation.Forms
             }
             var form = (IEntityManageableWindowsComponent)ANcFactory.Instance().CreateGenericEntityForm(_EntityType, id, addMode);
             form.RaiseRefreshData += (sender, e) => LoadData();
-            form.ShowDialog();
+            if (NcApplication.LoggedUserSettings.ShowDialogGenericEntityForms)
+            {
+                form.ShowDialog();
+            }
+            else
+            {
+                form.Show();
+            }
         }
 
         #endregion
