@@ -2,7 +2,9 @@
  * Imports appointments from the default Outlook calendar into the planner as tasks, using Outlook
  * COM interop. TryImport (at startup) and StartSynchronizingWithOutlook (on request) first get an
  * Outlook Application through CreateApplicationObject, which attaches to a running Outlook or
- * starts one. They then open a modal progress form that is handed this manager.
+ * starts one. They then open a modal progress form that is handed this manager; a manual run at
+ * a synchronization level other than ImportNewTasksOnly opens the two-way OutlookSynchronizer's
+ * progress form instead.
  * SynhronizeWithOutlook needs Appointments, AppointmentsCount, ProgressView and DoWorkEventArgs
  * set beforehand; it filters each item with CanAppointmentBeSynchronized and passes the ones it
  * keeps to ProcessAppointment, which sends them to DitRemote. _ApplicationObject, the progress
@@ -113,7 +115,12 @@ namespace DallaNex.Client.Common
             CreateApplicationObject();
             if (_ApplicationObject != null)
             {
-                var progressForm = new OutlookImportProgressForm(_Parent, _UserSettings, this);
+                // Only adding new tasks keeps this import; the other synchronization levels run the
+                // two-way synchronizer on the main window's synchronization storage.
+                var progressForm = _UserSettings.ImportNewTasksOnly()
+                    ? (XtraForm) new OutlookImportProgressForm(_Parent, _UserSettings, this)
+                    : new OutlookSyncProgressForm(_Parent, new OutlookSynchronizer(_Parent.OutlookSynchronizationSchedulerStorage, _Parent.OutlookSchedulerStorage,
+                        _Parent, _UserSettings, _Parent.OutlookSynchronizationSchedulerStorage.CreateOutlookImportSynchronizer()));
                 progressForm.ShowDialog();
             }
         }

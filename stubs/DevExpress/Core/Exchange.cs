@@ -1,6 +1,7 @@
 // Stand-in for the DevExpress XtraScheduler exchange classes (DevExpress.XtraScheduler.Exchange,
 // .Outlook, .Outlook.Native): the import synchronizer that matches outside appointments to stored ones
-// by a foreign id field, its event arguments, and the Outlook helpers the client calls.
+// by a foreign id field, the one that imports the Outlook calendar, its event arguments, and the
+// Outlook helpers the client calls.
 // Written from the callers in this repository; only the members they use.
 using System;
 using System.Collections.Generic;
@@ -183,6 +184,94 @@ namespace DevExpress.XtraScheduler.Outlook
         }
 
         public object OutlookAppointment { get; private set; }
+    }
+
+    /// <summary>
+    /// Imports the appointments of the Outlook default calendar (of the Outlook stand-in), keyed by
+    /// their entry id. A recurring item becomes a pattern; its exceptions are not imported. The
+    /// synchronizing arguments carry the Outlook item (none for a delete).
+    /// </summary>
+    public class OutlookImportSynchronizer : AppointmentImportSynchronizer
+    {
+        private readonly Dictionary<object, Microsoft.Office.Interop.Outlook.AppointmentItem> _Items = new Dictionary<object, Microsoft.Office.Interop.Outlook.AppointmentItem>();
+
+        public OutlookImportSynchronizer(SchedulerStorageBase storage)
+            : base(storage)
+        {
+        }
+
+        protected override IEnumerable<KeyValuePair<object, Appointment>> LoadSourceAppointments()
+        {
+            _Items.Clear();
+            var appointments = new List<KeyValuePair<object, Appointment>>();
+            var application = new Microsoft.Office.Interop.Outlook.ApplicationClass();
+            foreach (Microsoft.Office.Interop.Outlook.AppointmentItem item in application.GetNamespace("MAPI")
+                .GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderCalendar).Items)
+            {
+                _Items[item.EntryID] = item;
+                appointments.Add(new KeyValuePair<object, Appointment>(item.EntryID, CreateAppointment(item)));
+            }
+            return appointments;
+        }
+
+        protected override AppointmentSynchronizingEventArgs CreateSynchronizingEventArgs(Appointment apt, SynchronizeOperation operation, object foreignId)
+        {
+            Microsoft.Office.Interop.Outlook.AppointmentItem item = null;
+            if (foreignId != null)
+                _Items.TryGetValue(foreignId, out item);
+            return new OutlookAppointmentSynchronizingEventArgs(apt, operation, item);
+        }
+
+        private static Appointment CreateAppointment(Microsoft.Office.Interop.Outlook.AppointmentItem item)
+        {
+            var apt = new Appointment(item.IsRecurring ? AppointmentType.Pattern : AppointmentType.Normal);
+            apt.Start = item.Start;
+            apt.End = item.End;
+            apt.AllDay = item.AllDayEvent;
+            apt.Subject = item.Subject;
+            apt.Location = item.Location;
+            apt.Description = item.Body;
+            if (item.IsRecurring)
+                InitRecurrenceInfo(apt.RecurrenceInfo, item.GetRecurrencePattern(), item.AllDayEvent);
+            return apt;
+        }
+
+        /// <summary>
+        /// The Outlook day mask and instance number share their values with WeekDays and
+        /// WeekOfMonth; a pattern with an end keeps both its last day and its occurrence count.
+        /// </summary>
+        private static void InitRecurrenceInfo(RecurrenceInfo info, Microsoft.Office.Interop.Outlook.RecurrencePattern pattern, bool allDay)
+        {
+            info.Start = allDay ? pattern.PatternStartDate : pattern.StartTime;
+            info.Duration = TimeSpan.FromMinutes(pattern.Duration);
+            info.Range = pattern.NoEndDate ? RecurrenceRange.NoEndDate : RecurrenceRange.OccurrenceCount;
+            if (!pattern.NoEndDate)
+            {
+                info.End = pattern.EndTime.Date;
+                info.OccurrenceCount = pattern.Occurrences;
+            }
+            switch (pattern.RecurrenceType)
+            {
+                case Microsoft.Office.Interop.Outlook.OlRecurrenceType.olRecursDaily:
+                    info.Type = RecurrenceType.Daily;
+                    break;
+                case Microsoft.Office.Interop.Outlook.OlRecurrenceType.olRecursWeekly:
+                    info.Type = RecurrenceType.Weekly;
+                    break;
+                case Microsoft.Office.Interop.Outlook.OlRecurrenceType.olRecursMonthly:
+                case Microsoft.Office.Interop.Outlook.OlRecurrenceType.olRecursMonthNth:
+                    info.Type = RecurrenceType.Monthly;
+                    break;
+                default:
+                    info.Type = RecurrenceType.Yearly;
+                    break;
+            }
+            info.Periodicity = info.Type == RecurrenceType.Yearly ? 1 : pattern.Interval;
+            info.WeekDays = info.Type == RecurrenceType.Daily ? WeekDays.EveryDay : (WeekDays)pattern.DayOfWeekMask;
+            info.WeekOfMonth = (WeekOfMonth)pattern.Instance;
+            info.DayNumber = pattern.DayOfMonth;
+            info.Month = pattern.MonthOfYear;
+        }
     }
 
     /// <summary>

@@ -525,6 +525,14 @@ namespace DevExpress.XtraScheduler
         }
 
         /// <summary>
+        /// An importer of the Outlook default calendar into this storage.
+        /// </summary>
+        public Exchange.AppointmentImportSynchronizer CreateOutlookImportSynchronizer()
+        {
+            return new Outlook.OutlookImportSynchronizer(this);
+        }
+
+        /// <summary>
         /// Batches changes; the stand-in raises no change notifications, so only the nesting is
         /// kept.
         /// </summary>

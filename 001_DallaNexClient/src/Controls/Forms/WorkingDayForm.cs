@@ -405,6 +405,8 @@ namespace DallaNex.Client.Controls.Forms
 
 		public SchedulerStorage OutlookSchedulerStorage { get { return _OutlookSchedulerStorage; } }
 
+		public SchedulerStorage OutlookSynchronizationSchedulerStorage { get { return _OutlookSynchronizationSchedulerStorage; } }
+
         public string AvailableGroupControlText
 		{
 			set { _AvailableGroupControl.Text =value; }
