@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
+using System.IO;
 using System.Linq;
 using DallaNex.Client.Upgrade;
 using DallaNex.Server.Data.DallaNex.DTO;
@@ -50,6 +51,18 @@ namespace DallaNex.Tests
             Assert.Equal(new[] { 1, 2, 3, 4, 5 }, types.Keys.OrderBy(k => k));
             Assert.Equal("Dismissed -332841", types[4]);
             Assert.Equal("Break -8531", types[5]);
+        }
+
+        [Fact]
+        public void BackupCopiesTheDatabaseTheProgramRunsOn()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "DallaNexBackupTests");
+            Directory.CreateDirectory(folder);
+
+            string saved = new DitDatabaseSchemaUpgradeManager(_Database.ConnectionString).CreateBackup(folder);
+
+            Assert.EndsWith("DallaNex_62.sdf", saved);
+            Assert.Equal(new FileInfo(new SqlCeConnection(_Database.ConnectionString).DataSource).Length, new FileInfo(saved).Length);
         }
 
         [Fact]

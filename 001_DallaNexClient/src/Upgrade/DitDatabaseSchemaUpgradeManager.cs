@@ -173,8 +173,7 @@ namespace DallaNex.Client.Upgrade
         /// </summary>
         public string CreateBackup(string targetFolder)
         {
-            string mydocs = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            string databaseTmpFileName = String.Format("{0}\\{1}\\Database\\DallaNex.sdf", mydocs, "DallaNex");
+            string databaseTmpFileName = new SqlCeConnection(_ConnectionString).DataSource;
             if (File.Exists(databaseTmpFileName))
             {
                 string destFileName = String.Format("{0}\\DallaNex_{1}.sdf", targetFolder, GetVersion());
