@@ -166,5 +166,16 @@ namespace DallaNex.Tests
                 _Facade.SaveUserSetting(null, DitEnums.UserSettingsKeys.SerialNumber, serial);
             }
         }
+
+        [Fact]
+        public void AboutBoxShowsTheProgramVersion()
+        {
+            new DitStaticInfo();
+            using (var about = new AboutForm())
+            {
+                Assert.EndsWith(" " + typeof(DitStaticInfo).Assembly.GetName().Version, Field<DevExpress.XtraEditors.LabelControl>(about, "_VersionLabel").Text);
+                Assert.NotEqual("0.0.0.0", DitStaticInfo.ApplicationVersion);
+            }
+        }
     }
 }
