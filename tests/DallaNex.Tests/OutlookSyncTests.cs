@@ -29,6 +29,12 @@ namespace DallaNex.Tests
                 .Count(t => t.Description.Contains(text));
         }
 
+        private static int Patterns(string entryId)
+        {
+            using (var session = NConstruct.Server.Services.SystemRemote.SessionContext.SessionProvider.SessionFactory.OpenSession())
+                return session.CreateQuery("from ActionRecurrencesEntity a where a.ExternalRecurrenceId = :id").SetString("id", entryId).List().Count;
+        }
+
         private static void Synchronize(WorkingDayForm form, SchedulerStorage syncStorage, params XElement[] appointments)
         {
             new XElement("Calendar", appointments)
@@ -68,6 +74,41 @@ namespace DallaNex.Tests
                 Synchronize(form, syncStorage, weekly);
                 Assert.Equal(0, Count(day.Date, "review " + tag));
                 Assert.Equal(1, Count(day.Date, "Weekly " + tag));
+            }
+            finally
+            {
+                _Facade.SaveUserSetting(null, key, setting);
+            }
+        }
+
+        /// <summary>
+        /// After the main window's load (as at a restart) put the patterns into its Outlook
+        /// storage, a fresh synchronization storage still finds the weekly one, and the daily one's
+        /// tasks of today and tomorrow take its pattern with them.
+        /// </summary>
+        [Fact]
+        public void RecurringAppointmentKeepsOnePatternAfterTheMainWindowLoadedItAndADroppedOneLosesIt()
+        {
+            const DitEnums.UserSettingsKeys key = DitEnums.UserSettingsKeys.SynchronizationLevel;
+            string setting = _Facade.UserSetting(key);
+            string tag = Guid.NewGuid().ToString("N");
+            DateTime start = DateTime.Today.AddDays(-12).AddHours(9);
+            XElement weekly = Appointment("w-" + tag, "Weekly " + tag, start, new XElement("Recurrence",
+                new XAttribute("Type", "olRecursWeekly"), new XAttribute("DayOfWeekMask", "ol" + start.DayOfWeek)));
+            XElement daily = Appointment("d-" + tag, "Daily " + tag, start, new XElement("Recurrence", new XAttribute("Type", "olRecursDaily")));
+            try
+            {
+                _Facade.SaveUserSetting(null, key, DitEnums.SynchronizationLevels.FullSynchronizationWithAddUpdateDelete.ToString());
+                var form = new WorkingDayForm();
+                Synchronize(form, new SchedulerStorage(), weekly, daily);
+                Assert.Equal(1, Patterns("w-" + tag));
+                Assert.Equal(1, Patterns("d-" + tag));
+                _Facade.GenerateRecurrentTasks(null, DateTime.Today, new SchedulerStorage(), new SchedulerStorage());
+                Assert.Equal(1, Count(DateTime.Today, "Daily " + tag));
+                Synchronize(form, new SchedulerStorage(), weekly);
+                Assert.Equal(0, Patterns("d-" + tag));
+                Assert.Equal(1, Patterns("w-" + tag));
+                Assert.Equal(1, Count(start.Date, "Weekly " + tag));
             }
             finally
             {

@@ -185,10 +185,10 @@ namespace DallaNex.Server.Common
             IList<Appointment> appointments = new List<Appointment>();
             IList ret = new ActionableList<ActionRecurrencesEntity>(recurrence =>
             {
-                if (!_OutlookRecurrencePatternsIdsSet.Contains((int)recurrence.Id))
+                if (!_OutlookSynchronizationPatternsIdsSet.Contains((int)recurrence.Id))
                 {
                     Appointment ap = appointmentTransformer.CreateRecurrentPatternAppointment(ditSchedulerStorage, recurrence);
-                    _OutlookRecurrencePatternsIdsSet.Add((int)recurrence.Id);
+                    _OutlookSynchronizationPatternsIdsSet.Add((int)recurrence.Id);
                     appointments.Add(ap);
                 }
             });
@@ -208,8 +208,8 @@ namespace DallaNex.Server.Common
         }
 
         /// <summary>
-        /// Date-filtered form of the external pattern load; it shares the id set with the init
-        /// load, so a pattern already loaded by either method is skipped.
+        /// Date-filtered form of the external pattern load, into the Outlook storage; its id set is
+        /// not the init load's (the synchronization storage), so each storage gets every pattern.
         /// </summary>
         public IList LoadOutlookRecurrencePatterns(ISession session, DateTime date, SchedulerStorage ditSchedulerStorage)
         {
@@ -247,6 +247,7 @@ namespace DallaNex.Server.Common
         private ICollection<int> _RecurrencePatternsIdsSet = new HashSet<int>();
         private ICollection<int> _OutlookRecurrencePatternsIdsSet = new HashSet<int>();
         private ICollection<int> _OutlookTaskIdsSet = new HashSet<int>();
+        private ICollection<int> _OutlookSynchronizationPatternsIdsSet = new HashSet<int>();
         private static DitSchedulerStorage _Instance;
     }
 }

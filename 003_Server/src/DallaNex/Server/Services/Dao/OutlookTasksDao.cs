@@ -24,15 +24,16 @@ namespace DallaNex.Server.Services.Dao {
         }
 
         /// <summary>
-        /// Returns the id of the deleted recurrence pattern, or 0 if nothing matched or the
-        /// appointment does not recur.
+        /// Returns the id of the deleted recurrence pattern, or 0 if nothing matched or the entry
+        /// has no pattern. A task of a recurring entry deletes the pattern too, since the
+        /// synchronization storage holds such tasks as normal appointments.
         /// </summary>
         public int DeleteTaskAndRecurrencePattern(string externalEntryId, Appointment appointment) {
             var tasks = GetOutlookTasks(externalEntryId);
             if (tasks.Count == 0) {
                 return 0;
             }
-            if (appointment.IsRecurring) {
+            if (appointment.IsRecurring || tasks.Any(t => t.ActionRecurrence != null)) {
                 return DeleteTaskAndRecurrencePattern(tasks);
             } else {
                 DeleteNormalTask(tasks);
