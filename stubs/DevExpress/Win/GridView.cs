@@ -842,7 +842,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 			return new RepositoryItemTextEdit();
 		}
 
-		/// <summary>Makes the DataGridView's columns from the visible grid columns.</summary>
+		/// <summary>Makes the DataGridView's columns from the visible grid columns; no group rows are
+		/// drawn, so a grouped column comes first and the rows are sorted by it.</summary>
 		private void RebuildColumns()
 		{
 			var grid = Grid;
@@ -853,7 +854,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			{
 				grid.RowCount = 0;
 				grid.Columns.Clear();
-				foreach (var column in Columns.VisibleInOrder().Where(c => c.GroupIndex < 0))
+				foreach (var column in Columns.VisibleInOrder().OrderBy(c => c.GroupIndex < 0 ? 1 : 0))
 				{
 					DataGridViewColumn gridColumn = IsCheckColumn(column) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
 					gridColumn.Name = column.FieldName;
