@@ -634,6 +634,17 @@ namespace DevExpress.XtraEditors.Repository
 
 		public override void CreateDefaultButton() { }
 
+		public override void Assign(RepositoryItem item)
+		{
+			base.Assign(item);
+			var source = item as RepositoryItemSpinEdit;
+			if (source == null) return;
+			_MinValue = source._MinValue;
+			_MaxValue = source._MaxValue;
+			_Increment = source._Increment;
+			_IsFloatValue = source._IsFloatValue;
+		}
+
 		/// <summary>Keeps a value within MinValue and MaxValue when a range is set.</summary>
 		internal decimal Clamp(decimal value)
 		{
