@@ -10,6 +10,8 @@ using DallaNex.Client.Controls.Forms;
 using DallaNex.Client.Controls.Layouts;
 using DallaNex.Client.Presentation.Actions.DallaNex;
 using DallaNex.Server.Data.DallaNex.Entity;
+using DallaNex.Server.Data.Enumerations;
+using DallaNex.Server.Services;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraVerticalGrid;
@@ -100,6 +102,33 @@ namespace DallaNex.Tests
                 {
                     form.Close();
                 }
+            }
+        }
+
+        [Fact]
+        public void MinimisedWindowHidesToTheTrayAndTheTrayIconShowsItAgain()
+        {
+            const DitEnums.UserSettingsKeys key = DitEnums.UserSettingsKeys.MinimizeAppToSystemTray;
+            var facade = new DallaNexFacade();
+            string setting = facade.UserSetting(key);
+            var form = new WorkingDayForm();
+            try
+            {
+                facade.SaveUserSetting(null, key, DitEnums.MinimizeAppToSystemTrayOptions.YesMinimizeToSystemTray.ToString());
+                // Before its handle is made the window reports the state it is given (no window
+                // manager here minimises it).
+                form.WindowState = FormWindowState.Minimized;
+                Invoke(form, "OnFormResize", form, EventArgs.Empty);
+                Assert.False(form.Visible);
+
+                Invoke(form, "OnAppNotifyIconClick", null, EventArgs.Empty);
+                Assert.True(form.Visible);
+                Assert.Equal(FormWindowState.Normal, form.WindowState);
+            }
+            finally
+            {
+                facade.SaveUserSetting(null, key, setting);
+                form.Dispose();
             }
         }
 

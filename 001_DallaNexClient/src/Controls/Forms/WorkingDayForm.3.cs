@@ -227,13 +227,15 @@ namespace DallaNex.Client.Controls.Forms
 
 		/// <summary>
 		/// A minimized window is hidden to the tray only when the user setting asks for it;
-		/// otherwise it stays an ordinary minimized window.
+		/// otherwise it stays an ordinary minimized window. While the tray icon shows, the window
+		/// is being restored from the tray (Show raises Resize while still minimized under Mono),
+		/// so it is not hidden again.
 		/// </summary>
 		private void OnFormResize(object sender, EventArgs e)
 		{
 			if (WindowState == FormWindowState.Minimized)
 			{
-				if (_UserSettings.MinimizeAppToSystemTray())
+				if (_UserSettings.MinimizeAppToSystemTray() && !_DitAppNotifyIcon.Visible)
 				{
 					Hide();
 					_DitAppNotifyIcon.Visible = true;
