@@ -25,8 +25,8 @@ namespace DallaNex.Tests
 {
     /// <summary>
     /// The main window's layout as saved on close and restored at start, through the layout
-    /// manager's files in the user's design folder (kept and put back by the test), and the task's
-    /// recurrence lookup of the module forms.
+    /// manager's files in the user's design folder (kept and put back by the test), the task's
+    /// recurrence lookup of the module forms, and minimising to the tray.
     /// </summary>
     [Collection("Database")]
     public class MainWindowLayoutTests
