@@ -1,8 +1,10 @@
 // Stand-in for the NConstruct application framework (client): the wait splash shown while the
 // program works. It runs on the UI thread: Start shows and paints a small top window, Stop
-// closes it. Calls from another thread are passed to the UI thread.
+// closes it. Calls from another thread are passed to the UI thread. A dialog opened while it is
+// shown stops it, so the dialog is not covered.
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace NConstruct.Client.Common.Presentation.Forms
@@ -63,6 +65,7 @@ namespace NConstruct.Client.Common.Presentation.Forms
                 return;
             }
 
+            Application.Idle -= OnApplicationIdle;
             Form splashForm = _SplashForm;
             _SplashForm = null;
             if (splashForm != null && !splashForm.IsDisposed)
@@ -102,6 +105,18 @@ namespace NConstruct.Client.Common.Presentation.Forms
             _SplashForm.StartPosition = FormStartPosition.CenterScreen;
             _SplashForm.Show();
             _SplashForm.Refresh();
+            Application.Idle += OnApplicationIdle;
+        }
+
+        /// <summary>
+        /// Stops the splash once a modal dialog opened after it waits for the user.
+        /// </summary>
+        private static void OnApplicationIdle(object sender, EventArgs e)
+        {
+            if (Application.OpenForms.Cast<Form>().SkipWhile(form => form != _SplashForm).Any(form => form.Modal))
+            {
+                Stop();
+            }
         }
 
         /// <summary>
