@@ -149,6 +149,12 @@ namespace DallaNex.Tests
 
             Assert.Equal((int)DitEnums.TaskTypes.CurrentInitiative, table.Rows[0]["TaskTypeId"]);
             Assert.Equal((int)DitEnums.TaskTypes.CurrentInitiative, _Facade.LoadClosedListTasks(null, date).Cast<TaskSummary>().Single().TaskTypeId);
+
+            // Unmarking saves the task as common again.
+            Call(presenter, "UpdateTaskAsCurrentInitiative");
+
+            Assert.Equal((int)DitEnums.TaskTypes.CommonTask, table.Rows[0]["TaskTypeId"]);
+            Assert.Equal((int)DitEnums.TaskTypes.CommonTask, _Facade.LoadClosedListTasks(null, date).Cast<TaskSummary>().Single().TaskTypeId);
         }
 
         [Fact]

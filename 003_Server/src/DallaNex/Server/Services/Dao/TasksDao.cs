@@ -689,7 +689,7 @@ namespace DallaNex.Server.Services.Dao
         public void UpdateTaskAsCurrentInitiative(int taskId)
         {
             TasksEntity tasksEntity = _Session.Load<TasksEntity>(taskId);
-            TaskTypesEntity tasksEntity1 = _Session.Load<TaskTypesEntity>(3);
+            TaskTypesEntity tasksEntity1 = _Session.Load<TaskTypesEntity>(((int)tasksEntity.TaskType.Id) == 3 ? 1 : 3);
             tasksEntity.TaskType = tasksEntity1;
             _Session.Update(tasksEntity);
         }
