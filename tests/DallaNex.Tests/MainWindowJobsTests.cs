@@ -158,6 +158,20 @@ namespace DallaNex.Tests
         }
 
         [Fact]
+        public void CalendarTodayButtonPutsTodayInTheCaption()
+        {
+            var window = new WorkingDayForm();
+            var navigator = Field<DateNavigator>(window, "_DateNavigator");
+            window.DateNavigatorDate = new DateTime(2048, 12, 23);
+
+            // The Today button selects today, then runs the form's handler with itself as sender.
+            navigator.DateTime = DateTime.Today;
+            Call(window, "OnDateNavigatorEditDateModified", navigator.TodayButton, EventArgs.Empty);
+
+            Assert.Equal(string.Format("{0} - DallaNex", DateTime.Today.ToLongDateString()), window.Text);
+        }
+
+        [Fact]
         public void AndroidImportSavesALinesTaskOnItsDayWithoutTakingTheSortNumberAsDuration()
         {
             string description = "Android 2048 " + Guid.NewGuid();

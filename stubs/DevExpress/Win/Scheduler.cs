@@ -54,8 +54,8 @@ namespace DevExpress.XtraScheduler
 	}
 
 	/// <summary>A month calendar for picking a day, drawn by itself. Clicking a day selects it and
-	/// raises EditDateModified; the arrows show other months; the Today button selects today and
-	/// raises its own Click.</summary>
+	/// raises EditDateModified; the arrows show other months; the Today button selects today the
+	/// same way and raises its own Click.</summary>
 	public class DateNavigator : Control, ISupportInitialize
 	{
 		private const int CHeaderHeight = 24;
@@ -67,7 +67,7 @@ namespace DevExpress.XtraScheduler
 		public DateNavigator()
 		{
 			TodayButton = new SimpleButton { Dock = DockStyle.Bottom, Text = Localizer.Active.GetLocalizedString(StringId.DateEditToday), Height = 24 };
-			TodayButton.Click += delegate { DateTime = DateTime.Today; };
+			TodayButton.Click += delegate { SelectDay(DateTime.Today); };
 			Controls.Add(TodayButton);
 			SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.Selectable, true);
 			BackColor = SystemColors.Window;

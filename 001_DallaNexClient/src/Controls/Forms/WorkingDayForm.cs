@@ -462,6 +462,7 @@ namespace DallaNex.Client.Controls.Forms
             {
                 ExceptionEventHandler.RunWithSplash(OnDateNavigatorEditDateModifiedInternal, sender, e);
                 _OldDate = DateTime.Today;                
+                SetFormCaption();
             }
             Cursor = Cursors.Default;
         }
