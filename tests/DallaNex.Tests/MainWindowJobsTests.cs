@@ -13,6 +13,7 @@ using DallaNex.Server.Data.Enumerations;
 using DallaNex.Server.Services;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraScheduler;
 using Xunit;
 
@@ -169,6 +170,29 @@ namespace DallaNex.Tests
             Call(window, "OnDateNavigatorEditDateModified", navigator.TodayButton, EventArgs.Empty);
 
             Assert.Equal(string.Format("{0} - DallaNex", DateTime.Today.ToLongDateString()), window.Text);
+        }
+
+        [Fact]
+        public void StartWithChangesAllowedGivesTodayAndTomorrowANewTaskRow()
+        {
+            string strict = _Facade.UserSetting(DitEnums.UserSettingsKeys.StrictClosedList);
+            _Facade.SaveUserSetting(null, DitEnums.UserSettingsKeys.StrictClosedList, DitEnums.StrictClosedListOptions.ChangesAllowed.ToString());
+            try
+            {
+                var window = new WorkingDayForm();
+                Call(window, "InitSchedulerStorage");
+                Call(window, "AddCustomFieldMappingsToSchedulleStorage");
+                var presenter = new WorkingDayPresenter(window);
+
+                presenter.InitializeParallel(presenter.InitData());
+
+                Assert.NotEqual(NewItemRowPosition.None, window.TodayTasksGridView.OptionsView.NewItemRowPosition);
+                Assert.NotEqual(NewItemRowPosition.None, window.TomorrowTasksGridView.OptionsView.NewItemRowPosition);
+            }
+            finally
+            {
+                _Facade.SaveUserSetting(null, DitEnums.UserSettingsKeys.StrictClosedList, strict);
+            }
         }
 
         [Fact]

@@ -123,6 +123,11 @@ namespace DallaNex.Client.Presenters
                 _View.TodayTasksGridEditEnabled(!listsClosed.First);
                 _View.TomorrowTasksGridEditEnabled(!listsClosed.Second);
             }
+            else
+            {
+                _View.TodayTasksGridEditEnabled(true);
+                _View.TomorrowTasksGridEditEnabled(true);
+            }
             _View.UpdateClosedListStatus(listsClosed.First);
             _View.NotifyToolbarOfListStatus(listsClosed.First);
             _Remote.UpdateBacklogTasksCount();
