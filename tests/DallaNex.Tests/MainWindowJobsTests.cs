@@ -13,6 +13,7 @@ using DallaNex.Server.Data.Enumerations;
 using DallaNex.Server.Services;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraScheduler;
 using Xunit;
 
@@ -149,6 +150,49 @@ namespace DallaNex.Tests
 
             Assert.Equal((int)DitEnums.TaskTypes.CurrentInitiative, table.Rows[0]["TaskTypeId"]);
             Assert.Equal((int)DitEnums.TaskTypes.CurrentInitiative, _Facade.LoadClosedListTasks(null, date).Cast<TaskSummary>().Single().TaskTypeId);
+
+            // Unmarking saves the task as common again.
+            Call(presenter, "UpdateTaskAsCurrentInitiative");
+
+            Assert.Equal((int)DitEnums.TaskTypes.CommonTask, table.Rows[0]["TaskTypeId"]);
+            Assert.Equal((int)DitEnums.TaskTypes.CommonTask, _Facade.LoadClosedListTasks(null, date).Cast<TaskSummary>().Single().TaskTypeId);
+        }
+
+        [Fact]
+        public void CalendarTodayButtonPutsTodayInTheCaption()
+        {
+            var window = new WorkingDayForm();
+            var navigator = Field<DateNavigator>(window, "_DateNavigator");
+            window.DateNavigatorDate = new DateTime(2048, 12, 23);
+
+            // The Today button selects today, then runs the form's handler with itself as sender.
+            navigator.DateTime = DateTime.Today;
+            Call(window, "OnDateNavigatorEditDateModified", navigator.TodayButton, EventArgs.Empty);
+
+            Assert.Equal(string.Format("{0} - DallaNex", DateTime.Today.ToLongDateString()), window.Text);
+        }
+
+        [Fact]
+        public void StartWithChangesAllowedGivesTodayAndTomorrowANewTaskRow()
+        {
+            string strict = _Facade.UserSetting(DitEnums.UserSettingsKeys.StrictClosedList);
+            _Facade.SaveUserSetting(null, DitEnums.UserSettingsKeys.StrictClosedList, DitEnums.StrictClosedListOptions.ChangesAllowed.ToString());
+            try
+            {
+                var window = new WorkingDayForm();
+                Call(window, "InitSchedulerStorage");
+                Call(window, "AddCustomFieldMappingsToSchedulleStorage");
+                var presenter = new WorkingDayPresenter(window);
+
+                presenter.InitializeParallel(presenter.InitData());
+
+                Assert.NotEqual(NewItemRowPosition.None, window.TodayTasksGridView.OptionsView.NewItemRowPosition);
+                Assert.NotEqual(NewItemRowPosition.None, window.TomorrowTasksGridView.OptionsView.NewItemRowPosition);
+            }
+            finally
+            {
+                _Facade.SaveUserSetting(null, DitEnums.UserSettingsKeys.StrictClosedList, strict);
+            }
         }
 
         [Fact]
