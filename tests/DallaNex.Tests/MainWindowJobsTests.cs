@@ -130,6 +130,9 @@ namespace DallaNex.Tests
             var rows = ((DataTable)Field<GridControl>(window, "_SearchResultsGridControl").DataSource).Rows.Cast<DataRow>();
             Assert.Equal(new[] { "Search 2048 " + word }, rows.Select(r => (string)r["Description"]));
             Assert.Equal(date, (DateTime)rows.Single()["WorkingDate"]);
+            // The first match is marked: its row is the grid's current row.
+            var grid = Field<GridControl>(window, "_SearchResultsGridControl").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+            Assert.Equal(0, grid.CurrentCellAddress.Y);
         }
 
         [Fact]

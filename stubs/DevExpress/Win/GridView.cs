@@ -270,6 +270,18 @@ namespace DevExpress.XtraGrid.Views.Grid
 			return rowHandle >= 0 && rowHandle < RowCount ? _List[rowHandle] : null;
 		}
 
+		/// <summary>The handle of the row showing the data source's item at the given index, or InvalidRowHandle.</summary>
+		public int GetRowHandle(int dataSourceIndex)
+		{
+			var view = _List as DataView;
+			if (view == null) return dataSourceIndex >= 0 && dataSourceIndex < RowCount ? dataSourceIndex : GridControl.InvalidRowHandle;
+			for (int handle = 0; handle < view.Count; handle++)
+			{
+				if (view.Table.Rows.IndexOf(view[handle].Row) == dataSourceIndex) return handle;
+			}
+			return GridControl.InvalidRowHandle;
+		}
+
 		public override void SetRowCellValue(int rowHandle, string fieldName, object value)
 		{
 			if (rowHandle == GridControl.NewItemRowHandle && _NewRow == null) StartNewRow();

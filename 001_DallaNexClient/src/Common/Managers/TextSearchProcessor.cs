@@ -75,6 +75,7 @@ namespace DallaNex.Client.Common.Managers
 
     private void MarkTask(TaskSearchResultData task)
     {
+      _ParentWindow.FocusSearchResult(_TasksFound.IndexOf(task));
     }
 
     /// <summary>

@@ -492,6 +492,14 @@ namespace DallaNex.Client.Controls.Forms
         }
 
         /// <summary>
+        /// Focuses the row of the result at the given index of the list last set.
+        /// </summary>
+        public void FocusSearchResult(int index)
+        {
+            _SearchResultsGridView.FocusedRowHandle = _SearchResultsGridView.GetRowHandle(index);
+        }
+
+        /// <summary>
         /// Enter runs the search from the first match and shows the results panel. Handled stops
         /// the key from going further, and other keys pass through untouched.
         /// </summary>
