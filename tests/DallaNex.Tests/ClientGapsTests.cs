@@ -7,19 +7,23 @@ using AndroidHub;
 using DallaNex.Client.Common;
 using DallaNex.Client.Common.Managers;
 using DallaNex.Client.Controls.Forms;
+using DallaNex.Server.Common;
 using DallaNex.Server.Data.DallaNex.DTO;
+using DallaNex.Server.Data.DallaNex.Entity;
 using DallaNex.Server.Data.Enumerations;
 using DallaNex.Server.Extensions;
 using DallaNex.Server.Services;
 using DevExpress.XtraScheduler;
+using NConstruct.Client.Common;
+using NConstruct.Client.Controls.Dx.Core.Controls;
 using Xunit;
 
 namespace DallaNex.Tests
 {
     /// <summary>
     /// Rules of the client's own classes that the jobs rest on: the start-up handling of past
-    /// uncompleted tasks, the recurrence dialog, the Android hub sign-in and the task timer's
-    /// caption.
+    /// uncompleted tasks, the recurrence dialog, the pattern list's removal, the Android hub
+    /// sign-in and the task timer's caption.
     /// </summary>
     [Collection("Database")]
     public class ClientGapsTests
@@ -110,6 +114,38 @@ namespace DallaNex.Tests
             Assert.Equal("04:05", new TimeSpan(0, 4, 5).GetTimerCaptionFromTimeSpan());
             Assert.Equal("00:00", TimeSpan.Zero.GetTimerCaptionFromTimeSpan());
             Assert.Equal("01:23:45", new TimeSpan(1, 23, 45).GetTimerCaptionFromTimeSpan());
+        }
+
+        /// <summary>
+        /// Remove recurrence in the edit dialog of the pattern list removes the pattern the list's
+        /// Edit opened.
+        /// </summary>
+        [Fact]
+        public void PatternListsEditDialogRemovesTheEditedPattern()
+        {
+            var pattern = Pattern("Removed 2036", 30, RecurrenceType.Daily, WeekDays.EveryDay, WeekOfMonth.None, RecurrenceRange.NoEndDate);
+            var saved = (ActionRecurrencesEntity)Remote.GetInstance().Save(AppointmentTransformer.GetInstance().CreateActionRecurrence(pattern, 30));
+            using (var form = new RemovingPatternGridForm())
+            {
+                ((NcXtraGrid)typeof(RecurrencePatternGridForm).GetField("_RepetitiveTasksGrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).MakeRowVisible(saved);
+                typeof(RecurrencePatternGridForm).GetMethod("OnEditButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+            }
+            Assert.DoesNotContain(Remote.GetInstance().LoadEntityList(typeof(ActionRecurrencesEntity)).Cast<ActionRecurrencesEntity>(), r => Equals(r.Id, saved.Id));
+        }
+
+        /// <summary>
+        /// The pattern list whose edit dialog is answered at once with Remove recurrence.
+        /// </summary>
+        private class RemovingPatternGridForm : RecurrencePatternGridForm
+        {
+            public RemovingPatternGridForm() : base(null, new SchedulerStorage(), new SchedulerStorage(), new WorkingDayForm())
+            {
+            }
+
+            public override void ShowEditForm(Appointment recurrencePattern)
+            {
+                OnRemoveRecurrence(recurrencePattern.RecurrenceInfo, recurrencePattern.Description, false);
+            }
         }
 
         private static Appointment Pattern(string description, int minutes, RecurrenceType type, WeekDays weekDays, WeekOfMonth weekOfMonth, RecurrenceRange range)

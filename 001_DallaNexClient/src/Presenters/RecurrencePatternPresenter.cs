@@ -68,6 +68,7 @@ namespace DallaNex.Client.Presenters
             _View.AddRecurrenceRaiseConfirm += AddRecurrenceRaiseConfirm;
 			_View.OnTableDoubleClick += (sender, e) => ExecuteWithSplash(Edit);
 			_View.RaiseDelete += (sender, e) => ExecuteWithSplash(Delete); 
+			_View.OnTodayRemoveRecurrence += RemoveRecurrence;
 		}
 
         private void AddRecurrenceRaiseConfirm(RecurrenceInfo recurrenceinfo, String description, Int32 duration)
@@ -157,6 +158,17 @@ namespace DallaNex.Client.Presenters
                 _ParentView.LoadAll();
                 _View.RemoveDataGridViewRow();
             }
+        }
+
+        /// <summary>
+        /// Remove handler of the edit dialog: removes the pattern Edit opened, as Delete does.
+        /// </summary>
+        private void RemoveRecurrence(RecurrenceInfo recurrenceInfo, String description, Boolean deleteTasksInTheFuture)
+        {
+            DeleteRecurrencePattern(_RecurrencePattern.CustomFields[RecurrenceManager.RecurrenceIdFieldName], deleteTasksInTheFuture,
+                                    _RecurrencePattern, _View.DitSchedulerStorage, _View.OutlookSchedulerStorage);
+            _ParentView.LoadAll();
+            _View.RemoveDataGridViewRow();
         }
 
         /// <summary>

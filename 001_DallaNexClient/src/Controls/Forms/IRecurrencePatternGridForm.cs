@@ -23,6 +23,7 @@ namespace DallaNex.Client.Controls.Forms
         void LoadDataAfterAddRecurrence();
         event EventHandler OnTableDoubleClick;
         event EventHandler RaiseDelete;
+        event ActionRecurrenceForm.RaiseRemoveRecurrenceDelegate OnTodayRemoveRecurrence;
         /// <summary>
         /// Has the shape of an event handler, so it can be attached directly to an event that
         /// carries an AnswerArg.
