@@ -1,12 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
+using System.Reflection;
+using DallaNex.Client.Controls.Forms;
+using DallaNex.Client.Presenters;
 using DallaNex.Server.Common;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.DallaNex.Entity;
 using DallaNex.Server.Data.Enumerations;
 using DallaNex.Server.Services;
 using DevExpress.XtraScheduler;
+using NConstruct.Client.Common;
 using NConstruct.Server.Services.SystemRemote;
 using Xunit;
 
@@ -131,6 +136,74 @@ namespace DallaNex.Tests
                 Assert.All(remaining, t => Assert.Null(session.Get<TasksEntity>(t.Id).ActionRecurrence));
             }
             Assert.Equal(4, remaining.Count(t => t.TaskTypeId == (int)DitEnums.TaskTypes.CommonTask));
+        }
+
+        private static void Call(object owner, string name, params object[] args)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Set(object owner, string name, object value)
+        {
+            owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(owner, value);
+        }
+
+        private static RecurrenceInfo Weekly(DateTime start, WeekDays weekDays)
+        {
+            Appointment pattern = new SchedulerStorage().CreateAppointment(AppointmentType.Pattern);
+            pattern.RecurrenceInfo.Start = start;
+            pattern.RecurrenceInfo.Type = RecurrenceType.Weekly;
+            pattern.RecurrenceInfo.WeekDays = weekDays;
+            pattern.RecurrenceInfo.Range = RecurrenceRange.NoEndDate;
+            return pattern.RecurrenceInfo;
+        }
+
+        /// <summary>
+        /// A task's own pattern, added through the main window with a day change before it is
+        /// edited and removed through the task, makes tasks on the edited days only and none once
+        /// removed (a second copy loaded by the day change kept the old days, then failed).
+        /// </summary>
+        [Fact]
+        public void TasksOwnRecurrenceEditedAndRemovedAfterADayChangeLeavesNoOldCopy()
+        {
+            var thursday = new DateTime(2033, 3, 3);
+            const string description = "Gym 2033";
+            int taskId = (int)_Facade.SaveTask(null, new TaskContext(DitEnums.TaskTypeAction.Today, description, 30, false, true, 1, -1, thursday, null, 0)).Id;
+            var window = new WorkingDayForm();
+            // The storages the program's constructor makes before the presenter.
+            Call(window, "InitSchedulerStorage");
+            Call(window, "AddCustomFieldMappingsToSchedulleStorage");
+            var presenter = new WorkingDayPresenter(window);
+            Action<DateTime> showDay = day =>
+            {
+                ((DateNavigator)Field(window, "_DateNavigator")).DateTime = day;
+                presenter.LoadData();
+                Set(presenter, "_CurrentlyProcessedDataRowView", ((DataTable)Field(presenter, "_TodayTasksDataTable")).DefaultView
+                    .Cast<DataRowView>().FirstOrDefault(r => description.Equals(r["Description"])));
+            };
+            showDay(thursday);
+
+            Call(presenter, "OnAddRecurrenceRaiseConfirm", Weekly(thursday, WeekDays.Monday | WeekDays.Friday), description, 30);
+            showDay(thursday.AddDays(1));
+            ActionRecurrencesEntity recurrence = ((TasksEntity)Remote.GetInstance().Load(typeof(TasksEntity), taskId)).ActionRecurrence;
+            Set(presenter, "_RecurrencePattern", AppointmentTransformer.GetInstance().CreateRecurrentPatternAppointment(window.DitSchedulerStorage, recurrence));
+            Call(presenter, "EditRecurrenceRaiseConfirm", Weekly(thursday, WeekDays.Tuesday), description, 30);
+            showDay(thursday.AddDays(4));
+
+            Assert.Empty(Tasks(thursday.AddDays(4), description));
+            Assert.Single(Tasks(thursday.AddDays(5), description));
+
+            showDay(thursday.AddDays(5));
+            presenter.RemoveRecurrence(Weekly(thursday, WeekDays.Tuesday), description, thursday.AddDays(5), false);
+            showDay(thursday.AddDays(11));
+
+            Assert.Empty(Tasks(thursday.AddDays(11), description));
+            Assert.Empty(Tasks(thursday.AddDays(12), description));
         }
     }
 }

@@ -733,6 +733,7 @@ namespace DallaNex.Client.Presenters
 
             RecurrenceManager recurrManager = new RecurrenceManager(_View.DitSchedulerStorage);
             recurrManager.AddRecurrence(appointment);
+            DitSchedulerStorage.GetInstance().AddRecurrencePatternId((int)recurrenceEntity.Id);
 
             // The grid row now shows the task as a recurrent pattern with the duration the server
             // saved, then the occurrences are regenerated and both lists reloaded.

@@ -84,6 +84,15 @@ namespace DallaNex.Server.Common
         }
 
         /// <summary>
+        /// Records a pattern put into the storage outside the loads, so a later load does not add
+        /// that recurrence again.
+        /// </summary>
+        public void AddRecurrencePatternId(int recurrenceId)
+        {
+            _RecurrencePatternsIdsSet.Add(recurrenceId);
+        }
+
+        /// <summary>
         /// Loads the non-external patterns that are still active on the date, or open-ended
         /// patterns that start by the next day, and adds only those not loaded before.
         /// </summary>
