@@ -163,6 +163,22 @@ namespace DallaNex.Tests
             return pattern.RecurrenceInfo;
         }
 
+        /// <summary>The main window with the storages its constructor makes before the presenter.</summary>
+        private static WorkingDayForm Window()
+        {
+            var window = new WorkingDayForm();
+            Call(window, "InitSchedulerStorage");
+            Call(window, "AddCustomFieldMappingsToSchedulleStorage");
+            return window;
+        }
+
+        /// <summary>Picks the day in the side calendar and loads it, as a day change does.</summary>
+        private static void ShowDay(WorkingDayForm window, WorkingDayPresenter presenter, DateTime day)
+        {
+            ((DateNavigator)Field(window, "_DateNavigator")).DateTime = day;
+            presenter.LoadData();
+        }
+
         /// <summary>
         /// A task's own pattern, added through the main window with a day change before it is
         /// edited and removed through the task, makes tasks on the edited days only and none once
@@ -174,15 +190,11 @@ namespace DallaNex.Tests
             var thursday = new DateTime(2033, 3, 3);
             const string description = "Gym 2033";
             int taskId = (int)_Facade.SaveTask(null, new TaskContext(DitEnums.TaskTypeAction.Today, description, 30, false, true, 1, -1, thursday, null, 0)).Id;
-            var window = new WorkingDayForm();
-            // The storages the program's constructor makes before the presenter.
-            Call(window, "InitSchedulerStorage");
-            Call(window, "AddCustomFieldMappingsToSchedulleStorage");
+            var window = Window();
             var presenter = new WorkingDayPresenter(window);
             Action<DateTime> showDay = day =>
             {
-                ((DateNavigator)Field(window, "_DateNavigator")).DateTime = day;
-                presenter.LoadData();
+                ShowDay(window, presenter, day);
                 Set(presenter, "_CurrentlyProcessedDataRowView", ((DataTable)Field(presenter, "_TodayTasksDataTable")).DefaultView
                     .Cast<DataRowView>().FirstOrDefault(r => description.Equals(r["Description"])));
             };
@@ -204,6 +216,34 @@ namespace DallaNex.Tests
 
             Assert.Empty(Tasks(thursday.AddDays(11), description));
             Assert.Empty(Tasks(thursday.AddDays(12), description));
+        }
+
+        /// <summary>
+        /// A pattern added through the pattern list and edited there after a day change makes
+        /// tasks on the edited days only (the day change had loaded a second copy with the old days).
+        /// </summary>
+        [Fact]
+        public void PatternListsPatternEditedAfterADayChangeLeavesNoOldCopy()
+        {
+            var thursday = new DateTime(2033, 4, 7);
+            const string description = "Pattern list 2033";
+            var window = Window();
+            var presenter = new WorkingDayPresenter(window);
+            Set(window, "_Presenter", presenter);
+            ShowDay(window, presenter, thursday);
+            using (var form = new RecurrencePatternGridForm(null, window.DitSchedulerStorage, window.OutlookSchedulerStorage, window))
+            {
+                object patterns = Field(form, "_Presenter");
+                Call(patterns, "AddRecurrenceRaiseConfirm", Weekly(thursday, WeekDays.Monday | WeekDays.Friday), description, 30);
+                ShowDay(window, presenter, thursday.AddDays(1));
+                var recurrence = Remote.GetInstance().LoadEntityList(typeof(ActionRecurrencesEntity)).Cast<ActionRecurrencesEntity>().Single(r => r.Name == description);
+                Set(patterns, "_RecurrencePattern", AppointmentTransformer.GetInstance().CreateRecurrentPatternAppointment(window.DitSchedulerStorage, recurrence));
+                Call(patterns, "EditRecurrenceRaiseConfirm", Weekly(thursday, WeekDays.Tuesday), description, 30);
+            }
+            ShowDay(window, presenter, thursday.AddDays(4));
+
+            Assert.Empty(Tasks(thursday.AddDays(4), description));
+            Assert.Single(Tasks(thursday.AddDays(5), description));
         }
     }
 }

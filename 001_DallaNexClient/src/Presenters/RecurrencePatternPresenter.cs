@@ -89,6 +89,7 @@ namespace DallaNex.Client.Presenters
 
             var addRecurrenceManager = new RecurrenceManager(_View.DitSchedulerStorage);
             addRecurrenceManager.AddRecurrence(pattern);
+            DitSchedulerStorage.GetInstance().AddRecurrencePatternId((int)savedEntity.Id);
             _View.LoadDataAfterAddRecurrence();
             AddWithRefresh(savedEntity);
         }
