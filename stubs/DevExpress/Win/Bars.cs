@@ -513,6 +513,8 @@ namespace DevExpress.XtraBars.Docking
 				base.Dock = value == DockingStyle.Top ? DockStyle.Top : value == DockingStyle.Bottom ? DockStyle.Bottom : value == DockingStyle.Right ? DockStyle.Right : value == DockingStyle.Left ? DockStyle.Left : DockStyle.Fill;
 				_Splitter.Dock = base.Dock == DockStyle.Fill ? DockStyle.None : base.Dock;
 				_Splitter.Visible = Visible && base.Dock != DockStyle.Fill;
+				// Mono's splitters measure hidden docked controls too, so a hidden panel is not docked.
+				if (!Visible) base.Dock = DockStyle.None;
 			}
 		}
 
@@ -535,7 +537,7 @@ namespace DevExpress.XtraBars.Docking
 		protected override void OnVisibleChanged(EventArgs e)
 		{
 			base.OnVisibleChanged(e);
-			_Splitter.Visible = Visible && base.Dock != DockStyle.Fill;
+			Dock = _Dock;
 		}
 
 		protected override void OnParentChanged(EventArgs e)
