@@ -69,7 +69,8 @@ namespace DallaNex.Tests
         [Fact]
         public void TasksActionOpensATaskWhoseRecurrenceLookupSavesThePatternAddedThroughIt()
         {
-            var task = (TasksEntity)Remote.GetInstance().Save(new TasksEntity { Description = "Generic form task 2049", TaskType = (TaskTypesEntity)Remote.GetInstance().Load(typeof(TaskTypesEntity), 1) });
+            var day = (WorkingDaysEntity)Remote.GetInstance().Save(new WorkingDaysEntity { WorkingDate = new DateTime(2049, 6, 7) });
+            var task = (TasksEntity)Remote.GetInstance().Save(new TasksEntity { Description = "Generic form task 2049", WorkingDay = day, TaskType = (TaskTypesEntity)Remote.GetInstance().Load(typeof(TaskTypesEntity), 1) });
             NcApplication.LoggedUserSettings.ShowDialogGenericEntityForms = false;
             try
             {
@@ -82,18 +83,22 @@ namespace DallaNex.Tests
                 var taskForm = OpenForms("GenericEntityForm").Single();
                 var editor = taskForm.Controls.OfType<VGridControl>().Single().Controls.OfType<EntityLookUpEditRecurrences>().Single();
                 Assert.Equal("ActionRecurrence", editor.Properties.EditorRow.Properties.FieldName);
+                var dayRow = taskForm.Controls.OfType<VGridControl>().Single().Rows.OfType<EditorRow>().Single(r => r.Properties.FieldName == "WorkingDay");
+                Assert.Equal(day.WorkingDate.ToString(), dayRow.Properties.RowEdit.GetDisplayText(dayRow.Properties.Value));
 
                 Invoke(editor, "OnClickButton", new EditorButtonObjectInfoArgs(editor.Properties.Buttons.Cast<EditorButton>().Single(b => "Add".Equals(b.Tag))));
                 var patternForm = OpenForms("GenericEntityForm").Single(f => f != taskForm);
                 var patternRows = patternForm.Controls.OfType<VGridControl>().Single().Rows.OfType<EditorRow>().ToList();
                 patternRows.Single(r => r.Properties.FieldName == "Name").Properties.Value = "Generic form pattern 2049";
                 patternRows.Single(r => r.Properties.FieldName == "OccurrenceCount").Properties.Value = 3m;
+                patternRows.Single(r => r.Properties.FieldName == "RecurrenceDateInterval.FromDate").Properties.Value = day.WorkingDate;
                 Invoke(patternForm, "OnSaveClick", null, EventArgs.Empty);
                 Assert.Equal("Generic form pattern 2049", editor.Text);
                 Invoke(taskForm, "OnSaveClick", null, EventArgs.Empty);
 
                 var saved = (TasksEntity)Remote.GetInstance().Load(typeof(TasksEntity), task.Id);
                 Assert.Equal("Generic form pattern 2049", saved.ActionRecurrence.Name);
+                Assert.Equal(day.WorkingDate, saved.ActionRecurrence.RecurrenceDateInterval.FromDate);
             }
             finally
             {

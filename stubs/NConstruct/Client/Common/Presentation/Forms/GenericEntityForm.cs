@@ -1,6 +1,6 @@
 // Stand-in for the NConstruct application framework (client): the plain generic entity form.
-// It shows the visible properties of one entity in a vertical grid, one editor row each, and
-// stores them through Remote.
+// It shows the visible properties of one entity in a vertical grid, one editor row each (a date
+// range two, its start and end), and stores them through Remote.
 using System;
 using System.Collections;
 using System.Drawing;
@@ -18,6 +18,7 @@ using NConstruct.Client.Common.Presentation.Exceptions;
 using NConstruct.Client.Controls.Dx.Core.Controls;
 using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Common.Core.Localization;
+using NConstruct.Server.Data.Core.Components;
 using NConstruct.Server.Data.Core.Entity;
 using NConstruct.Server.Data.Core.Utils;
 
@@ -25,9 +26,10 @@ namespace NConstruct.Client.Common.Presentation.Forms
 {
     /// <summary>
     /// Edits an entity loaded by id, or a new one in add mode: a row per visible property in Sort
-    /// order, captioned by the localized text of the key TypeName + PropertyName; the entities
-    /// leave Editable to grid columns, so every row is edited. Save stores it (Save for a new
-    /// entity, Update otherwise), raises RaiseRefreshData with the stored entity and closes.
+    /// order (two for a date range, its start and end), captioned by the localized text of the
+    /// key TypeName + PropertyName; the entities leave Editable to grid columns, so every row is
+    /// edited. Save stores it (Save for a new entity, Update otherwise), raises RaiseRefreshData
+    /// with the stored entity and closes.
     /// </summary>
     internal class GenericEntityForm : Form, IEntityManageableWindowsComponent
     {
@@ -73,7 +75,14 @@ namespace NConstruct.Client.Common.Presentation.Forms
                 .Where(a => a.Visible && a.PropertyInfo.CanWrite)
                 .OrderBy(a => a.Sort))
             {
-                _Grid.Rows.Add(CreateRow(attributes));
+                if (attributes.PropertyInfo.PropertyType == typeof(DateInterval))
+                {
+                    _Grid.Rows.AddRange(CreateDateIntervalRows(attributes.PropertyInfo));
+                }
+                else
+                {
+                    _Grid.Rows.Add(CreateRow(attributes));
+                }
             }
             _Grid.EndInit();
             var buttonsPanel = new FlowLayoutPanel
@@ -143,9 +152,44 @@ namespace NConstruct.Client.Common.Presentation.Forms
         }
 
         /// <summary>
+        /// The rows of a date range: its start and end, edited as dates, each named by the dotted
+        /// path of its part (RecurrenceDateInterval.FromDate) and captioned by the localized text of
+        /// the part's name (FromDate, ToDate), which the range's longer caption would hide.
+        /// </summary>
+        private EditorRow[] CreateDateIntervalRows(PropertyInfo property)
+        {
+            var interval = (DateInterval)property.GetValue(_Entity, null);
+            return new[] { "FromDate", "ToDate" }.Select(part =>
+                {
+                    var row = new EditorRow(property.Name + "." + part) { Height = 24 };
+                    row.Properties.Caption = LocalizationManager.GetLocalizedText(part);
+                    row.Properties.RowEdit = new RepositoryItemDateEdit();
+                    row.Properties.Value = interval == null ? null : typeof(DateInterval).GetProperty(part).GetValue(interval, null);
+                    return row;
+                }).ToArray();
+        }
+
+        /// <summary>
+        /// The entity's date range of the given property; a missing one (a range stored without
+        /// dates loads as none) is set to a new range first.
+        /// </summary>
+        private DateInterval GetDateInterval(string propertyName)
+        {
+            PropertyInfo property = _EntityType.GetProperty(propertyName);
+            var interval = (DateInterval)property.GetValue(_Entity, null);
+            if (interval == null)
+            {
+                interval = new DateInterval();
+                property.SetValue(_Entity, interval, null);
+            }
+            return interval;
+        }
+
+        /// <summary>
         /// The lookup of a many-to-one property: the editor the application registered for the
         /// entity type, else a plain lookup, listing the entities of the type by the label field of
-        /// their Default attribute and holding the chosen one's Id. The rule: a registered editor
+        /// their Default attribute (by their first visible value where that is the Id, so working
+        /// days by their WorkingDate) and holding the chosen one's Id. The rule: a registered editor
         /// named EntityLookUpEdit + a suffix with which the entity type's name without "Entity"
         /// ends (EntityLookUpEditRecurrences for ActionRecurrencesEntity). Such an editor gets the
         /// framework's AssociatedType and EditorRow, and its Add and Edit buttons open the generic
@@ -176,6 +220,16 @@ namespace NConstruct.Client.Common.Presentation.Forms
             var defaultAttribute = (DefaultAttribute)Attribute.GetCustomAttribute(entityType, typeof(DefaultAttribute));
             lookUp.ValueMember = "Id";
             lookUp.DisplayMember = defaultAttribute == null || defaultAttribute.DefaultLabelField == null ? "Id" : defaultAttribute.DefaultLabelField;
+            if (lookUp.DisplayMember == "Id")
+            {
+                // An id tells a user nothing: such entities are listed by their first visible value.
+                lookUp.DisplayMember = entityType.GetProperties(BindingFlags.Public | BindingFlags.Instance)
+                    .Select(p => new EntityAttributesData(p))
+                    .Where(a => a.Visible && !typeof(IGenericBaseEntity).IsAssignableFrom(a.PropertyInfo.PropertyType))
+                    .OrderBy(a => a.Sort)
+                    .Select(a => a.PropertyInfo.Name)
+                    .FirstOrDefault() ?? "Id";
+            }
             lookUp.DataSource = Remote.GetInstance().LoadEntityList(entityType);
             return lookUp;
         }
@@ -241,8 +295,11 @@ namespace NConstruct.Client.Common.Presentation.Forms
         {
             foreach (EditorRow row in _Grid.Rows.OfType<EditorRow>().Where(r => !r.Properties.ReadOnly))
             {
-                PropertyInfo property = _EntityType.GetProperty(row.Properties.FieldName);
-                property.SetValue(_Entity, GetPropertyValue(row, property), null);
+                // The row of a date range's part is named by its dotted path and sets the range's part.
+                string[] path = row.Properties.FieldName.Split('.');
+                object owner = path.Length == 1 ? _Entity : GetDateInterval(path[0]);
+                PropertyInfo property = (path.Length == 1 ? _EntityType : typeof(DateInterval)).GetProperty(path[path.Length - 1]);
+                property.SetValue(owner, GetPropertyValue(row, property), null);
             }
             object entity = _AddMode ? Remote.GetInstance().Save(_Entity) : Remote.GetInstance().Update(_Entity);
             if (RaiseRefreshData != null)
