@@ -284,6 +284,15 @@ namespace DevExpress.XtraGrid
 			return base.ProcessDataGridViewKey(e);
 		}
 
+		/// <summary>Mono's DataGridView clears the selection when its handle is made; rows selected
+		/// in code before the grid is shown stay selected.</summary>
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			var selected = SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToList();
+			base.OnHandleCreated(e);
+			foreach (int index in selected) Rows[index].Selected = true;
+		}
+
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			_Owner.RaiseKeyPress(e);
