@@ -763,6 +763,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 			grid.SelectionChanged += delegate { if (!_Syncing && SelectionChanged != null) SelectionChanged(this, new SelectionChangedEventArgs()); };
 			grid.CellMouseDown += (s, e) => _ClickOnFocusedCell = e.RowIndex == grid.CurrentCellAddress.Y && e.ColumnIndex == grid.CurrentCellAddress.X;
 			grid.CellClick += OnCellClick;
+			grid.MouseDown += (s, e) =>
+			{
+				// Mono selects a row whose header is clicked but leaves the focus where it was.
+				var hit = grid.HitTest(e.X, e.Y);
+				if (hit.Type == DataGridViewHitTestType.RowHeader && Control.ModifierKeys == Keys.None) Focus(DgvToHandle(hit.RowIndex), FocusedColumn);
+			};
 			grid.CellDoubleClick += delegate { ShowEditor(); };
 			grid.ColumnHeaderMouseClick += OnColumnHeaderMouseClick;
 			grid.Scroll += delegate { CloseEditor(); };

@@ -74,11 +74,11 @@ namespace NConstruct.Client.Common.Presentation.Forms
             object id = null;
             if (!addMode)
             {
-                if (_Grid.CurrentRow == null)
+                if (_Grid.SelectedRows.Count == 0)
                 {
                     return;
                 }
-                id = ((GenericBaseDTO)_Grid.CurrentRow.DataBoundItem).Id;
+                id = ((GenericBaseDTO)_Grid.SelectedRows[0].DataBoundItem).Id;
             }
             var form = (IEntityManageableWindowsComponent)ANcFactory.Instance().CreateGenericEntityForm(_EntityType, id, addMode);
             form.RaiseRefreshData += (sender, e) => LoadData();
