@@ -1,13 +1,9 @@
 using System;
-using System.Data;
 using System.Linq;
-using System.Reflection;
-using DallaNex.Client.Controls.Forms;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.DallaNex.Entity;
 using DallaNex.Server.Data.Enumerations;
 using DallaNex.Server.Services;
-using DevExpress.XtraScheduler;
 using Xunit;
 
 namespace DallaNex.Tests
@@ -95,28 +91,6 @@ namespace DallaNex.Tests
             lists = _Facade.AreListsClosed(null, date.AddDays(-1));
             Assert.False(lists.First);
             Assert.True(lists.Second);
-        }
-
-        [Fact]
-        public void MoveOrCopyFormShownOnTwoTasksCopiesBoth()
-        {
-            var from = new DateTime(2030, 4, 8);
-            var to = new DateTime(2030, 4, 9);
-            var table = new DataTable();
-            table.Columns.Add("Id", typeof(int));
-            table.Columns.Add("Description", typeof(string));
-            table.Rows.Add(Save(DitEnums.TaskTypeAction.Today, "Copied first", true, from), "Copied first");
-            table.Rows.Add(Save(DitEnums.TaskTypeAction.Today, "Copied second", true, from), "Copied second");
-            var form = new MoveOrCopyForm(DitEnums.MoveOrCopyAction.Copy, null, table.DefaultView.Cast<DataRowView>().ToList(), from);
-            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
-            ((DateNavigator)typeof(MoveOrCopyForm).GetField("_MoveOrCopyDateNavigator", flags).GetValue(form)).DateTime = to;
-            form.RefreshAfterCopyOrMove = (s, e) => { };
-
-            // The rows the form selects before it is shown are still selected when the user confirms.
-            form.Show();
-            typeof(MoveOrCopyForm).GetMethod("OnMoverOrCopy", flags).Invoke(form, new object[] { form, EventArgs.Empty });
-
-            Assert.Equal(new[] { "Copied first", "Copied second" }, _Facade.LoadClosedListTasks(null, to).Cast<TaskSummary>().Select(t => t.Description).OrderBy(d => d));
         }
 
         [Fact]

@@ -100,6 +100,20 @@ namespace DallaNex.Tests
         }
 
         [Fact]
+        public void MoveOrCopyFormShownOnTwoTasksCopiesBoth()
+        {
+            var from = new DateTime(2048, 1, 20);
+            var to = new DateTime(2048, 1, 21);
+            var form = OpenMoveOrCopy(DitEnums.MoveOrCopyAction.Copy, from, to, Save("MOC 2048 first", from), "MOC 2048 first", Save("MOC 2048 second", from), "MOC 2048 second");
+
+            // The rows the form selects before it is shown are still selected when the user confirms.
+            form.Show();
+            Call(form, "OnMoverOrCopy", form, EventArgs.Empty);
+
+            Assert.Equal(new[] { "MOC 2048 first", "MOC 2048 second" }, Day(to).OrderBy(d => d));
+        }
+
+        [Fact]
         public void TasksDismissalFormSendsBacklogMovesForAClosedDay()
         {
             var day = new DateTime(2048, 2, 3);
