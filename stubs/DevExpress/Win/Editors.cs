@@ -86,7 +86,7 @@ namespace DevExpress.XtraEditors
 		public RepositoryItem Properties { get { return _Properties; } }
 
 		/// <summary>The hosted WinForms control.</summary>
-		protected Control InnerControl { get; private set; }
+		protected internal Control InnerControl { get; private set; }
 
 		public SuperToolTip SuperTip { get; set; }
 		public InplaceType InplaceType { get; set; }

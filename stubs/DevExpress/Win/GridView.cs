@@ -405,7 +405,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (text != null && textEdit != null && !(editor is ComboBasedEdit) && !(editor is DateEdit) && !(editor is ColorEdit))
 			{
 				textEdit.EditValue = text;
-				SendKeys.Send("{END}");
+				// The caret goes after the typed character; Mono's End key would select it or spin to the maximum.
+				if (editor.InnerControl is TextBoxBase) ((TextBoxBase)editor.InnerControl).Select(text.Length, 0);
+				else if (editor.InnerControl is UpDownBase) ((UpDownBase)editor.InnerControl).Select(text.Length, 0);
 			}
 			if (ShownEditor != null) ShownEditor(this, EventArgs.Empty);
 		}
