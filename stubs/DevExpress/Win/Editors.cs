@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -502,6 +503,9 @@ namespace DevExpress.XtraEditors
 		{
 			_Picker = new DateTimePicker { Format = DateTimePickerFormat.Custom };
 			_Picker.ValueChanged += delegate { OnInnerValueChanged(_Picker.Value); };
+			// Mono raises no CloseUp, and no ValueChanged when the day picked is the one held (today, when empty).
+			var calendar = typeof(DateTimePicker).GetField("month_calendar", BindingFlags.Instance | BindingFlags.NonPublic);
+			if (calendar != null) ((MonthCalendar)calendar.GetValue(_Picker)).DateSelected += delegate { OnInnerValueChanged(_Picker.Value); SyncInner(); };
 			return _Picker;
 		}
 
@@ -531,7 +535,9 @@ namespace DevExpress.XtraEditors
 			else
 			{
 				_Picker.CustomFormat = " ";
+				_Picker.Value = DateTime.Today;
 			}
+			_Picker.Invalidate();
 		}
 	}
 
