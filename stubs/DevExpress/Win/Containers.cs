@@ -106,7 +106,7 @@ namespace DevExpress.XtraEditors
 
 		private void FitHeight()
 		{
-			if (_AutoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0) return;
+			if (_AutoSizeMode != LabelAutoSizeMode.Vertical || Width <= 0 || Dock == DockStyle.Fill) return;
 			var size = TextRenderer.MeasureText(base.Text, Font, new Size(Width - Padding.Horizontal, int.MaxValue), TextFormatFlags.WordBreak);
 			int height = size.Height + Padding.Vertical;
 			if (Height != height) Height = height;
