@@ -90,7 +90,7 @@ namespace DallaNex.Client.Common.Managers
 
       // Proceed only if we have already found at least one task before,
       // also is theres more tasks after the last one we found.
-      if (_LastTaskIndex >= 0)
+      if (_LastTaskIndex >= 0 && _LastTaskIndex < _TasksFound.Count - 1)
       {
         // Adjust the last task index so it can point to 
         // the next task after the last one found.
