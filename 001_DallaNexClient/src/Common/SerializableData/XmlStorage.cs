@@ -25,8 +25,14 @@ namespace DallaNex.Client.Common.SerializableData
 
             // To write into a file
             var writer = new StreamWriter(fileName);
-            mySerializer.Serialize(writer, this);
-            writer.Close();
+            try
+            {
+                mySerializer.Serialize(writer, this);
+            }
+            finally
+            {
+                writer.Close();
+            }
         }
 
         /// <summary>
@@ -41,10 +47,11 @@ namespace DallaNex.Client.Common.SerializableData
                 var mySerializer = new XmlSerializer(typeof (T));
 
                 // To read from a file
-                var fileStream = new FileStream(fileName, FileMode.Open);
+                FileStream fileStream = null;
 
                 try
                 {
+                    fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                     // try to deserialize file
                     res = (T) mySerializer.Deserialize(fileStream);
                 }
@@ -55,7 +62,8 @@ namespace DallaNex.Client.Common.SerializableData
                 finally
                 {
                     // Runs whether deserialization succeeded or not, releasing the file.
-                    fileStream.Close();
+                    if (fileStream != null)
+                        fileStream.Close();
                 }
             }
 
