@@ -15,7 +15,7 @@ namespace DallaNex.Client.Common {
             // Line breaks are written percent-encoded because they sit inside a URI query value.
             sb.Append("%0d%0a"); //new line
 
-            sb.Append(msg);
+            sb.Append(System.Uri.EscapeDataString(msg));
             sb.Append("%0d%0a"); //new line
             sb.Append("%0d%0a"); //new line
 
