@@ -201,9 +201,11 @@ namespace DallaNex.Client.Controls.Editors
             // These Tag strings are compared in EntityLookUpEditRecurrences.OnClickButton to
             // choose which event to raise, so the two places must stay in step.
             _AddItemButton.Tag = "Add";
+            _AddItemButton.SuperTip = lSuperToolTipAdd;
             Buttons.Add(_AddItemButton);
             _EditItemButton = new EditorButton(ButtonPredefines.Glyph, Resources.grey_edit_16, null);
             _EditItemButton.Tag = "Edit";
+            _EditItemButton.SuperTip = lSuperToolTipEdit;
             Buttons.Add(_EditItemButton);
         }
 
