@@ -100,6 +100,30 @@ namespace DallaNex.Tests
             Assert.True(confirmed);
             Assert.Equal(510m, window.AvailableMinutes);
             Assert.Equal(510, _Facade.GetAvailableMinutes(null, date));
+
+            // An activity of 30 minutes typed into the grid, then the same row changed to 45:
+            // each is taken off the span once.
+            form = new AvailableTimeCalculatorForm(window);
+            ((SpinEdit)Field(form, "_BeginsHoursSpinEdit")).EditValue = 8;
+            ((SpinEdit)Field(form, "_EndsHoursSpinEdit")).EditValue = 16;
+            ((SpinEdit)Field(form, "_EndsMinSpinEdit")).EditValue = 30;
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Field(form, "_ActivitiesGridView");
+            void Type(string column, object value)
+            {
+                view.FocusedColumn = view.Columns[column];
+                view.ShowEditor();
+                view.ActiveEditor.EditValue = value;
+                view.CloseEditor();
+            }
+            view.AddNewRow();
+            Type("Description", "Meeting");
+            Type("DurationMinutes", 30);
+            view.UpdateCurrentRow();
+            Assert.Equal(480m, form.AvailableMinutes);
+            view.FocusedRowHandle = 0;
+            Type("DurationMinutes", 45);
+            view.UpdateCurrentRow();
+            Assert.Equal(465m, form.AvailableMinutes);
         }
     }
 }

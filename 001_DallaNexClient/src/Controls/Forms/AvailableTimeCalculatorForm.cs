@@ -198,9 +198,9 @@ namespace DallaNex.Client.Controls.Forms
                                                 "Duration");
                     return;
                 }
-                // The validated row's duration becomes the starting sum, and Calculate then adds
-                // every row already in the table.
-                Calculate(durationMinutes);
+                // A new row is not yet in the table, so its duration becomes the starting sum; an
+                // edited row is already among the table rows that Calculate adds.
+                Calculate(dataRowView.IsNew ? durationMinutes : 0);
             }
         }
 
