@@ -246,6 +246,7 @@ namespace DallaNex.Client.Controls.Forms
             form.RaiseRemoveRecurrence += raiseConfirmMethod;
 
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void OnEditRecurrenceRaiseConfirm(RecurrenceInfo recurrenceInfo, string description, int duration)
@@ -315,6 +316,7 @@ namespace DallaNex.Client.Controls.Forms
             // "RepetitiveTasks" text.
             var form = new GridViewExportForm(_RepetitiveTasksGrid.GridView, LocalizationManager.GetLocalizedText("RepetitiveTasks"));
             form.ShowDialog();
+            form.Dispose();
         }
 
         public void UpdateDataRow(ActionRecurrencesDTO data)
@@ -373,6 +375,7 @@ namespace DallaNex.Client.Controls.Forms
             // nothing to remove.
             form.OnRaiseConfirm += OnAddRecurrenceRaiseConfirm;
             form.ShowDialog();
+            form.Dispose();
         }
         #endregion IRecurrencePatternGridForm
 
