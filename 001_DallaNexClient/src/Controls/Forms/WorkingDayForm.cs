@@ -131,9 +131,9 @@ namespace DallaNex.Client.Controls.Forms
 		/// </summary>
 		protected void OnBackgroundWorkerRunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            NcSplashScreen.Start();
             if (e.Error == null)
             {
+                NcSplashScreen.Start();
                 LoadData();
             }                        
         }
@@ -344,6 +344,7 @@ namespace DallaNex.Client.Controls.Forms
                 var moveOrCopyForm = new MoveOrCopyForm(moveOrCopyAction, this, rowsToBeAbleToMove,copyOrMoveFromDate);
                 moveOrCopyForm.RefreshAfterCopyOrMove += OnRefreshAfterCopyOrMove;
                 moveOrCopyForm.ShowDialog();
+                moveOrCopyForm.Dispose();
 		    });
 		}
 		
