@@ -58,15 +58,18 @@ namespace DallaNex.Client.Controls.Gemini {
 
             if(File.Exists(fileName)) {
                 XmlSerializer ser = new XmlSerializer(typeof(AddGeminiTaskLatestSelection));
-                FileStream fs = new FileStream(fileName, FileMode.Open);
+                FileStream fs = null;
                 try {
+                    fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                     returnValue = (AddGeminiTaskLatestSelection)ser.Deserialize(fs);
                 }
                 catch(Exception ex) {
                     ANcFactory.Instance().CreateSuperMessageBox(ex.Message, ex);
                 }
                 finally {
-                    fs.Close();
+                    if(fs != null) {
+                        fs.Close();
+                    }
                 }
             }
 
