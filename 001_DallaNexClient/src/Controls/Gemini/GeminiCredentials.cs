@@ -53,9 +53,14 @@ namespace DallaNex.Client.Controls.Gemini
             XmlSerializer ser = new XmlSerializer(typeof(GeminiCredentials));
             StreamWriter sw = new StreamWriter(fileName);
 
-            ser.Serialize(sw, this);
-
-            sw.Close();
+            try
+            {
+                ser.Serialize(sw, this);
+            }
+            finally
+            {
+                sw.Close();
+            }
         }
 
         public static GeminiCredentials RestoreFromXml(
