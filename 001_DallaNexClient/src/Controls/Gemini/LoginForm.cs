@@ -127,6 +127,7 @@ namespace DallaNex.Client.Controls.Gemini {
         // language rejects a general catch placed before a more specific one. The error goes to
         // the detailed message box together with the exception object. Nothing is logged here, and
         // the form closes instead of offering a retry.
+        NcSplashScreen.Stop ();
         ANcFactory.Instance ().CreateSuperMessageBox (ex.Message, ex);
         Close ();
       }
