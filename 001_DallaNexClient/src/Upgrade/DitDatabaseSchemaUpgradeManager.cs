@@ -95,11 +95,13 @@ namespace DallaNex.Client.Upgrade
             int dbVersion;
             using (SqlCeConnection ceConnection = new SqlCeConnection(_ConnectionString))
             {
-                var ceCommand = new SqlCeCommand("SELECT DbVersion FROM DitDbInfo", ceConnection);
-                ceCommand.Connection.Open();
-                // ExecuteScalar returns the first column of the first row. On an empty table it
-                // returns null, so ToString throws before int.Parse runs.
-                dbVersion = int.Parse(ceCommand.ExecuteScalar().ToString());
+                using (var ceCommand = new SqlCeCommand("SELECT DbVersion FROM DitDbInfo", ceConnection))
+                {
+                    ceCommand.Connection.Open();
+                    // ExecuteScalar returns the first column of the first row. On an empty table it
+                    // returns null, so ToString throws before int.Parse runs.
+                    dbVersion = int.Parse(ceCommand.ExecuteScalar().ToString());
+                }
             }
             return dbVersion;
         }
@@ -125,9 +127,11 @@ namespace DallaNex.Client.Upgrade
         {
             using (SqlCeConnection ceConnection = new SqlCeConnection(_ConnectionString))
             {
-                var ceCommand = new SqlCeCommand(readText, ceConnection);
-                ceCommand.Connection.Open();
-                return ceCommand.ExecuteNonQuery();
+                using (var ceCommand = new SqlCeCommand(readText, ceConnection))
+                {
+                    ceCommand.Connection.Open();
+                    return ceCommand.ExecuteNonQuery();
+                }
             }
         }
 
@@ -221,10 +225,10 @@ namespace DallaNex.Client.Upgrade
                     }
                 } while (methodInfo == null);
 
-                // The instance is built once, from the first class that supplied a method, through
-                // its constructor that takes a connection string, and it is reused for every later
-                // step.
-                if (schemaUpgrade == null)
+                // The instance is built from the class that supplied the method, through its
+                // constructor that takes a connection string, and it is reused for later steps
+                // from the same class.
+                if (schemaUpgrade == null || schemaUpgrade.GetType() != upgradeType)
                 {
                     Type[] ctorTypes = { typeof (string) };
                     string[] ctorValues = { _ConnectionString };
