@@ -74,6 +74,14 @@ namespace DallaNex.Tests
 
             Assert.Contains(_Facade.LoadClosedListTasks(null, date).Cast<ClosedListTaskSummary>(), t => t.Description == "Import 2034 planned" && t.DurationMinutes == 25);
             Assert.Single(LoadTasks("Import 2034 backlog"), t => t.WorkingDay == null);
+
+            // A percent sign in the description is no wildcard: a live task that it would match
+            // does not count as the same task.
+            _Facade.AddBacklogTask(null, "Share 2034 50%");
+            _Facade.ArhiveTask(null, LoadTasks("Share 2034 50%").Single(), _Settings);
+            _Facade.AddBacklogTask(null, "Share 2034 500");
+            ImportedTask share = _Facade.GetTasksToImport(null, ArchiveFile).Single(t => t.Description == "Share 2034 50%");
+            Assert.True(_Facade.ImportTask(null, (int)share.Id, ArchiveFile));
         }
 
         [Fact]

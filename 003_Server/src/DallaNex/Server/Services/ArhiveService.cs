@@ -100,23 +100,31 @@ namespace DallaNex.Server.Services
                 if (!_ArchiveSettings.PermanentlyDeleteOldTasks) //if he doesn't want permanent delete, then export
                 {
                     SomeRepository rep = SomeRepository.GetInstance(_ArchiveSettings.MoveOldTasksToArhiveLocation);
-                    rep.BeginTransaction();
-
-                    // The working day is archived first so that the archived task can reference
-                    // the archived copy instead of the live row; a date already in the archive
-                    // keeps its one row.
-                    var workingDay = _TaskToArchive.WorkingDay;
-                    WorkingDaysEntity workingDayToSave = null;
-                    if (workingDay != null)
+                    try
                     {
-                        workingDayToSave = rep.CurrentSession.CreateCriteria(typeof(WorkingDaysEntity)).Add(Restrictions.Eq("WorkingDate", workingDay.WorkingDate)).UniqueResult<WorkingDaysEntity>() ?? workingDay.CreateArchiveWorkingDay();
-                        rep.CurrentSession.SaveOrUpdate(workingDayToSave);
-                    }
+                        rep.BeginTransaction();
 
-                    rep.CurrentSession.Save(_TaskToArchive.CreateArchiveTask(workingDayToSave));
-                    // The archive commit completes before the live delete, so a failed archive
-                    // write throws before the task is removed.
-                    rep.CommitTransaction();
+                        // The working day is archived first so that the archived task can reference
+                        // the archived copy instead of the live row; a date already in the archive
+                        // keeps its one row.
+                        var workingDay = _TaskToArchive.WorkingDay;
+                        WorkingDaysEntity workingDayToSave = null;
+                        if (workingDay != null)
+                        {
+                            workingDayToSave = rep.CurrentSession.CreateCriteria(typeof(WorkingDaysEntity)).Add(Restrictions.Eq("WorkingDate", workingDay.WorkingDate)).UniqueResult<WorkingDaysEntity>() ?? workingDay.CreateArchiveWorkingDay();
+                            rep.CurrentSession.SaveOrUpdate(workingDayToSave);
+                        }
+
+                        rep.CurrentSession.Save(_TaskToArchive.CreateArchiveTask(workingDayToSave));
+                        // The archive commit completes before the live delete, so a failed archive
+                        // write throws before the task is removed.
+                        rep.CommitTransaction();
+                    }
+                    catch
+                    {
+                        rep.RollbackTransaction();
+                        throw;
+                    }
                 }
 
 				// The live deletes run in the caller's session and are committed by whoever owns
@@ -148,9 +156,17 @@ namespace DallaNex.Server.Services
 			{
 				// The pattern is copied to the archive file named in the settings.
 				SomeRepository rep = SomeRepository.GetInstance(_ArchiveSettings.MoveOldTasksToArhiveLocation);
-				rep.BeginTransaction();
-				rep.CurrentSession.Save(_ActionRecurrencesEntity.CreateArchiveRecurrence());
-				rep.CommitTransaction();
+				try
+				{
+					rep.BeginTransaction();
+					rep.CurrentSession.Save(_ActionRecurrencesEntity.CreateArchiveRecurrence());
+					rep.CommitTransaction();
+				}
+				catch
+				{
+					rep.RollbackTransaction();
+					throw;
+				}
 
 				//delete Action Rec.
 				ISession session = SessionContext.SessionProvider.GetSession();
@@ -164,46 +180,63 @@ namespace DallaNex.Server.Services
 				// Lists archived tasks through a projection, so only the id, description and date
 				// are read, not whole entities.
 				SomeRepository rep = SomeRepository.GetInstance(_ArchiveDatabaseLocation);
-				rep.BeginTransaction();
-				ISession session = rep.CurrentSession;
-				ICriteria cr = session.CreateCriteria(typeof(TasksEntity));
-				// Left outer join keeps backlog tasks, which have no working day; their
-				// WorkingDate comes back null.
-				cr.CreateAlias("WorkingDay", "WorkingDay", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
-				cr.SetProjection(Projections.ProjectionList()
-					.Add(Projections.Alias(Projections.Property("Id"),"Id"))
-					.Add(Projections.Alias(Projections.Property("Description"), "Description"))
-					.Add(Projections.Alias(Projections.Property("WorkingDay.WorkingDate"), "WorkingDate"))
-				 );
-				cr.AddOrder(Order.Asc("SortOrder"));
-				// The aliases must match the ImportedTask property names, or the transformer
-				// cannot set the values.
-				ICriteria crNested = cr.SetResultTransformer(new AliasToBeanResultTransformer(typeof(ImportedTask)));
-				ImportedTasks = crNested.List<ImportedTask>();
-				rep.CommitTransaction();
+				try
+				{
+					rep.BeginTransaction();
+					ISession session = rep.CurrentSession;
+					ICriteria cr = session.CreateCriteria(typeof(TasksEntity));
+					// Left outer join keeps backlog tasks, which have no working day; their
+					// WorkingDate comes back null.
+					cr.CreateAlias("WorkingDay", "WorkingDay", NHibernate.SqlCommand.JoinType.LeftOuterJoin);
+					cr.SetProjection(Projections.ProjectionList()
+						.Add(Projections.Alias(Projections.Property("Id"),"Id"))
+						.Add(Projections.Alias(Projections.Property("Description"), "Description"))
+						.Add(Projections.Alias(Projections.Property("WorkingDay.WorkingDate"), "WorkingDate"))
+					 );
+					cr.AddOrder(Order.Asc("SortOrder"));
+					// The aliases must match the ImportedTask property names, or the transformer
+					// cannot set the values.
+					ICriteria crNested = cr.SetResultTransformer(new AliasToBeanResultTransformer(typeof(ImportedTask)));
+					ImportedTasks = crNested.List<ImportedTask>();
+					rep.CommitTransaction();
+				}
+				catch
+				{
+					rep.RollbackTransaction();
+					throw;
+				}
 			}
 			else if (_Action == ArhiveServiceAction.GetActionRecurrencesToImport)
 			{
 				// Lists archived patterns as id and name only, for the import picker.
 				SomeRepository rep = SomeRepository.GetInstance(_ArchiveDatabaseLocation);
-				rep.BeginTransaction();
-				ISession session = rep.CurrentSession;
-				ICriteria cr = session.CreateCriteria(typeof(ActionRecurrencesEntity));
-				cr.SetProjection(Projections.ProjectionList()
-					.Add(Projections.Alias(Projections.Property("Id"), "Id"))
-					.Add(Projections.Alias(Projections.Property("Name"), "Name"))
-				 );
-				// The aliases must match the ActionRecurrencesToImport property names.
-				ICriteria crNested = cr.SetResultTransformer(new AliasToBeanResultTransformer(typeof(ActionRecurrencesToImport)));
-				ActionRecurrences = crNested.List<ActionRecurrencesToImport>();
-				rep.CommitTransaction();
+				try
+				{
+					rep.BeginTransaction();
+					ISession session = rep.CurrentSession;
+					ICriteria cr = session.CreateCriteria(typeof(ActionRecurrencesEntity));
+					cr.SetProjection(Projections.ProjectionList()
+						.Add(Projections.Alias(Projections.Property("Id"), "Id"))
+						.Add(Projections.Alias(Projections.Property("Name"), "Name"))
+					 );
+					// The aliases must match the ActionRecurrencesToImport property names.
+					ICriteria crNested = cr.SetResultTransformer(new AliasToBeanResultTransformer(typeof(ActionRecurrencesToImport)));
+					ActionRecurrences = crNested.List<ActionRecurrencesToImport>();
+					rep.CommitTransaction();
+				}
+				catch
+				{
+					rep.RollbackTransaction();
+					throw;
+				}
 			}
 			else if (_Action == ArhiveServiceAction.ImportTask)
 			{
 				// Stays false unless a new task is actually created below.
 				IsImported = false;
+				SomeRepository rep = SomeRepository.GetInstance(_ArchiveDatabaseLocation);
+				try
 				{
-					SomeRepository rep = SomeRepository.GetInstance(_ArchiveDatabaseLocation);
 					rep.BeginTransaction();
 					ISession archiveSession = rep.CurrentSession;
 					// The task is read from the archive session while its transaction is open; the
@@ -217,14 +250,14 @@ namespace DallaNex.Server.Services
 					// description and task type.
 					if (task.WorkingDay != null)
 					{
-						q = session.CreateQuery("select count(e.Id) from TasksEntity e join e.WorkingDay d where d.WorkingDate =:WorkingDate and e.Description like :Desc and e.TaskType =:TaskType");
+						q = session.CreateQuery("select count(e.Id) from TasksEntity e join e.WorkingDay d where d.WorkingDate =:WorkingDate and e.Description = :Desc and e.TaskType =:TaskType");
 						q.SetDateTime("WorkingDate", task.WorkingDay.WorkingDate);
 						q.SetString("Desc", task.Description);
 						q.SetEntity("TaskType", task.TaskType);
 					}
 					else //backlog task
 					{
-						q = session.CreateQuery("select count(e.Id) from TasksEntity e where e.Description like :Desc and e.TaskType =:TaskType");
+						q = session.CreateQuery("select count(e.Id) from TasksEntity e where e.Description = :Desc and e.TaskType =:TaskType");
 						q.SetString("Desc", task.Description);
 						q.SetEntity("TaskType", task.TaskType);
 					}
@@ -274,19 +307,25 @@ namespace DallaNex.Server.Services
 					// the live session by its owner.
 					rep.CommitTransaction();
 				}
+				catch
+				{
+					rep.RollbackTransaction();
+					throw;
+				}
 			}
 			else if (_Action == ArhiveServiceAction.ImportRecurrence)
 			{
 				// Stays false unless a new pattern is saved.
 				IsImported = false;
+				SomeRepository rep = SomeRepository.GetInstance(_ArchiveDatabaseLocation);
+				try
 				{
-					SomeRepository rep = SomeRepository.GetInstance(_ArchiveDatabaseLocation);
 					rep.BeginTransaction();
 					ISession archiveSession = rep.CurrentSession;
 					var ar = archiveSession.Load<ActionRecurrencesEntity>(_Id);
 					ISession session = SessionContext.SessionProvider.GetSession();
 					//check id task already exists
-					IQuery q = session.CreateQuery("select count(e.Id) from ActionRecurrencesEntity e where e.Name like :Name"); 
+					IQuery q = session.CreateQuery("select count(e.Id) from ActionRecurrencesEntity e where e.Name = :Name"); 
 					q.SetString("Name", ar.Name);
 
 					int existingTaskForThatWorkingDay = 0;
@@ -307,7 +346,12 @@ namespace DallaNex.Server.Services
 					}
 
 					rep.CommitTransaction();
-				}				
+				}
+				catch
+				{
+					rep.RollbackTransaction();
+					throw;
+				}
 			}
 		}
 	}
@@ -382,12 +426,12 @@ namespace DallaNex.Server.Services
 
 		/// <summary>
 		/// The archive file is opened as an encrypted SQL Server Compact database; string.Format
-		/// fills the password placeholder.
+		/// fills the file and password placeholders.
 		/// </summary>
 		public static string GetConnectionString(string file)
 		{
-			string connectionString = "Data Source=" + file + ";Encrypt Database=True;Password={1};Persist Security Info=False;";
-			connectionString = string.Format(connectionString, string.Empty, "ARCHIVE_DATABASE_PASSWORD");
+			string connectionString = "Data Source={2};Encrypt Database=True;Password={1};Persist Security Info=False;";
+			connectionString = string.Format(connectionString, string.Empty, "ARCHIVE_DATABASE_PASSWORD", file);
 			return connectionString;
 		}
 
