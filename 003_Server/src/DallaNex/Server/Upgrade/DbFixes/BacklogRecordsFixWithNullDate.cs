@@ -38,14 +38,14 @@ namespace DallaNex.Server.Upgrade.DbFixes
                                                  // Runs after the bulk update, so tasks just
                                                  // unassigned are included in the renumbering along
                                                  // with the existing backlog.
-                                                 var taskQuery = session.CreateQuery("select e from TasksEntity e where e.WorkingDay is null");
+                                                 var taskQuery = session.CreateQuery("select e from TasksEntity e where e.WorkingDay is null order by e.SortOrder");
                                                  var tasks = taskQuery.List();
                                                  for (var i = 0; i < tasks.Count; i++)
                                                  {
                                                      var task = (TasksEntity)tasks[i];
                                                      // Order follows the list returned by the query,
-                                                     // which has no ORDER BY; with three backlog tasks
-                                                     // they get 1, 2 and 3.
+                                                     // which keeps the existing sort order; with
+                                                     // three backlog tasks they get 1, 2 and 3.
                                                      task.SortOrder = i + 1;
                                                      session.Update(task);
                                                  }
