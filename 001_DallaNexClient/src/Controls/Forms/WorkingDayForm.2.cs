@@ -475,6 +475,7 @@ namespace DallaNex.Client.Controls.Forms
             ActionRecurrenceForm form = new ActionRecurrenceForm(recurrencePattern, FirstDayOfWeek.System, controller, date);
             form.OnRaiseConfirm += OnAddRecurrenceRaiseConfirm;
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -488,6 +489,7 @@ namespace DallaNex.Client.Controls.Forms
             form.OnRaiseConfirm += OnEditRecurrenceRaiseConfirm;
             form.RaiseRemoveRecurrence += raiseConfirmMethod;
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void OnDeleteBacklogTask(object sender, EventArgs e)

@@ -135,6 +135,7 @@ namespace DallaNex.Client.Controls.Forms
 		{
 			GridViewExportForm exportForm = new GridViewExportForm(_TomorrowTasksGridView, Translate("TomorrowTasks"));
 			exportForm.ShowDialog();
+			exportForm.Dispose();
 		}
 
 		/// <summary>
@@ -150,6 +151,7 @@ namespace DallaNex.Client.Controls.Forms
 		{
 			GridViewExportForm exportForm = new GridViewExportForm(_BacklogTasksGridView, Translate("BacklogTasks"));
 			exportForm.ShowDialog();
+			exportForm.Dispose();
 		}
 
 		/// <summary>
@@ -168,6 +170,7 @@ namespace DallaNex.Client.Controls.Forms
 		{
 			GridViewExportForm exportForm = new GridViewExportForm(_UnplannedTasksGridView, "Urgent tasks");
 			exportForm.ShowDialog();
+			exportForm.Dispose();
 		}
 
 		private void OnSynchronizeWithOutlookClick(object sender, ItemClickEventArgs e)
