@@ -43,8 +43,12 @@ namespace DallaNex.Client.Controls.Gemini {
         public void SaveToXml(string fileName) {
             XmlSerializer ser = new XmlSerializer(typeof(AddGeminiTaskLatestSelection));
             StreamWriter writer = new StreamWriter(fileName);
-            ser.Serialize(writer, this);
-            writer.Close();
+            try {
+                ser.Serialize(writer, this);
+            }
+            finally {
+                writer.Close();
+            }
         }
 
         /// <summary>

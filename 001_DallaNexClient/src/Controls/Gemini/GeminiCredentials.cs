@@ -74,10 +74,11 @@ namespace DallaNex.Client.Controls.Gemini
             if (File.Exists(fileName))
             {
                 XmlSerializer ser = new XmlSerializer(typeof(GeminiCredentials));
-                FileStream fs = new FileStream(fileName, FileMode.Open);
+                FileStream fs = null;
 
                 try
                 {
+                    fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                     // Malformed XML makes Deserialize throw InvalidOperationException; the catch
                     // below reports it, and the result stays null.
                     GeminiCredentials = ser.Deserialize(fs) as GeminiCredentials;
@@ -89,7 +90,8 @@ namespace DallaNex.Client.Controls.Gemini
                 finally
                 {
                     // Runs on both success and failure, so the file handle is released either way.
-                    fs.Close();
+                    if (fs != null)
+                        fs.Close();
                 }
             }
 

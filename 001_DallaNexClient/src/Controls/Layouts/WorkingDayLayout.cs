@@ -76,8 +76,14 @@ namespace DallaNex.Client.Controls.Layouts
 		{
 			var serializer = new XmlSerializer(typeof(WorkingDayLayout));
 			var writer = new StreamWriter(fileName);
-			serializer.Serialize(writer, this);
-			writer.Close();
+			try
+			{
+				serializer.Serialize(writer, this);
+			}
+			finally
+			{
+				writer.Close();
+			}
 		}
 
 		public static WorkingDayLayout RestoreLayoutFromXml(string fileName)
@@ -86,9 +92,10 @@ namespace DallaNex.Client.Controls.Layouts
 			if (File.Exists(fileName) == true)
 			{
 				var deserializer = new XmlSerializer(typeof(WorkingDayLayout));
-				var reader = new FileStream(fileName, FileMode.Open);
+				FileStream reader = null;
 				try
 				{
+					reader = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
 					retval = (WorkingDayLayout)deserializer.Deserialize(reader);
 				}
 				catch(Exception ex)
@@ -98,7 +105,8 @@ namespace DallaNex.Client.Controls.Layouts
 				}
 				finally
 				{
-					reader.Close();
+					if (reader != null)
+						reader.Close();
 				}
 			}
 			return retval;
