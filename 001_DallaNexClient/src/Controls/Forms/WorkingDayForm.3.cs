@@ -717,8 +717,8 @@ namespace DallaNex.Client.Controls.Forms
 
         public void RefreshData()
         {
-            // Runs ay with this form and empty args while the splash is shown.
-            ExceptionEventHandler.RunWithSplash(ay, this, EventArgs.Empty);
+            // Runs ReloadSelectedDay with this form and empty args while the splash is shown.
+            ExceptionEventHandler.RunWithSplash(ReloadSelectedDay, this, EventArgs.Empty);
         }
 
 		#region Rest

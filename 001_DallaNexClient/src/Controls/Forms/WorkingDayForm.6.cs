@@ -79,7 +79,7 @@ namespace DallaNex.Client.Controls.Forms
         /// <summary>
         /// Reloads the selected day with its closed-list rules, as a date change does.
         /// </summary>
-        private void ay(object sender, EventArgs e)
+        private void ReloadSelectedDay(object sender, EventArgs e)
         {
             OnDateNavigatorEditDateModifiedInternal(sender, e);
         }
