@@ -66,7 +66,7 @@ namespace DallaNex.Client.Controls.Forms
 
         private void OnChangeAvailableTimeClick(object sender, EventArgs e)
         {
-            ExceptionEventHandler.Run(HandleDoubleClickFiaChange, sender, e);
+            ExceptionEventHandler.Run(HandleChangeAvailableTimeClick, sender, e);
         }
 
         #region IPlannerOnTodayDateControlView implementation
@@ -506,7 +506,7 @@ namespace DallaNex.Client.Controls.Forms
 
         private void OnOptionsClick(object sender, ItemClickEventArgs e)
         {
-            ExceptionEventHandler.Run(OpenUserOpinionsForm, sender, e);
+            ExceptionEventHandler.Run(OpenUserOptionsForm, sender, e);
         }
 
         public void SetChartColorTheme()

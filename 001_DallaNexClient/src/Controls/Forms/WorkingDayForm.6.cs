@@ -101,7 +101,7 @@ namespace DallaNex.Client.Controls.Forms
             }
         }
 
-        private void HandleDoubleClickFiaChange(object sender, EventArgs e)
+        private void HandleChangeAvailableTimeClick(object sender, EventArgs e)
         {
             if (RaiseOpenCalculateForm != null)
             {
@@ -160,7 +160,7 @@ namespace DallaNex.Client.Controls.Forms
         /// <summary>
         /// The presenter answers RaiseOptions with OpenOptionsForm.
         /// </summary>
-        private void OpenUserOpinionsForm(object sender, EventArgs e)
+        private void OpenUserOptionsForm(object sender, EventArgs e)
         {
             if (RaiseOptions != null)
             {
