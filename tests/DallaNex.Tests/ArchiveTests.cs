@@ -26,7 +26,7 @@ namespace DallaNex.Tests
         {
             try
             {
-                DatabaseFixture.CreateDatabase(ArchiveFile, SomeRepository.GetConnectionString(ArchiveFile));
+                DatabaseFixture.CreateDatabase(ArchiveFile, ArchiveRepository.GetConnectionString(ArchiveFile));
             }
             finally
             {

@@ -37,8 +37,8 @@ namespace DallaNex.Tests
         [Fact]
         public void ArchiveCheckLeavesTheMainManagerOnTheMainDatabase()
         {
-            string mainConnection = SomeRepository.GetConnectionString("ArchivistMain.sdf");
-            string archiveConnection = SomeRepository.GetConnectionString("ArchivistArchive.sdf");
+            string mainConnection = ArchiveRepository.GetConnectionString("ArchivistMain.sdf");
+            string archiveConnection = ArchiveRepository.GetConnectionString("ArchivistArchive.sdf");
             try
             {
                 var main = new DitDatabaseSchemaUpgradeManager(mainConnection);
@@ -81,7 +81,7 @@ namespace DallaNex.Tests
             var facade = new DallaNexFacade();
             try
             {
-                DatabaseFixture.CreateDatabase(archiveFile, SomeRepository.GetConnectionString(archiveFile));
+                DatabaseFixture.CreateDatabase(archiveFile, ArchiveRepository.GetConnectionString(archiveFile));
             }
             finally
             {

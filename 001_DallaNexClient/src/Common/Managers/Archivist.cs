@@ -117,7 +117,7 @@ namespace DallaNex.Client.Common.Managers
       string location = _ArchiveSettings.MoveOldTasksToArhiveLocation;
       if (!File.Exists(location))
       {
-        string connectionString = SomeRepository.GetConnectionString(location);
+        string connectionString = ArchiveRepository.GetConnectionString(location);
         Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(new SqlCeConnection(connectionString).DataSource)));
         new UpgradeTo0_0(connectionString).CreateBaseSchema();
         NcApplicationContext.ApplicationRequestedDbVersion = NcApplicationContext.LoadDbInfoFromXml();
@@ -129,7 +129,7 @@ namespace DallaNex.Client.Common.Managers
     {
       // Checks the archive database version through its connection string before any data is
       // written to it.
-      DitDatabaseSchemaUpgradeManager upradeManager = new DitDatabaseSchemaUpgradeManager(SomeRepository.GetConnectionString(_ArchiveSettings.MoveOldTasksToArhiveLocation));
+      DitDatabaseSchemaUpgradeManager upradeManager = new DitDatabaseSchemaUpgradeManager(ArchiveRepository.GetConnectionString(_ArchiveSettings.MoveOldTasksToArhiveLocation));
       upradeManager.CheckDatabaseVersion();
     }
 

@@ -99,7 +99,7 @@ namespace DallaNex.Server.Services
                 // still removed below.
                 if (!_ArchiveSettings.PermanentlyDeleteOldTasks) //if he doesn't want permanent delete, then export
                 {
-                    SomeRepository rep = SomeRepository.GetInstance(_ArchiveSettings.MoveOldTasksToArhiveLocation);
+                    ArchiveRepository rep = ArchiveRepository.GetInstance(_ArchiveSettings.MoveOldTasksToArhiveLocation);
                     try
                     {
                         rep.BeginTransaction();
@@ -155,7 +155,7 @@ namespace DallaNex.Server.Services
 			else if (_Action == ArhiveServiceAction.ArhiveRecurrencePattern)
 			{
 				// The pattern is copied to the archive file named in the settings.
-				SomeRepository rep = SomeRepository.GetInstance(_ArchiveSettings.MoveOldTasksToArhiveLocation);
+				ArchiveRepository rep = ArchiveRepository.GetInstance(_ArchiveSettings.MoveOldTasksToArhiveLocation);
 				try
 				{
 					rep.BeginTransaction();
@@ -179,7 +179,7 @@ namespace DallaNex.Server.Services
 			{
 				// Lists archived tasks through a projection, so only the id, description and date
 				// are read, not whole entities.
-				SomeRepository rep = SomeRepository.GetInstance(_ArchiveDatabaseLocation);
+				ArchiveRepository rep = ArchiveRepository.GetInstance(_ArchiveDatabaseLocation);
 				try
 				{
 					rep.BeginTransaction();
@@ -209,7 +209,7 @@ namespace DallaNex.Server.Services
 			else if (_Action == ArhiveServiceAction.GetActionRecurrencesToImport)
 			{
 				// Lists archived patterns as id and name only, for the import picker.
-				SomeRepository rep = SomeRepository.GetInstance(_ArchiveDatabaseLocation);
+				ArchiveRepository rep = ArchiveRepository.GetInstance(_ArchiveDatabaseLocation);
 				try
 				{
 					rep.BeginTransaction();
@@ -234,7 +234,7 @@ namespace DallaNex.Server.Services
 			{
 				// Stays false unless a new task is actually created below.
 				IsImported = false;
-				SomeRepository rep = SomeRepository.GetInstance(_ArchiveDatabaseLocation);
+				ArchiveRepository rep = ArchiveRepository.GetInstance(_ArchiveDatabaseLocation);
 				try
 				{
 					rep.BeginTransaction();
@@ -317,7 +317,7 @@ namespace DallaNex.Server.Services
 			{
 				// Stays false unless a new pattern is saved.
 				IsImported = false;
-				SomeRepository rep = SomeRepository.GetInstance(_ArchiveDatabaseLocation);
+				ArchiveRepository rep = ArchiveRepository.GetInstance(_ArchiveDatabaseLocation);
 				try
 				{
 					rep.BeginTransaction();
@@ -361,7 +361,7 @@ namespace DallaNex.Server.Services
 	/// Holds one session factory for one archive database file, with the current session, stateless
 	/// session and transaction kept per thread.
 	/// </summary>
-	public class SomeRepository
+	public class ArchiveRepository
 	{
 		/// <summary>
 		/// Shared by all threads and replaced whenever a different file is requested.
@@ -381,10 +381,10 @@ namespace DallaNex.Server.Services
 		/// A single instance is kept; requesting another file replaces the instance and the session
 		/// factory.
 		/// </summary>
-		private static SomeRepository _Instance;
+		private static ArchiveRepository _Instance;
 		private static string _FileNameAndPath;
 
-		public SomeRepository(string fileNameAndPath)
+		public ArchiveRepository(string fileNameAndPath)
 		{
 			_FileNameAndPath = fileNameAndPath;
 			LoadConfiguration(fileNameAndPath);
@@ -394,12 +394,12 @@ namespace DallaNex.Server.Services
 		/// Opening a different file rebuilds the configuration, which is slow, so callers that keep
 		/// using one path reuse the instance.
 		/// </summary>
-		public static SomeRepository GetInstance(string fileNameAndPath)
+		public static ArchiveRepository GetInstance(string fileNameAndPath)
 		{
 			if (_Instance == null || !fileNameAndPath.Equals(_FileNameAndPath))
 			{
 				_Instance = null;
-				_Instance = new SomeRepository(fileNameAndPath);
+				_Instance = new ArchiveRepository(fileNameAndPath);
 			}
 			return _Instance;
 		}

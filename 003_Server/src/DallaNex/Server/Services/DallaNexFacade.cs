@@ -342,7 +342,7 @@ namespace DallaNex.Server.Services
 
         public void ClearConfiguration(object sessionId, string databaseLocation)
         {
-            SomeRepository.GetInstance(databaseLocation).ClearConfiguration();
+            ArchiveRepository.GetInstance(databaseLocation).ClearConfiguration();
         }
 
         public IList<ImportedTask> GetTasksToImport(object sessionId, string databaseLocation)
