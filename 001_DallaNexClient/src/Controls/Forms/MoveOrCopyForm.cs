@@ -669,7 +669,7 @@ namespace DallaNex.Client.Controls.Forms
                     new DataRowToPocoConverter((DataTable)gridControl.DataSource).ToPocoObject<ClosedListTaskSummary>(
                         row);
 
-                if (result.TaskTypeId != 2)
+                if (result.TaskTypeId != (int)DitEnums.TaskTypes.Recurrence)
                 {
                     dataRowsWithOutScheduledTask.Add(row);
                 }

@@ -352,7 +352,7 @@ namespace DallaNex.Client.Controls.Forms
                     // Task type 2 is treated as recurrent. Only such rows get the three-way
                     // occurrence prompt instead of a yes/no box, and only when the user setting
                     // for related future tasks returns true.
-                    bool isRecurrentTask = summary.TaskTypeId == 2;
+                    bool isRecurrentTask = summary.TaskTypeId == (int)DitEnums.TaskTypes.Recurrence;
                     if (isRecurrentTask && this._UserSettings.DeleteRelatedTasksInTheFuture() == true)
                     {
                         DeleteOccurrenceMessageBox.DeleteOccurrenceResult result = 
@@ -485,7 +485,7 @@ namespace DallaNex.Client.Controls.Forms
                     // local row updates.
                     dataRowView = (DataRowView) gridView.GetRow(selectedRows[0]);
                     TomorrowTaskSummary entry = new DataRowToPocoConverter((DataTable) _TomorrowTasksGridControl.DataSource).ToPocoObject<TomorrowTaskSummary>(dataRowView);
-                    bool isRecurrentTask = entry.TaskTypeId == 2;
+                    bool isRecurrentTask = entry.TaskTypeId == (int)DitEnums.TaskTypes.Recurrence;
                     id = Convert.ToInt32(entry.Id);
                                                             
                     if (isRecurrentTask && this._UserSettings.DeleteRelatedTasksInTheFuture() == true)

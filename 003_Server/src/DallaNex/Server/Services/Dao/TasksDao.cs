@@ -279,7 +279,7 @@ namespace DallaNex.Server.Services.Dao
             if(moveToBackLog)
             {
                 //if recurrence type task
-                if (((int) taskToMove.TaskType.Id) == 2)
+                if (((int) taskToMove.TaskType.Id) == (int)DitEnums.TaskTypes.Recurrence)
                 {
                     taskToMove.ActionRecurrence = null;
                     TaskTypesEntity taskTypesEntity = _Session.Load<TaskTypesEntity>(1);
@@ -310,7 +310,7 @@ namespace DallaNex.Server.Services.Dao
             workingDaysEntity.IsListClosed = false;
             _Session.SaveOrUpdate(workingDaysEntity);
                 
-            if (((int)taskToMove.TaskType.Id) == 2)
+            if (((int)taskToMove.TaskType.Id) == (int)DitEnums.TaskTypes.Recurrence)
             {
                 taskToMove.ActionRecurrence = null;
                 TaskTypesEntity taskTypesEntity = _Session.Load<TaskTypesEntity>(1);
@@ -689,7 +689,7 @@ namespace DallaNex.Server.Services.Dao
         public void UpdateTaskAsCurrentInitiative(int taskId)
         {
             TasksEntity tasksEntity = _Session.Load<TasksEntity>(taskId);
-            TaskTypesEntity tasksEntity1 = _Session.Load<TaskTypesEntity>(((int)tasksEntity.TaskType.Id) == 3 ? 1 : 3);
+            TaskTypesEntity tasksEntity1 = _Session.Load<TaskTypesEntity>(((int)tasksEntity.TaskType.Id) == (int)DitEnums.TaskTypes.CurrentInitiative ? (int)DitEnums.TaskTypes.CommonTask : (int)DitEnums.TaskTypes.CurrentInitiative);
             tasksEntity.TaskType = tasksEntity1;
             _Session.Update(tasksEntity);
         }
@@ -918,7 +918,7 @@ namespace DallaNex.Server.Services.Dao
         /// <param name="dismiss">the past tasks also get the dismissed task type</param>
         private void HandleRecurrentTask(TasksEntity taskToMove, bool dismiss)
         {
-            if(((int)taskToMove.TaskType.Id) == 2 //recurrence
+            if(((int)taskToMove.TaskType.Id) == (int)DitEnums.TaskTypes.Recurrence //recurrence
                 && taskToMove.ActionRecurrence != null)
             {
                 int recurrenceId = (int)taskToMove.ActionRecurrence.Id;
@@ -1149,7 +1149,7 @@ namespace DallaNex.Server.Services.Dao
 
             foreach (TasksEntity taskToCopy in tasksEntities)
             {
-                if(((int)taskToCopy.TaskType.Id) == 2 
+                if(((int)taskToCopy.TaskType.Id) == (int)DitEnums.TaskTypes.Recurrence 
                     && taskToCopy.ActionRecurrence != null)
                 {
                     int actionRecurrenceId = (int)taskToCopy.ActionRecurrence.Id;
@@ -1197,7 +1197,7 @@ namespace DallaNex.Server.Services.Dao
             IList tasksEntities = GetTasks(taskIds);
             foreach (TasksEntity task in tasksEntities)
             {
-                if (((int)task.TaskType.Id) == 2  //recurrence task
+                if (((int)task.TaskType.Id) == (int)DitEnums.TaskTypes.Recurrence  //recurrence task
                     && task.ActionRecurrence != null)
                 {
                     task.ActionRecurrence = null;

@@ -5,6 +5,7 @@ using System.Data;
 using System.Linq;
 using NConstruct.Server.Common.Attributes;
 using NConstruct.Server.Data.Core.DTO;
+using DallaNex.Server.Data.Enumerations;
 
 namespace DallaNex.Server.Data.DallaNex.DTO
 {
@@ -70,7 +71,7 @@ namespace DallaNex.Server.Data.DallaNex.DTO
         public static void Sort(IList list)
         {
             IList<TaskSummary> taskSummaries =
-                Enumerable.ToList(Enumerable.Where(list.Cast<TaskSummary>(), task => task.TaskTypeId != 3));
+                Enumerable.ToList(Enumerable.Where(list.Cast<TaskSummary>(), task => task.TaskTypeId != (int)DitEnums.TaskTypes.CurrentInitiative));
 
             // Removal is done from a separate copy so the list is never changed while being
             // enumerated.
