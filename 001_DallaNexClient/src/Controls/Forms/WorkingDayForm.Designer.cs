@@ -3,7 +3,7 @@ namespace DallaNex.Client.Controls.Forms
     partial class WorkingDayForm
     {
         /// <summary>
-        /// Required designer variable. Dispose(bool) is in WorkingDayForm.3.cs.
+        /// Required designer variable. Dispose(bool) is in WorkingDayForm.Commands.cs.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
