@@ -156,9 +156,9 @@ namespace Microsoft.Office.Interop.Outlook
     }
 
     /// <summary>
-    /// How an appointment recurs. StartTime and EndTime are the first and the last day of the
-    /// pattern at the appointment's start and end time; a pattern with no end date ends on
-    /// 1 January 4501.
+    /// How an appointment recurs. PatternStartDate and PatternEndDate are the first and the last
+    /// day of the pattern; a pattern with no end date ends on 1 January 4501. StartTime and
+    /// EndTime hold only the appointment's start and end time of day, on 30 December 1899.
     /// </summary>
     public class RecurrencePattern
     {
@@ -176,10 +176,10 @@ namespace Microsoft.Office.Interop.Outlook
             {
                 throw new FormatException("PatternEndDate and Occurrences come together in " + element + ".");
             }
-            DateTime patternEndDate = NoEndDate ? new DateTime(4501, 1, 1) : _AppointmentItem.Date(element, "PatternEndDate", null).Date;
+            PatternEndDate = NoEndDate ? new DateTime(4501, 1, 1) : _AppointmentItem.Date(element, "PatternEndDate", null).Date;
             Occurrences = _AppointmentItem.Number(element, "Occurrences", 0);
-            StartTime = PatternStartDate + master.Start.TimeOfDay;
-            EndTime = patternEndDate + master.End.TimeOfDay;
+            StartTime = new DateTime(1899, 12, 30) + master.Start.TimeOfDay;
+            EndTime = new DateTime(1899, 12, 30) + master.End.TimeOfDay;
             Duration = (int) (master.End - master.Start).TotalMinutes;
             Exceptions = new Exceptions(element.Elements("Exception").Select(e => new Exception(e, master)).ToList());
         }
@@ -199,6 +199,8 @@ namespace Microsoft.Office.Interop.Outlook
         public int Instance { get; private set; }
 
         public DateTime PatternStartDate { get; private set; }
+
+        public DateTime PatternEndDate { get; private set; }
 
         public bool NoEndDate { get; private set; }
 

@@ -7,6 +7,7 @@ using System.Reflection;
 using DallaNex.Client.Android;
 using DallaNex.Client.Common.Managers;
 using DallaNex.Client.Controls.Forms;
+using DallaNex.Client.Controls.GridColumnBuilders;
 using DallaNex.Client.Presenters;
 using DallaNex.Server.Data.DallaNex.DTO;
 using DallaNex.Server.Data.Enumerations;
@@ -139,6 +140,12 @@ namespace DallaNex.Tests
             string word = Guid.NewGuid().ToString("N");
             Save("Search 2048 " + word, date);
             var window = new WorkingDayForm();
+            // A result link opened while no row is selected leaves the results grid enabled.
+            var results = Field<GridControl>(window, "_SearchResultsGridControl");
+            var link = new HyperLinkEdit();
+            results.Controls.Add(link);
+            Call(new TaskSearchGridColumnBuilder(typeof(TaskSearchResultData), (GridView)results.MainView, results), "OnHyperLinkEditClick", link, EventArgs.Empty);
+            Assert.True(results.Enabled);
 
             new TextSearchProcessor(window).FindFirst(word);
 

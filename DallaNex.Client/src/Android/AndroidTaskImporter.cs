@@ -129,6 +129,14 @@ namespace DallaNex.Client.Android
                 string parsedTask;
                 foreach (string task in _Data)
                 {
+                    // Cancellation is checked before each line, so the line being saved when
+                    // Cancel is pressed is finished first.
+                    if (ProgressView.CancellationPending())
+                    {
+                        ProgressView.Cancel(DoWorkEventArgs);
+                        break;
+                    }
+
                     // Empty lines are skipped and not counted, so they advance neither the counter
                     // nor the bar.
                     if (!String.IsNullOrEmpty(task))

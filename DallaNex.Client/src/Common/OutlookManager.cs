@@ -329,7 +329,7 @@ namespace DallaNex.Client.Common
                 RecurrencePattern pattern = appointment.GetRecurrencePattern();
 
                 // Uses the non-short-circuit |, so both comparisons are always evaluated.
-                canBeSynchronized = pattern.EndTime.CompareTo(DateTime.Today) >= 0 |  (pattern.NoEndDate && pattern.StartTime.CompareTo(DateTime.Today) <= 0);
+                canBeSynchronized = pattern.PatternEndDate.CompareTo(DateTime.Today) >= 0 |  (pattern.NoEndDate && pattern.StartTime.CompareTo(DateTime.Today) <= 0);
             }
             else
             {

@@ -242,12 +242,12 @@ namespace DevExpress.XtraScheduler.Outlook
         /// </summary>
         private static void InitRecurrenceInfo(RecurrenceInfo info, Microsoft.Office.Interop.Outlook.RecurrencePattern pattern, bool allDay)
         {
-            info.Start = allDay ? pattern.PatternStartDate : pattern.StartTime;
+            info.Start = allDay ? pattern.PatternStartDate : pattern.PatternStartDate + pattern.StartTime.TimeOfDay;
             info.Duration = TimeSpan.FromMinutes(pattern.Duration);
             info.Range = pattern.NoEndDate ? RecurrenceRange.NoEndDate : RecurrenceRange.OccurrenceCount;
             if (!pattern.NoEndDate)
             {
-                info.End = pattern.EndTime.Date;
+                info.End = pattern.PatternEndDate;
                 info.OccurrenceCount = pattern.Occurrences;
             }
             switch (pattern.RecurrenceType)

@@ -145,8 +145,7 @@ namespace DallaNex.Client.Controls.Gemini
             var issue = new IssueEN();
 
             issue.VisibilityMemberType = GeminiConstant.SecurityMemberType.SecurityRoles;
-            // The unboxing cast throws if no project is selected; the same holds for the assignee
-            // below.
+            // The unboxing cast throws if no project is selected.
             var projectId = (int)_ProjectComboBoxEdit.SelectedValue;
             issue.ProjectID = projectId;
             issue.IssueSummary = _Data.Description;
@@ -190,13 +189,19 @@ namespace DallaNex.Client.Controls.Gemini
                 issue.Components = issueComponentEn;
             }
 
+            // The assignee is attached only when one is selected (a project without resources
+            // lists none); otherwise the issue is sent without one.
             var issueResources = new List<IssueResourceEN>();
             var issueResource = new IssueResourceEN();
             // Read before the issue exists, so it carries the default value of a new IssueEN.
             issueResource.IssueID = issue.IssueID;
-            var userId = (int)_AssignedToListBoxControl.SelectedValue;
-            issueResource.UserID = userId;
-            issueResources.Add(issueResource);
+            var selectedUserValue = _AssignedToListBoxControl.SelectedValue;
+            if (selectedUserValue != null)
+            {
+                var userId = (int)selectedUserValue;
+                issueResource.UserID = userId;
+                issueResources.Add(issueResource);
+            }
             issue.IssueResources = issueResources.ToArray();
 
             // A failure from CreateIssue is reported and the dialog stays open; the selection is
@@ -225,8 +230,8 @@ namespace DallaNex.Client.Controls.Gemini
         }
 
         /// <summary>
-        /// Writes project, assignee and component ids; a missing component is stored as 0, while
-        /// the project and assignee casts require a selection.
+        /// Writes project, assignee and component ids; a missing assignee or component is stored
+        /// as 0, while the project cast requires a selection.
         /// </summary>
         void SaveToXml()
         {
@@ -235,7 +240,7 @@ namespace DallaNex.Client.Controls.Gemini
             var latestSelection = new AddGeminiTaskLatestSelection
             {
                 ProjectId = (int)_ProjectComboBoxEdit.SelectedValue,
-                AssignedToId = (int)_AssignedToListBoxControl.SelectedValue,
+                AssignedToId = _AssignedToListBoxControl.SelectedValue == null ? 0 : (int)_AssignedToListBoxControl.SelectedValue,
                 ComponentId = _ComponentListBoxControl.SelectedValue == null ? 0 : (int)_ComponentListBoxControl.SelectedValue
             };
             latestSelection.SaveToXml(longTimeTrackingXmlFile);

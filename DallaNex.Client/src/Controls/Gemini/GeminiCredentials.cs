@@ -1,12 +1,15 @@
 /*
  * Holds a user name, a password and a server address as public read/write properties, so that
- * XmlSerializer can write the whole object to a file and read it back. Saving replaces the named
- * file. Restoring returns null when the file is missing or cannot be deserialized, and reports the
- * error in a message box instead of throwing.
+ * XmlSerializer can write the whole object to a file and read it back. The password is written
+ * encrypted for the current user. Saving replaces the named file. Restoring returns null when the
+ * file is missing or cannot be deserialized, and reports the error in a message box instead of
+ * throwing.
  */
 namespace DallaNex.Client.Controls.Gemini
 {
     using System;
+    using System.Security.Cryptography;
+    using System.Text;
     using System.Xml.Serialization;
     using System.IO;
     using NConstruct.Client.Common;
@@ -29,10 +32,33 @@ namespace DallaNex.Client.Controls.Gemini
             get { return _UserName; }
             set { _UserName = value; }
         }
+        [XmlIgnore]
         public string Password
         {
             get { return _Password; }
             set { _Password = value; }
+        }
+
+        /// <summary>
+        /// The password as the file holds it: encrypted for the current user by the data
+        /// protection API, in Base64. A file written before passwords were encrypted holds it as
+        /// plain text, which is read as it stands.
+        /// </summary>
+        [XmlElement("Password")]
+        public string ProtectedPassword
+        {
+            get { return _Password == null ? null : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(_Password), null, DataProtectionScope.CurrentUser)); }
+            set
+            {
+                try
+                {
+                    _Password = value == null ? null : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+                }
+                catch (Exception ex) when (ex is FormatException || ex is CryptographicException)
+                {
+                    _Password = value;
+                }
+            }
         }
         public string GeminiURL
         {
@@ -45,8 +71,9 @@ namespace DallaNex.Client.Controls.Gemini
         #region Methods
 
         /// <summary>
-        /// XmlSerializer writes only the public read/write properties, so the three properties
-        /// carry the data and the private fields do not appear in the XML.
+        /// XmlSerializer writes only the public read/write properties that are not ignored, so
+        /// UserName, ProtectedPassword and GeminiURL carry the data and the private fields do not
+        /// appear in the XML.
         /// </summary>
         public void SaveToXml(string fileName)
         {

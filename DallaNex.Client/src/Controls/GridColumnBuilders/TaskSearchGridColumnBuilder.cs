@@ -58,8 +58,8 @@ namespace DallaNex.Client.Controls.GridColumnBuilders
             
             grid.Enabled = false;
 
-            // Only the first selected row is used, and when nothing is selected the method does
-            // nothing further.
+            // Only the first selected row is used, and when nothing is selected the grid is only
+            // re-enabled.
             int[] selectedRowOffsets = ((GridView)grid.MainView).GetSelectedRows();
             if (selectedRowOffsets.Length > 0)
             {
@@ -83,9 +83,9 @@ namespace DallaNex.Client.Controls.GridColumnBuilders
                     WorkingDayForm parent = this.FindParentForm(grid);
                     parent.DateNavigatorDate = result.WorkingDate;
                 }
-
-                grid.Enabled = true;
             }
+
+            grid.Enabled = true;
         }
 
         /// <summary>
